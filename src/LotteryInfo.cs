@@ -17,7 +17,6 @@ using System.Threading;
 using System.Data;
 using AForge.Video.DirectShow;
 using syrivan.Code;
-using syrivan.Script;
 
 namespace syrivan
 {
@@ -25,96 +24,6 @@ namespace syrivan
 
     public partial class frmLottery : Form
     {
-        /// <summary>
-        /// Font built by the last getControlSet call whose row had control_IsFont = 1; a lookup
-        /// without a font leaves the previous one here.
-        /// </summary>
-        Font control_Fonts;
-        /// <summary>
-        /// Placeholder texts written into every main-part and name label when the grid is rebuilt.
-        /// </summary>
-        string program_MainPartDefaultXX;
-        string program_user_NameDefaultXX;
-
-        /// <summary>
-        /// Slot 0 holds the total winners per draw, slot 1 what is left after the turn-plan rows,
-        /// and slots 2 onward each turn-plan row's count.
-        /// </summary>
-        int[] turnplan_EveryTurn;
-        /// <summary>
-        /// These arrays are recreated by InitDeskPrize with one element per tile slot, so their
-        /// length always equals item_EveryTurn after a rebuild.
-        /// </summary>
-        public string[] everyTurnNo;
-        public string[] everyTurnmainpart;
-        public string[] everyTurnName;
-        public string[] everyTurnNoDesign; //主键
-        public string[] everyTurnmainpartDesign;
-        public string[] everyTurnNameDesign;
-        public int[] everyTurnAll; //都全部中禁止再抽出
-
-        public Button btnBegin;
-        private System.Windows.Forms.Timer timerAutoEnd;
-
-        public System.Windows.Forms.Panel panel1;
-        private System.Windows.Forms.ContextMenuStrip cmsRight;
-        public DBHelper MyHelper;
-
-        /// <summary>
-        /// Colours kept as decimal strings of ARGB integers and parsed back with int.Parse when the
-        /// labels are coloured.
-        /// </summary>
-        public string user_NoBackColor, user_NoForeColor,user_NameForeColor,user_NameBackColor;
-
-        /// <summary>
-        /// Output fields of getControlSet: overwritten on each lookup that finds a row, and left
-        /// untouched when none matches, so values can carry over from a previous control name.
-        /// </summary>
-        int control_ID, control_item_ID, control_program_ID, control_activity_ID, control_Global, control_Belong, control_IsSys;
-        string control_Name, control_Type, control_Title;
-        int control_IsXY, control_IsDefaultXY; string control_Align; int control_IsAutoSize;
-        int control_X, control_Y;
-        int control_IsWidthHeight; int control_Width, control_Height;
-        int control_IsBackColor; int control_BackColor;
-        int control_IsTransparent; int control_Transparent;
-        int control_IsFont;
-        int control_ForeColor;
-        string control_Font;
-        string control_FontName; float control_FontSize; string control_FontUnit;
-        FontStyle control_FontStyle; string control_FontBold, control_FontItalic, control_FontStrikeout, control_Underline;
-        int control_FontGdiCharSet;
-        ContentAlignment control_TextAlign;
-
-        public int activity_ID;
-        public string activity_BeginTextBegin, activity_BeginTextLoading, activity_BeginTextDrawing, activity_BeginTextEnd;
-        public int program_ID;
-        public string program_BeginMusic;
-        public int program_EndSeconds;
-        public int item_ID;
-        /// <summary>
-        /// Width and height come from the control settings but are forced to 0 when that part is
-        /// hidden, so the layout reserves no room for it.
-        /// </summary>
-        public bool item_Isuser_NoShow; public int item_user_NoHeight; public int item_user_NoWidth; public bool item_Isuser_NoRolling;
-        public bool item_Isuser_NameShow; public int item_user_NameHeight; public int item_user_NameWidth; public bool item_Isuser_NameRolling;
-        public bool item_IsUserPicShow; public int item_UserPicHeight; public int item_UserPicWidth; public bool item_IsUserPicRolling;
-        private bool item_IsPrizePicRolling,  item_IsPrizeRolling,item_IsPrizeRand;
-        public int item_EveryTurn, item_ColumnsNum;
-        /// <summary>
-        /// Filters the att_turnplan rows that InitDeskPrize loads.
-        /// </summary>
-        private int turnplan_TurnNo;
-
-        public PictureBox pb;
-        public Label lbno, lbmainpart, lbuser_Name;
-
-        int everyTurn_Original;
-
-        /// <summary>
-        /// Replaced with a new builder on every getControlSet call.
-        /// </summary>
-        StringBuilder sbSQL;
-
         /// <summary>
         /// Reads only row 0 of dt, so dt must hold at least one row. Flag columns count as true
         /// only for the exact text "1", so empty or null values mean false.

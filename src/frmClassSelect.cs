@@ -8,14 +8,9 @@
  */
 using System;
 using System.Drawing;
-using System.Em.Bussiness;
 using System.Windows.Forms;
 using System.Data;
-using System.Em.DALFactory;
-using System.Em.Model;
-using System.Em.MyHelper;
 using System.Collections.Generic;
-using System.Em.BLL;
 
 namespace syrivan
 {

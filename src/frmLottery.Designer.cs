@@ -5,7 +5,6 @@ namespace syrivan
     using System.Drawing;
     using System.Collections.Generic;//List
     using System.Linq;
-    using syrivan.FieldList;
     using log4net;
     using System.Management;
     using System.Security.Cryptography;
@@ -13,8 +12,6 @@ namespace syrivan
     using System.Windows.Forms;
     using System.Threading;
     using syrivan.Code;
-    using syrivan.Helper;
-    using syrivan.Model;
 
     /// <summary>
     /// 抽奖
