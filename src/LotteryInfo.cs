@@ -237,7 +237,7 @@ namespace syrivan
                 pb.Location = new System.Drawing.Point(LeftX + j * item_UserPicWidth + j * g, TopY + (TopX - 1) * item_UserPicHeight + (TopX - 1) * c + (TopX - 1) * item_user_NoHeight + (TopX - 1) * item_user_NameHeight);//开始显示的位置 靠原点top,left偏移
                 // The placeholder image is loaded from disk once per tile from under the
                 // application folder, and a missing file throws.
-                pb.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "MyFiles\\Picture\\DefaultUnknow.jpg");
+                pb.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "MyFiles/Picture/DefaultUnknow.jpg");
                 pb.SizeMode = PictureBoxSizeMode.StretchImage;
                 if (item_IsUserPicShow)
                 {

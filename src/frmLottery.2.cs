@@ -122,11 +122,11 @@ namespace syrivan
                             // The photo is looked up as Head\<user_No>.jpg under the application
                             // folder. Any failure to load it switches to the default picture, and
                             // a failure there propagates to the caller.
-                            mypbuser_Pic.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles\Picture\Head\" + everyTurnNo[beginTurn + j] + ".jpg");
+                            mypbuser_Pic.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles/Picture/Head/" + everyTurnNo[beginTurn + j] + ".jpg");
                         }
                         catch
                         {
-                            mypbuser_Pic.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles\Picture\DefaultUnknow.jpg");
+                            mypbuser_Pic.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles/Picture/DefaultUnknow.jpg");
 
 
                         }
@@ -209,11 +209,11 @@ namespace syrivan
                                     //判断是否已经照片被删除，如果是使用默认照片
                                     try
                                     {
-                                        mypbuser_Pic.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles\Picture\Head\" + everyTurnNo[n] + ".jpg");
+                                        mypbuser_Pic.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles/Picture/Head/" + everyTurnNo[n] + ".jpg");
                                     }
                                     catch
                                     {
-                                        mypbuser_Pic.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles\Picture\DefaultUnknow.jpg");
+                                        mypbuser_Pic.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles/Picture/DefaultUnknow.jpg");
                                     }
                                 }
                                 // The new draw may match any other slot, so the whole level is
@@ -272,11 +272,11 @@ namespace syrivan
                     {
                         // The cell holds the file name under Prize\, including any extension. If
                         // the file cannot be loaded, DefaultPrizeSmall.jpg is shown instead.
-                        pbxPrizePicResult.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles\Picture\Prize\" + dgvPrizing.Rows[myNewNo].Cells["dgvPrizingPrizePic"].Value.ToString());
+                        pbxPrizePicResult.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles/Picture/Prize/" + dgvPrizing.Rows[myNewNo].Cells["dgvPrizingPrizePic"].Value.ToString());
                     }
                     catch
                     {
-                        pbxPrizePicResult.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles\Picture\DefaultPrizeSmall.jpg");
+                        pbxPrizePicResult.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles/Picture/DefaultPrizeSmall.jpg");
                     }
 
                 }

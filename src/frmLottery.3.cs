@@ -96,7 +96,7 @@ namespace syrivan
                         }
                         try
                         {
-                            pictureBox.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles\Picture\" + "DefaultUnknow.jpg");
+                            pictureBox.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles/Picture/" + "DefaultUnknow.jpg");
                         }
                         catch
                         {
@@ -189,11 +189,11 @@ namespace syrivan
                         try
                         {
 
-                            pictureBox.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles\Picture\Head\" + everyTurnNo[i] + ".jpg");
+                            pictureBox.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles/Picture/Head/" + everyTurnNo[i] + ".jpg");
                         }
                         catch
                         {
-                            pictureBox.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles\Picture\" + "DefaultUnknow.jpg");
+                            pictureBox.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles/Picture/" + "DefaultUnknow.jpg");
                         }
                     }
 
@@ -212,11 +212,11 @@ namespace syrivan
                         // tbxPrizePic holds only a file name, taken relative to the Prize folder.
                         // If it is empty or the file cannot be loaded, the small default prize
                         // image is used instead.
-                        pbxPrizePic.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles\Picture\Prize\" + tbxPrizePic.Text);
+                        pbxPrizePic.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles/Picture/Prize/" + tbxPrizePic.Text);
                     }
                     catch
                     {//缺少奖品图片时则显示默认图片文件
-                        pbxPrizePic.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles\Picture\" + "DefaultPrizeSmall.jpg");
+                        pbxPrizePic.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles/Picture/" + "DefaultPrizeSmall.jpg");
                     }
                 }
 
@@ -427,8 +427,8 @@ namespace syrivan
                         // The file is loaded twice, so the form and panel1 each own a separate
                         // Image. If the file fails to load, or no file is configured, both use the
                         // built-in DefaultBackGround resource.
-                        this.BackgroundImage = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles\Picture\BackGround\" + activity_BackgroundImage);
-                        panel1.BackgroundImage = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles\Picture\BackGround\" + activity_BackgroundImage);
+                        this.BackgroundImage = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles/Picture/BackGround/" + activity_BackgroundImage);
+                        panel1.BackgroundImage = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles/Picture/BackGround/" + activity_BackgroundImage);
                     }
                     catch
                     {
@@ -538,7 +538,7 @@ namespace syrivan
                 {
                     try
                     {
-                        pbxCongratulationsPic.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles\Picture\BackGround\" + program_CongratulationsImage);
+                        pbxCongratulationsPic.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles/Picture/BackGround/" + program_CongratulationsImage);
                         pbxCongratulationsPic.SizeMode = PictureBoxSizeMode.StretchImage;
 
                     }
@@ -589,15 +589,15 @@ namespace syrivan
                 // the built-in resource, stopping at the first one that loads.
                 try
                 {
-                    this.BackgroundImage = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles\Picture\BackGround\" + program_BackgroundImage);
-                    panel1.BackgroundImage = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles\Picture\BackGround\" + program_BackgroundImage);
+                    this.BackgroundImage = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles/Picture/BackGround/" + program_BackgroundImage);
+                    panel1.BackgroundImage = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles/Picture/BackGround/" + program_BackgroundImage);
                 }
                 catch
                 {
                     try
                     {
-                        this.BackgroundImage = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles\Picture\BackGround\" + activity_BackgroundImage);
-                        panel1.BackgroundImage = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles\Picture\BackGround\" + activity_BackgroundImage);
+                        this.BackgroundImage = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles/Picture/BackGround/" + activity_BackgroundImage);
+                        panel1.BackgroundImage = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles/Picture/BackGround/" + activity_BackgroundImage);
                     }
                     catch
                     {
@@ -691,22 +691,22 @@ namespace syrivan
                 // built-in resource.
                 try
                 {
-                    this.BackgroundImage = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles\Picture\BackGround\" + item_BackgroundImage);
-                    panel1.BackgroundImage = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles\Picture\BackGround\" + item_BackgroundImage);
+                    this.BackgroundImage = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles/Picture/BackGround/" + item_BackgroundImage);
+                    panel1.BackgroundImage = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles/Picture/BackGround/" + item_BackgroundImage);
                 }
                 catch
                 {
                     try
                     {
-                        this.BackgroundImage = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles\Picture\BackGround\" + program_BackgroundImage);
-                        panel1.BackgroundImage = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles\Picture\BackGround\" + program_BackgroundImage);
+                        this.BackgroundImage = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles/Picture/BackGround/" + program_BackgroundImage);
+                        panel1.BackgroundImage = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles/Picture/BackGround/" + program_BackgroundImage);
                     }
                     catch
                     {
                         try
                         {
-                            this.BackgroundImage = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles\Picture\BackGround\" + activity_BackgroundImage);
-                            panel1.BackgroundImage = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles\Picture\BackGround\" + activity_BackgroundImage);
+                            this.BackgroundImage = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles/Picture/BackGround/" + activity_BackgroundImage);
+                            panel1.BackgroundImage = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles/Picture/BackGround/" + activity_BackgroundImage);
                         }
                         catch
                         {
@@ -830,11 +830,11 @@ namespace syrivan
                 // default small prize image is shown and tbxPrizePic is cleared.
                 try
                 {
-                    pbxPrizePicResult.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles\Picture\Prize\" + dgvPrizing.SelectedRows[0].Cells["dgvPrizingPrizePic"].Value.ToString());
+                    pbxPrizePicResult.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles/Picture/Prize/" + dgvPrizing.SelectedRows[0].Cells["dgvPrizingPrizePic"].Value.ToString());
                 }
                 catch
                 {
-                    pbxPrizePicResult.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles\Picture\" + "DefaultPrizeSmall.jpg");
+                    pbxPrizePicResult.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles/Picture/" + "DefaultPrizeSmall.jpg");
                     tbxPrizePic.Text = "";
                 }
                 try

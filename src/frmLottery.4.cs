@@ -78,7 +78,7 @@ namespace syrivan
             dgvPrizing.Rows.Clear();
             // The result panel starts on the default picture and empty text. It stays that way
             // when no prize has places left.
-            pbxPrizePicResult.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "MyFiles\\Picture\\DefaultPrizeSmall.jpg");
+            pbxPrizePicResult.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "MyFiles/Picture/DefaultPrizeSmall.jpg");
             txtprize_IDResult.Text = "";
             lblprize_TitleResult.Text = "";
             // Rows are visited in grid order. A partly drawn prize lands in both the drawn list
@@ -108,11 +108,11 @@ namespace syrivan
                         try
                         {
                             //加try是为防止误操作
-                            pbxPrizePicResult.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "MyFiles\\Picture\\Prize\\" + dgvPrizing.SelectedRows[0].Cells["dgvPrizingPrizePic"].Value.ToString());
+                            pbxPrizePicResult.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "MyFiles/Picture/Prize/" + dgvPrizing.SelectedRows[0].Cells["dgvPrizingPrizePic"].Value.ToString());
                         }
                         catch
                         {
-                            pbxPrizePicResult.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "MyFiles\\Picture\\DefaultPrizeSmall.jpg");
+                            pbxPrizePicResult.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "MyFiles/Picture/DefaultPrizeSmall.jpg");
                         }
                     }
                 }
@@ -506,11 +506,11 @@ namespace syrivan
             {
                 // Any load error, such as a missing file or an empty name, falls back to the
                 // default picture.
-                pbxPrizePic.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "Myfiles\\picture\\prize\\" + PrizePic);
+                pbxPrizePic.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "MyFiles/Picture/Prize/" + PrizePic);
             }
             catch
             {
-                pbxPrizePic.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "MyFiles\\Picture\\DefaultPrizeSmall.jpg");
+                pbxPrizePic.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "MyFiles/Picture/DefaultPrizeSmall.jpg");
             }
 
         }

@@ -298,7 +298,7 @@ namespace syrivan
                     pb.Visible = true;
                     try
                     {
-                        pb.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "MyFiles\\Picture\\DefaultUnknow.jpg");
+                        pb.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "MyFiles/Picture/DefaultUnknow.jpg");
                     }
                     catch
                     {
@@ -347,11 +347,11 @@ namespace syrivan
                 }
                 try
                 {
-                    pbxPrizePicResult.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "MyFiles\\Picture\\Prize\\" + (dgvPrizing.Rows[0].Cells["dgvPrizingPrizePic"].Value.ToString()));
+                    pbxPrizePicResult.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "MyFiles/Picture/Prize/" + (dgvPrizing.Rows[0].Cells["dgvPrizingPrizePic"].Value.ToString()));
                 }
                 catch
                 {
-                    pbxPrizePicResult.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "MyFiles\\Picture\\DefaultPrizeSmall.jpg");
+                    pbxPrizePicResult.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "MyFiles/Picture/DefaultPrizeSmall.jpg");
                 }
                 lblprize_TitleResult.Text = dgvPrizing.Rows[0].Cells["dgvPrizingPrize"].Value.ToString();
                 txtprize_IDResult.Text = dgvPrizing.Rows[0].Cells["dgvPrizingprize_ID"].Value.ToString();
@@ -806,14 +806,14 @@ namespace syrivan
                     try
                     {
                         pbJJ.Image =
-                            Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "MyFiles\\Picture\\Head\\" + everyTurnNo[jj] +
+                            Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "MyFiles/Picture/Head/" + everyTurnNo[jj] +
                                            ".jpg");
                     }
                     catch
                     {
                         //照片载入错误一般是不存在了，修改照片路径指向默认的系统提供的无头像照片
                         pbJJ.Image =
-                            Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "MyFiles\\Picture\\DefaultUnknow.jpg");
+                            Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "MyFiles/Picture/DefaultUnknow.jpg");
                     }
                 }
             }
@@ -875,7 +875,7 @@ namespace syrivan
                                 try
                                 {
                                     pbJ.Image =
-                                        Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "MyFiles\\Picture\\Head\\" +
+                                        Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "MyFiles/Picture/Head/" +
                                                        everyTurnNo[j] +
                                                        ".jpg");
                                 }
@@ -883,7 +883,7 @@ namespace syrivan
                                 {
                                     //照片载入错误一般是不存在了，修改照片路径指向默认的系统提供的无头像照片
                                     pbJ.Image =
-                                        Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "MyFiles\\Picture\\DefaultUnknow.jpg");
+                                        Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "MyFiles/Picture/DefaultUnknow.jpg");
                                 }
                             }
                         //重新从头检查

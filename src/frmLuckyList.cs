@@ -535,11 +535,11 @@ namespace syrivan
                                 // prize_PicPath is relative to MyFiles\Picture\Prize under the
                                 // program folder; a missing or unreadable file falls back to
                                 // DefaultPrize.jpg.
-                                pbxPrizePicShow.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "MyFiles\\Picture\\Prize\\" + dtp.Rows[i]["prize_PicPath"].ToString());
+                                pbxPrizePicShow.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "MyFiles/Picture/Prize/" + dtp.Rows[i]["prize_PicPath"].ToString());
                             }
                             catch
                             {
-                                pbxPrizePicShow.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "MyFiles\\Picture\\DefaultPrize.jpg");
+                                pbxPrizePicShow.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "MyFiles/Picture/DefaultPrize.jpg");
                             }
                         }
                     }
@@ -570,14 +570,14 @@ namespace syrivan
                         {
                             // Both picture boxes load their own Image object from the same file,
                             // so each can be disposed independently on the next selection.
-                            pbxFaceShow.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "\\MyFiles\\Picture\\Head\\" + thisRow.Cells["user_No"].Value.ToString() + ".jpg");
-                            pbxFaceShowBig.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "\\MyFiles\\Picture\\Head\\" + thisRow.Cells["user_No"].Value.ToString() + ".jpg");
+                            pbxFaceShow.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "/MyFiles/Picture/Head/" + thisRow.Cells["user_No"].Value.ToString() + ".jpg");
+                            pbxFaceShowBig.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "/MyFiles/Picture/Head/" + thisRow.Cells["user_No"].Value.ToString() + ".jpg");
                         }
                         catch
                         {
                             // A winner without a photo file gets DefaultUnknow.jpg in both boxes.
-                            pbxFaceShow.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "\\MyFiles\\Picture\\DefaultUnknow.jpg");
-                            pbxFaceShowBig.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "\\MyFiles\\Picture\\DefaultUnknow.jpg");
+                            pbxFaceShow.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "/MyFiles/Picture/DefaultUnknow.jpg");
+                            pbxFaceShowBig.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "/MyFiles/Picture/DefaultUnknow.jpg");
                         }
                     }
                     catch
@@ -734,11 +734,11 @@ namespace syrivan
                         }
                         try
                         {
-                            pbxPrizePicShow.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "MyFiles\\Picture\\Prize\\" + dtp.Rows[0]["prize_PicPath"].ToString());
+                            pbxPrizePicShow.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "MyFiles/Picture/Prize/" + dtp.Rows[0]["prize_PicPath"].ToString());
                         }
                         catch
                         {
-                            pbxPrizePicShow.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "MyFiles\\Picture\\DefaultPrize.jpg");
+                            pbxPrizePicShow.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "MyFiles/Picture/DefaultPrize.jpg");
                         }
                     }
                 }

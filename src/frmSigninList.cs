@@ -389,15 +389,15 @@ namespace syrivan
                             // The photo is named after the user number, under MyFiles\Picture\Head
                             // in the application folder. Each box loads its own copy, so disposing
                             // one image never affects the other.
-                            this.pbxFaceShow.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "\\MyFiles\\Picture\\Head\\" + dr.Cells["编号"].Value.ToString() + ".jpg");
-                            this.pbxFaceShowBig.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "\\MyFiles\\Picture\\Head\\" + dr.Cells["编号"].Value.ToString() + ".jpg");
+                            this.pbxFaceShow.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "/MyFiles/Picture/Head/" + dr.Cells["编号"].Value.ToString() + ".jpg");
+                            this.pbxFaceShowBig.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "/MyFiles/Picture/Head/" + dr.Cells["编号"].Value.ToString() + ".jpg");
                         }
                         catch
                         {
                             // A missing or unreadable photo falls back to the default picture; if
                             // that also fails, the outer catch leaves both boxes empty.
-                            this.pbxFaceShow.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "\\MyFiles\\Picture\\DefaultUnknow.jpg");
-                            this.pbxFaceShowBig.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "\\MyFiles\\Picture\\DefaultUnknow.jpg");
+                            this.pbxFaceShow.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "/MyFiles/Picture/DefaultUnknow.jpg");
+                            this.pbxFaceShowBig.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "/MyFiles/Picture/DefaultUnknow.jpg");
                         }
                     }
                     catch

@@ -660,7 +660,7 @@ namespace syrivan
                 txtprize_PicPath.Text = dt.Rows[0]["prize_PicPath"].ToString();
                 try
                 {
-                    pbxPrizePic.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "Myfiles\\picture\\prize\\" + dt.Rows[0]["prize_PicPath"].ToString());
+                    pbxPrizePic.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "MyFiles/Picture/Prize/" + dt.Rows[0]["prize_PicPath"].ToString());
                     pbxPrizePic.SizeMode = PictureBoxSizeMode.StretchImage;
                 }
                 catch

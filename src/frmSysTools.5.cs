@@ -372,7 +372,7 @@ namespace syrivan
 
             try
             {
-                this.pbxPrizePic.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "MyFiles\\\\Picture\\\\Prize\\\\" + this.txtprize_PicPath.Text);
+                this.pbxPrizePic.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "MyFiles//Picture//Prize//" + this.txtprize_PicPath.Text);
                 this.pbxPrizePic.SizeMode = PictureBoxSizeMode.StretchImage;
 
             }

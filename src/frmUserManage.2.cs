@@ -489,13 +489,13 @@ namespace syrivan
                         }
                         try
                         {
-                            pbxFaceShow.Image = System.Drawing.Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "\\MyFiles\\Picture\\Head\\" + dr.Cells["编号"].Value.ToString() + ".jpg");
-                            pbxFaceShowBig.Image = System.Drawing.Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "\\MyFiles\\Picture\\Head\\" + dr.Cells["编号"].Value.ToString() + ".jpg");
+                            pbxFaceShow.Image = System.Drawing.Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "/MyFiles/Picture/Head/" + dr.Cells["编号"].Value.ToString() + ".jpg");
+                            pbxFaceShowBig.Image = System.Drawing.Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "/MyFiles/Picture/Head/" + dr.Cells["编号"].Value.ToString() + ".jpg");
                         }
                         catch
                         {
-                            pbxFaceShow.Image = System.Drawing.Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "\\MyFiles\\Picture\\DefaultUnknow.jpg");
-                            pbxFaceShowBig.Image = System.Drawing.Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "\\MyFiles\\Picture\\DefaultUnknow.jpg");
+                            pbxFaceShow.Image = System.Drawing.Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "/MyFiles/Picture/DefaultUnknow.jpg");
+                            pbxFaceShowBig.Image = System.Drawing.Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "/MyFiles/Picture/DefaultUnknow.jpg");
 
                         }
                     }

@@ -1064,11 +1064,11 @@ namespace syrivan
                 }
                 try
                 {
-                    pbxFaceShow.Image = System.Drawing.Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "\\MyFiles\\Picture\\Head\\" + user_No + ".jpg");
+                    pbxFaceShow.Image = System.Drawing.Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "/MyFiles/Picture/Head/" + user_No + ".jpg");
                 }
                 catch
                 {
-                    pbxFaceShow.Image = System.Drawing.Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "\\MyFiles\\Picture\\DefaultUnknow.jpg");
+                    pbxFaceShow.Image = System.Drawing.Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "/MyFiles/Picture/DefaultUnknow.jpg");
                 }                
             }
             catch
