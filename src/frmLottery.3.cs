@@ -302,7 +302,7 @@ namespace syrivan
             {
                 // The report path is relative to the current working directory, not BaseDirectory.
                 // If the file cannot be loaded, the method returns quietly and nothing is printed.
-                report1.Load(@"MyFiles\report\" + ReportFileName);
+                report1.Load(@"MyFiles/report/" + ReportFileName);
             }
             catch
             {

@@ -288,14 +288,14 @@ namespace syrivan
                     // not stop a track already started by state 2.
                     clsMCI m_mpg = null;
                     m_mpg = new clsMCI();
-                    m_mpg.FileName = AppDomain.CurrentDomain.BaseDirectory + "MyFiles\\Music\\" + filepath;
+                    m_mpg.FileName = AppDomain.CurrentDomain.BaseDirectory + "MyFiles/Music/" + filepath;
                     m_mpg.play();
                     timerMusic.Enabled = false;
                 }
                 if (PlayState == 2)  //播放音乐 并准备循环
                 {
                     mp = new clsMCI();
-                    mp.FileName = AppDomain.CurrentDomain.BaseDirectory + "MyFiles\\Music\\" + filepath;
+                    mp.FileName = AppDomain.CurrentDomain.BaseDirectory + "MyFiles/Music/" + filepath;
                     mp.play();
                     // Removing before adding keeps exactly one TimeEventPlay subscription, however
                     // often state 2 is requested. Otherwise every call would add another handler,
@@ -324,7 +324,7 @@ namespace syrivan
         private void TimeEventPlay(object sender, EventArgs e)
         {
             clsMCI m_mpg = new clsMCI();
-            m_mpg.FileName = AppDomain.CurrentDomain.BaseDirectory + "MyFiles\\Music\\" + musicFilepath;
+            m_mpg.FileName = AppDomain.CurrentDomain.BaseDirectory + "MyFiles/Music/" + musicFilepath;
             m_mpg.play();
         }
         /// <summary>
@@ -669,7 +669,7 @@ namespace syrivan
             {
                 // A missing file makes Process.Start throw, and the catch turns that into a
                 // message box.
-                System.Diagnostics.Process.Start(Application.StartupPath + "\\24TT抽奖软件帮助文档.pdf");
+                System.Diagnostics.Process.Start(Application.StartupPath + "/24TT抽奖软件帮助文档.pdf");
             }
             catch
             {
@@ -683,7 +683,7 @@ namespace syrivan
             {
                 // Starts the updater beside the executable. If it is missing, the catch shows a
                 // reinstall message instead.
-                System.Diagnostics.Process.Start(Application.StartupPath + "\\AutoUpdate.EXE");
+                System.Diagnostics.Process.Start(Application.StartupPath + "/AutoUpdate.EXE");
             }
             catch
             {

@@ -386,7 +386,7 @@ namespace syrivan
                             try
                             {
                                 //启动新系统
-                                Process.Start(Application.StartupPath + "\\" + "AutoUpdate.EXE");
+                                Process.Start(Application.StartupPath + "/" + "AutoUpdate.EXE");
                             }
                             catch
                             {

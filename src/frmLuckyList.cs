@@ -1148,7 +1148,7 @@ namespace syrivan
             {
                 // The template is loaded from MyFiles\report relative to the working folder. A
                 // missing file shows the settings hint and returns before any query runs.
-                printzp.Load("MyFiles\\report\\" + BillTemplate);
+                printzp.Load("MyFiles/report/" + BillTemplate);
             }
             catch
             {

@@ -368,7 +368,7 @@ namespace syrivan
         private void btnprize_PicOpen_Click(object sender, System.EventArgs e)
         {
 
-            units.BrowerOpenFile("图像文件（*.JPG;*.BMP;*.GIF;*.PNG）|*.JPG;*.BMP;*.GIF;*.PNG|所有文件（*.*）|*.*", "MyFiles\\Picture\\Prize", this.txtprize_PicPath);
+            units.BrowerOpenFile("图像文件（*.JPG;*.BMP;*.GIF;*.PNG）|*.JPG;*.BMP;*.GIF;*.PNG|所有文件（*.*）|*.*", "MyFiles/Picture/Prize", this.txtprize_PicPath);
 
             try
             {

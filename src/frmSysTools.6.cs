@@ -461,38 +461,38 @@ namespace syrivan
         /// </summary>
         private void btnactivity_BackgroundImageOpen_Click(object sender, EventArgs e)
         {
-            units.BrowerOpenFile("图片文件（*.JPG;*.BMP;*.GIF;*.PNG）|*.JPG;*.BMP;*.GIF;*.PNG|所有文件（*.*）|*.*", "MyFiles\\Picture\\BackGround", this.txtactivity_BackgroundImage);
+            units.BrowerOpenFile("图片文件（*.JPG;*.BMP;*.GIF;*.PNG）|*.JPG;*.BMP;*.GIF;*.PNG|所有文件（*.*）|*.*", "MyFiles/Picture/BackGround", this.txtactivity_BackgroundImage);
         }
 
         private void btnprogram_CongratulationsImageOpen_Click(object sender, EventArgs e)
         {
-            units.BrowerOpenFile("图片文件（*.JPG;*.BMP;*.GIF;*.PNG）|*.JPG;*.BMP;*.GIF;*.PNG|所有文件（*.*）|*.*", "MyFiles\\Picture\\BackGround", this.txtprogram_CongratulationsImage);
+            units.BrowerOpenFile("图片文件（*.JPG;*.BMP;*.GIF;*.PNG）|*.JPG;*.BMP;*.GIF;*.PNG|所有文件（*.*）|*.*", "MyFiles/Picture/BackGround", this.txtprogram_CongratulationsImage);
         }
 
         private void btnprogram_BackgroundImageOpen_Click(object sender, EventArgs e)
         {
-            units.BrowerOpenFile("图片文件（*.JPG;*.BMP;*.GIF;*.PNG）|*.JPG;*.BMP;*.GIF;*.PNG|所有文件（*.*）|*.*", "MyFiles\\Picture\\BackGround", this.txtprogram_BackgroundImage);
+            units.BrowerOpenFile("图片文件（*.JPG;*.BMP;*.GIF;*.PNG）|*.JPG;*.BMP;*.GIF;*.PNG|所有文件（*.*）|*.*", "MyFiles/Picture/BackGround", this.txtprogram_BackgroundImage);
         }
 
         private void btnitem_BackgroundImageOpen_Click(object sender, EventArgs e)
         {
-            units.BrowerOpenFile("图片文件（*.JPG;*.BMP;*.GIF;*.PNG）|*.JPG;*.BMP;*.GIF;*.PNG|所有文件（*.*）|*.*", "MyFiles\\Picture\\BackGround", this.txtitem_BackgroundImage);
+            units.BrowerOpenFile("图片文件（*.JPG;*.BMP;*.GIF;*.PNG）|*.JPG;*.BMP;*.GIF;*.PNG|所有文件（*.*）|*.*", "MyFiles/Picture/BackGround", this.txtitem_BackgroundImage);
         }
 
         private void btnprogram_BeginMusicOpen_Click(object sender, EventArgs e)
         {
             // Music pickers use the same call with an audio filter and the MyFiles\Music folder.
-            units.BrowerOpenFile("音乐文件（*.Mp3;*.Wav;）|*.Mp3;*.Wav;|所有文件（*.*）|*.*", "MyFiles\\Music", this.txtprogram_BeginMusic);
+            units.BrowerOpenFile("音乐文件（*.Mp3;*.Wav;）|*.Mp3;*.Wav;|所有文件（*.*）|*.*", "MyFiles/Music", this.txtprogram_BeginMusic);
         }
 
         private void btnprogram_EndMusicOpen_Click(object sender, EventArgs e)
         {
-            units.BrowerOpenFile("音乐文件（*.Mp3;*.Wav;）|*.Mp3;*.Wav;|所有文件（*.*）|*.*", "MyFiles\\Music", this.txtprogram_EndMusic);
+            units.BrowerOpenFile("音乐文件（*.Mp3;*.Wav;）|*.Mp3;*.Wav;|所有文件（*.*）|*.*", "MyFiles/Music", this.txtprogram_EndMusic);
         }
 
         private void btnactivity_BackMusicOpen_Click(object sender, EventArgs e)
         {
-            units.BrowerOpenFile("音乐文件（*.Mp3;*.Wav;）|*.Mp3;*.Wav;|所有文件（*.*）|*.*", "MyFiles\\Music", this.txtactivity_BackMusic);
+            units.BrowerOpenFile("音乐文件（*.Mp3;*.Wav;）|*.Mp3;*.Wav;|所有文件（*.*）|*.*", "MyFiles/Music", this.txtactivity_BackMusic);
         }
 
         /// <summary>
@@ -718,7 +718,7 @@ namespace syrivan
             {
                 // The updater is looked for next to the program's executable, and any failure to
                 // start it shows the reinstall message.
-                System.Diagnostics.Process.Start(Application.StartupPath + "\\AutoUpdate.EXE");
+                System.Diagnostics.Process.Start(Application.StartupPath + "/AutoUpdate.EXE");
             }
             catch
             { MessageBox.Show("升级程序未找到，请重新安装！"); }
@@ -902,7 +902,7 @@ namespace syrivan
 
         private void btnReportOpen_Click(object sender, EventArgs e)
         {
-            units.BrowerOpenFile("报表文件（*.FRX;）|*.FRX;|所有文件（*.*）|*.*", "MyFiles\\Report", this.txtReportFileName);
+            units.BrowerOpenFile("报表文件（*.FRX;）|*.FRX;|所有文件（*.*）|*.*", "MyFiles/report", this.txtReportFileName);
         }
 
         /// <summary>

@@ -499,7 +499,7 @@ namespace syrivan
             // Filters to common image types, starts in the background-picture folder and writes
             // the chosen path into the sign-in background box.
             syrivan.Code.units.BrowerOpenFile("图片文件（*.JPG;*.BMP;*.GIF;*.PNG）|*.JPG;*.BMP;*.GIF;*.PNG|所有文件（*.*）|*.*"
-                , "MyFiles\\Picture\\BackGround", this.txtactivity_SigninBackgroundImage);
+                , "MyFiles/Picture/BackGround", this.txtactivity_SigninBackgroundImage);
 
         }
 

@@ -426,11 +426,11 @@ namespace syrivan
                                     rej++;
                                 }
                                 //复制照片
-                                string destpic = AppDomain.CurrentDomain.BaseDirectory + "MyFiles\\Picture\\Head";
+                                string destpic = AppDomain.CurrentDomain.BaseDirectory + "MyFiles/Picture/Head";
 
                                 Files.CreateDir(destpic);
                                 string picname = user_No + ".jpg";
-                                destpic = destpic + "\\" + picname;
+                                destpic = destpic + "/" + picname;
                                 if (sourcef != destpic)
                                 {
                                     Files.CopyFile(sourcef, destpic);

@@ -1009,12 +1009,12 @@ namespace syrivan
                     return;
                 }
                 string itemPath = "";
-                itemPath = System.AppDomain.CurrentDomain.BaseDirectory + "MyFiles\\Picture\\Head";
+                itemPath = System.AppDomain.CurrentDomain.BaseDirectory + "MyFiles/Picture/Head";
                 syrivan.Code.Files.CreateDir(itemPath);
                 // The extension is whatever follows the last dot, so "C:\\a\\p.JPG" gives "JPG"
                 // and the copy is named, e.g., 001.JPG.
                 string newFileType = UserPicOrign.Substring(UserPicOrign.LastIndexOf(".") + 1, UserPicOrign.Length - UserPicOrign.LastIndexOf(".") - 1);
-                itemPath = itemPath + "\\" + user_No + "." + newFileType;
+                itemPath = itemPath + "/" + user_No + "." + newFileType;
                 if (!syrivan.Code.Files.ExistsFile(itemPath))
                 {
                     syrivan.Code.Files.CopyFile(UserPicOrign, itemPath);

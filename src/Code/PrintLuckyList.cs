@@ -60,7 +60,7 @@ namespace syrivan.Code
 
             // Relative path to the report template; the bands are taken from the nodes that
             // XMLHelper returns for the ReportPage XPath below.
-            string strFileName = "MyFiles\\report\\LuckyListBatch.frx";
+            string strFileName = "MyFiles/report/LuckyListBatch.frx";
             string strXpath = "//Report//ReportPage";
 
             XmlNodeList xmlList = XMLHelper.GetXmlNodeListChildNodesByXpath(strFileName, strXpath);

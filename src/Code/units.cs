@@ -460,8 +460,8 @@ namespace syrivan.Code
                 try
                 {
                     Files.CreateDir(strPath);
-                    string sfilename = objFile.FileName.Substring(objFile.FileName.LastIndexOf("\\") + 1, objFile.FileName.Length - objFile.FileName.LastIndexOf("\\") - 1);
-                    strPath = strPath + "\\" + sfilename;
+                    string sfilename = objFile.FileName.Substring(objFile.FileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1, objFile.FileName.Length - objFile.FileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar) - 1);
+                    strPath = strPath + "/" + sfilename;
                     if (!Files.ExistsFile(strPath))
                     {
                         Files.CopyFile(objFile.FileName, strPath);
