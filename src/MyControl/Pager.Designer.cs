@@ -127,7 +127,7 @@ namespace syrivan.MyControl
             // 
             this.lblGoPage.Name = "lblGoPage";
             this.lblGoPage.Size = new System.Drawing.Size(32, 27);
-            this.lblGoPage.Text = "转到";
+            this.lblGoPage.Text = "页码";
             // 
             // txtGoPage
             // 
@@ -139,8 +139,8 @@ namespace syrivan.MyControl
             // 
             this.btnGo.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.btnGo.Name = "btnGo";
-            this.btnGo.Size = new System.Drawing.Size(24, 27);
-            this.btnGo.Text = "页";
+            this.btnGo.Size = new System.Drawing.Size(36, 27);
+            this.btnGo.Text = "跳转";
             this.btnGo.Click += new System.EventHandler(this.btnGo_Click);
             // 
             // Pager
