@@ -35,7 +35,6 @@ namespace syrivan
             this.t_turnplan_TurnNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.t_TurnNum = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.label3 = new System.Windows.Forms.Label();
-            this.btnAuto = new System.Windows.Forms.Button();
             this.btnSave = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.dgvItemClass)).BeginInit();
@@ -153,16 +152,6 @@ namespace syrivan
             this.label3.TabIndex = 5;
             this.label3.Text = "各分组名额合计须等于奖级名额；每轮各分组抽取数量合计须等于本轮抽取数量，各轮合计须等于分组名额。";
             // 
-            // btnAuto
-            // 
-            this.btnAuto.Location = new System.Drawing.Point(526, 418);
-            this.btnAuto.Name = "btnAuto";
-            this.btnAuto.Size = new System.Drawing.Size(80, 26);
-            this.btnAuto.TabIndex = 6;
-            this.btnAuto.Text = "自动分配";
-            this.btnAuto.UseVisualStyleBackColor = true;
-            this.btnAuto.Click += new System.EventHandler(this.btnAuto_Click);
-            // 
             // btnSave
             // 
             this.btnSave.Location = new System.Drawing.Point(612, 418);
@@ -192,7 +181,6 @@ namespace syrivan
             this.ClientSize = new System.Drawing.Size(784, 456);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnSave);
-            this.Controls.Add(this.btnAuto);
             this.Controls.Add(this.label3);
             this.Controls.Add(this.dgvTurnPlan);
             this.Controls.Add(this.label2);
@@ -228,7 +216,6 @@ namespace syrivan
         private System.Windows.Forms.DataGridViewTextBoxColumn t_turnplan_TurnNo;
         private System.Windows.Forms.DataGridViewTextBoxColumn t_TurnNum;
         private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.Button btnAuto;
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnCancel;
     }

@@ -204,36 +204,6 @@ namespace syrivan
             }
         }
 
-        /// <summary>
-        /// 自动分配：按轮次顺序依次从各分组剩余名额中取满本轮抽取数量
-        /// </summary>
-        private void btnAuto_Click(object sender, EventArgs e)
-        {
-            dgvItemClass.EndEdit();
-            int[] left = new int[dgvTurnPlan.Columns.Count];
-            for (int j = 2; j < dgvTurnPlan.Columns.Count; j++)
-            {
-                foreach (DataGridViewRow row in dgvItemClass.Rows)
-                {
-                    if (row.Cells["c_class_ID"].Value.ToString() == dgvTurnPlan.Columns[j].Tag.ToString())
-                    {
-                        left[j] = CellInt(row.Cells["c_itemclass_PlaceNum"].Value);
-                    }
-                }
-            }
-            foreach (DataGridViewRow row in dgvTurnPlan.Rows)
-            {
-                int need = TurnNum(int.Parse(row.Cells["t_turnplan_TurnNo"].Value.ToString()));
-                for (int j = 2; j < dgvTurnPlan.Columns.Count; j++)
-                {
-                    int take = Math.Min(need, left[j]);
-                    row.Cells[j].Value = take;
-                    left[j] -= take;
-                    need -= take;
-                }
-            }
-        }
-
         private void btnSave_Click(object sender, EventArgs e)
         {
             dgvTurnPlan.EndEdit();
