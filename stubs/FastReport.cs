@@ -170,7 +170,7 @@ namespace FastReport
                             float height = e.Graphics.MeasureString(lines[next], font, (int)area.Width).Height;
                             if (y + height > area.Bottom && y > area.Top)
                                 break;
-                            e.Graphics.DrawString(lines[next], font, Brushes.Black, new RectangleF(area.Left, y, area.Width, height));
+                            e.Graphics.DrawString(lines[next], font, Brushes.Black, new RectangleF(area.Left, y, area.Width, area.Bottom - y));
                             y += height;
                             next++;
                         }
