@@ -445,10 +445,13 @@ namespace syrivan.Code
                                 // forcing a collection drops the COM references this method holds,
                                 // so the Excel process can end. References not released by name,
                                 // such as the range, are left to that collection.
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(excelApp))
+                                {
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(excelSheetcls);
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(excelBookcls);
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(excelBookscls);
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(excelApp);
+                                }
                                 GC.Collect();
                             }
                             catch (Exception ex)
@@ -559,10 +562,13 @@ namespace syrivan.Code
                                 excelBookcls.Close(false, miss, miss);
                                 excelBookscls.Close(System.Reflection.Missing.Value);
                                 excelApp.Quit();
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(excelApp))
+                                {
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(excelSheetcls);
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(excelBookcls);
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(excelBookscls);
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(excelApp);
+                                }
                                 GC.Collect();
                             }
                             catch (Exception ex)
@@ -772,10 +778,13 @@ namespace syrivan.Code
                                 excelBookcls.Close(false, miss, miss);
                                 excelBookscls.Close();
                                 excelApp.Quit();
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(excelApp))
+                                {
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(excelSheetcls);
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(excelBookcls);
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(excelBookscls);
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(excelApp);
+                                }
                                 GC.Collect();
                             }
                             catch (Exception ex)
@@ -853,10 +862,13 @@ namespace syrivan.Code
                                 excelBookcls.Close(false, miss, miss);
                                 excelBookscls.Close(System.Reflection.Missing.Value);
                                 excelApp.Quit();
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(excelApp))
+                                {
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(excelSheetcls);
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(excelBookcls);
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(excelBookscls);
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(excelApp);
+                                }
                                 GC.Collect();
                             }
                             catch (Exception ex)
