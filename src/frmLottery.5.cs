@@ -756,7 +756,7 @@ namespace syrivan
             cmbcontrol_Global.DataSource = dt_Global;
             cmbcontrol_Global.DisplayMember = "control_GlobalTitle";
             cmbcontrol_Global.ValueMember = "control_Global";
-            cmbcontrol_Global.SelectedValue = control_Global;
+            cmbcontrol_Global.SelectedValue = control_Global.ToString();
         }
         private void bindcontrol_TextAlign()
         {
