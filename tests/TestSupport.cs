@@ -1,4 +1,8 @@
+using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
 using syrivan;
 using Xunit;
 
@@ -25,6 +29,50 @@ namespace LuckDraw.Tests
         public static int Count(string sql)
         {
             return int.Parse(Table(sql).Rows[0][0].ToString());
+        }
+    }
+
+    /// <summary>
+    /// Answers the message boxes and modal dialogs that an action opens, as a user would click
+    /// them away, and keeps the message texts.
+    /// </summary>
+    static class Ui
+    {
+        public static List<string> Answer(Action action, DialogResult answer = DialogResult.OK)
+        {
+            List<string> texts = new List<string>();
+            HashSet<Form> before = new HashSet<Form>();
+            foreach (Form f in Application.OpenForms)
+                before.Add(f);
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in new List<Form>(EnumerateForms()))
+                {
+                    if (before.Contains(f) || !f.Modal || !f.Visible)
+                        continue;
+                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    texts.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                    f.DialogResult = answer;
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return texts;
+        }
+
+        private static IEnumerable<Form> EnumerateForms()
+        {
+            foreach (Form f in Application.OpenForms)
+                yield return f;
         }
     }
 }
