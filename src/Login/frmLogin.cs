@@ -141,7 +141,8 @@ namespace syrivan.Login
             string[] values = { Convert.ToString(cmbDatatype.SelectedValue), txtServer.Text.Trim(), txtDataBase.Text.Trim(), txtUid.Text.Trim(), txtDBPassword.Text };
             try
             {
-                XmlDocument doc = new XmlDocument();
+                // Mono writes indentation into empty elements unless the whitespace is kept as read.
+                XmlDocument doc = new XmlDocument { PreserveWhitespace = true };
                 doc.Load(MyHelper.xmlpath);
                 XmlNode appSettings = doc.SelectSingleNode("/configuration/appSettings");
                 if (appSettings == null)
