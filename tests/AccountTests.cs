@@ -109,7 +109,7 @@ namespace LuckDraw.Tests
         }
 
         [Fact]
-        public void LoginMenu_AdminAndOperatorLogInAndOut()
+        public void LoginMenu_WrongPasswordRefused_AdminAndOperatorLogInAndOut()
         {
             string name;
             string op = AddOperator(out name);
@@ -117,6 +117,10 @@ namespace LuckDraw.Tests
             try
             {
                 ToolStripMenuItem menu = lottery.注销登陆ToolStripMenuItem;
+                Assert.Equal("登录", menu.Text);
+
+                Assert.Contains("用户编号或密码错误，请重新输入！", Drive<frmLogin>(menu.PerformClick, f => Login(f, "admin", "wrong")));
+                Assert.Equal("", common.setLoginuser_No);
                 Assert.Equal("登录", menu.Text);
 
                 Drive<frmLogin>(menu.PerformClick, f => Login(f, "admin", ""));
@@ -139,23 +143,6 @@ namespace LuckDraw.Tests
             {
                 Close(lottery);
                 Db.Exec("delete from TT_Admin where user_No='" + op + "'");
-            }
-        }
-
-        [Fact]
-        public void Login_WrongPasswordIsRefusedWithMessage()
-        {
-            frmLottery lottery = OpenLottery();
-            try
-            {
-                List<string> texts = Drive<frmLogin>(lottery.注销登陆ToolStripMenuItem.PerformClick, f => Login(f, "admin", "wrong"));
-                Assert.Contains("用户编号或密码错误，请重新输入！", texts);
-                Assert.Equal("", common.setLoginuser_No);
-                Assert.Equal("登录", lottery.注销登陆ToolStripMenuItem.Text);
-            }
-            finally
-            {
-                Close(lottery);
             }
         }
 
@@ -311,7 +298,7 @@ namespace LuckDraw.Tests
         }
 
         [Fact]
-        public void Upgrade_From4191SetsVersionsAndLogs()
+        public void Upgrade_From4191SetsVersionsLogsAndCopiesContact()
         {
             string old101 = units.GetParametersValue(101), old102 = units.GetParametersValue(102);
             units.SetParametersValue(101, "4.1.9.1");
@@ -320,13 +307,17 @@ namespace LuckDraw.Tests
             long start = File.Exists(log) ? new FileInfo(log).Length : 0;
             try
             {
-                string message = null;
+                string message = null, email = null;
                 bool again = true;
-                Drive<frmUpdateData>(() => { using (frmUpdateData f = new frmUpdateData()) f.ShowDialog(); }, f =>
+                List<string> texts = Drive<frmUpdateData>(() => { using (frmUpdateData f = new frmUpdateData()) f.ShowDialog(); }, f =>
                 {
                     message = Field<Label>(f, "lblMessage").Text;
                     again = Field<Button>(f, "btnUpdateData").Enabled;
+                    email = Field<TextBox>(f, "txtEmail").Text;
+                    typeof(frmUpdateData).GetMethod("txtEmail_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
                 });
+                Assert.Equal(new List<string> { "复制Email成功！" }, texts);
+                Assert.Equal(email, Clipboard.GetText());
                 Assert.StartsWith("恭喜", message);
                 Assert.False(again);
                 Assert.Equal(units.AssemblyVersion, units.GetParametersValue(101));
