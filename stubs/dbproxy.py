@@ -163,6 +163,8 @@ class Session:
                     continue
                 break
             self.server = socket.create_connection(SERVER)
+            for s in (self.client, self.server):
+                s.setsockopt(socket.IPPROTO_TCP, socket.TCP_NODELAY, 1)
             self.server.sendall(struct.pack("!i", length) + body)
             if code == 80877102:  # cancel request: nothing comes back
                 return

@@ -14,6 +14,8 @@ namespace syrivan.Code
             if (!File.Exists(file))
                 return null;
             XmlDocument doc = new XmlDocument();
+            // Keeps empty elements empty when the file is saved again.
+            doc.PreserveWhitespace = true;
             doc.Load(file);
             return doc;
         }
