@@ -53,7 +53,7 @@ namespace syrivan
         }
 
         /// <summary>
-        /// 音乐长度（秒），读不到时为0
+        /// 音乐长度（整秒，向上取整），读不到时为0
         /// </summary>
         public int Duration
         {
@@ -64,7 +64,7 @@ namespace syrivan
                 int milliseconds;
                 if (!int.TryParse(length.ToString().Trim(), out milliseconds))
                     return 0;
-                return milliseconds / 1000;
+                return (milliseconds + 999) / 1000;
             }
         }
     }

@@ -361,9 +361,9 @@ namespace syrivan
             {
                 control_IsSys = "0";
                 #region 保存到当前
-                // Copies every column of the row named by controlIdValue and replaces only IsSys
-                // and the scope columns, so settings of groups that are not written below carry
-                // over from the source row.
+                // Copies the row named by controlIdValue, all but its type and order, and replaces
+                // only IsSys and the scope columns, so settings of groups that are not written below
+                // carry over from the source row.
                 sbSQL = new StringBuilder("insert into att_control(");
                 sbSQL.Append("control_IsSys,activity_ID,program_ID,item_ID,control_Global,control_Belong,control_Name,control_Title,control_IsXY,control_X,control_Y,");
                 sbSQL.Append("control_IsDefaultXY,control_Align,control_IsAutoSize,control_IsWidthHeight,control_Width,control_Height,");
@@ -390,6 +390,12 @@ namespace syrivan
                     // txtcontrol_GlobalOld.
                     txtcontrol_IsSys.Text = "0";
                     txtcontrol_ID.Text = _control_ID;
+                    // The copy leaves control_Type empty, and initControlAssembly needs it to apply
+                    // auto-size and text alignment, so the copy takes the shown element's type.
+                    MyHelper.ParameterAdd("control_Type", control_Type, DbType.String, 255);
+                    MyHelper.ParameterAdd("control_ID", int.Parse(_control_ID), DbType.Int32, 4);
+                    MyHelper.ExecuteNonQuery("update att_control set control_Type=? where control_ID=?");
+                    MyHelper.ParametersClear();
 
                     // Each group is written only when its txtcontrol_Is* flag is "1". Position and
                     // alignment are skipped while default XY is on, and width and height while
@@ -713,7 +719,7 @@ namespace syrivan
                     {
                         txtcontrol_ForeColor.Text = control_ForeColor.ToString();
                         txtcontrol_Font.Text = control_Font.ToString();
-                        cmbcontrol_TextAlign.SelectedValue = control_TextAlign;
+                        cmbcontrol_TextAlign.SelectedValue = control_TextAlign.ToString();
                         panFont.Visible = true;
                     }
                     else

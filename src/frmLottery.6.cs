@@ -187,6 +187,7 @@ namespace syrivan
                 }
                 else
                 {
+                    _Control.AutoSize = false;
                     _Control.Size = new System.Drawing.Size(control_Width, control_Height);
                 }
             }
