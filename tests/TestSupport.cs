@@ -9,8 +9,29 @@ using Xunit;
 // The tests share one database and one set of files beside the exe.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
+namespace System.Runtime.CompilerServices
+{
+    [AttributeUsage(AttributeTargets.Method)]
+    sealed class ModuleInitializerAttribute : Attribute { }
+}
+
 namespace LuckDraw.Tests
 {
+    static class Start
+    {
+        /// <summary>
+        /// The program reads its files at BaseDirectory + "MyFiles/...", as the exe's base folder
+        /// ends with a separator; the test runner's app domain gives its folder without one.
+        /// </summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void BaseDirectoryAsTheExeHasIt()
+        {
+            AppDomainSetup setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(AppDomain.CurrentDomain);
+            if (!setup.ApplicationBase.EndsWith("/"))
+                setup.ApplicationBase += "/";
+        }
+    }
+
     /// <summary>
     /// SQL through the program's own data layer, for setting up and checking rows.
     /// </summary>
