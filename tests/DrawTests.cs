@@ -51,11 +51,14 @@ namespace LuckDraw.Tests
                 ItemID = Db.Table("select item_ID from att_item where program_ID=" + ProgramID).Rows[0][0].ToString();
                 Db.Exec("insert into att_prize(item_ID,prize_Title,prize_PicPath,prize_Num,prize_EveryNum,prize_OrderID) values(" + ItemID + ",'" + Title + "奖品','',3,1,1)");
                 for (int i = 1; i <= 60; i++)
-                {
-                    string no = "0D6" + Title.Substring(Title.Length - 3) + i.ToString("00");
-                    Users.Add(no);
-                    Db.Exec("insert into att_user(class_ID,user_No,user_Name,user_Dept,user_Post,user_Company,user_Mobile,user_Phone,user_Email,user_IDCard) values(1,'" + no + "','员工" + i + "','','','','','','','')");
-                }
+                    Users.Add("0D6" + Title.Substring(Title.Length - 3) + i.ToString("00"));
+                Db.Exec("insert into att_user(class_ID,user_No,user_Name,user_Dept,user_Post,user_Company,user_Mobile,user_Phone,user_Email,user_IDCard) values" + string.Join(",", Users.Select(no => "(1,'" + no + "','员工" + no + "','','','','','','','')")));
+            }
+
+            /// <summary>Level list entries: 0 forbid, 1 allow, 2 designate.</summary>
+            public void ItemUsers(int type, IEnumerable<string> nos)
+            {
+                Db.Exec("insert into att_itemuser(item_ID,itemuser_TypeID,user_No) values" + string.Join(",", nos.Select(no => "(" + ItemID + "," + type + ",'" + no + "')")));
             }
 
             public string UserList(IEnumerable<string> nos)
@@ -176,7 +179,7 @@ namespace LuckDraw.Tests
             {
                 // A designated (内定) entry outside the first 50 is ignored by the free copy.
                 string outside = s.Users.Except(s.FirstFifty()).First();
-                Db.Exec("insert into att_itemuser(item_ID,itemuser_TypeID,user_No) values(" + s.ItemID + ",2,'" + outside + "')");
+                s.ItemUsers(2, new[] { outside });
                 frmLottery f = Open(s);
                 try
                 {
@@ -216,8 +219,7 @@ namespace LuckDraw.Tests
             using (Stage s = new Stage("B"))
             {
                 // Allowed are only participants beyond the first 50: the free copy finds none.
-                foreach (string no in s.Users.Except(s.FirstFifty()))
-                    Db.Exec("insert into att_itemuser(item_ID,itemuser_TypeID,user_No) values(" + s.ItemID + ",1,'" + no + "')");
+                s.ItemUsers(1, s.Users.Except(s.FirstFifty()));
                 frmLottery f = Open(s);
                 try
                 {
@@ -242,10 +244,8 @@ namespace LuckDraw.Tests
                 // Allowed: all of the stage's participants; forbidden: all but two of the first 50.
                 List<string> first = s.FirstFifty();
                 List<string> left = first.Take(2).ToList();
-                foreach (string no in s.Users)
-                    Db.Exec("insert into att_itemuser(item_ID,itemuser_TypeID,user_No) values(" + s.ItemID + ",1,'" + no + "')");
-                foreach (string no in first.Skip(2))
-                    Db.Exec("insert into att_itemuser(item_ID,itemuser_TypeID,user_No) values(" + s.ItemID + ",0,'" + no + "')");
+                s.ItemUsers(1, s.Users);
+                s.ItemUsers(0, first.Skip(2));
                 frmLottery f = Open(s);
                 try
                 {
