@@ -22,16 +22,6 @@ namespace LuckDraw.Tests
     public class DrawTests
     {
         /// <summary>
-        /// The program's own start gives a base folder ending in "/", to which the code appends
-        /// "MyFiles/..."; the test runner's application domain names it without one, so it is added.
-        /// </summary>
-        static DrawTests()
-        {
-            AppDomainSetup setup = (AppDomainSetup)typeof(AppDomain).GetMethod("getSetup", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(AppDomain.CurrentDomain, null);
-            setup.ApplicationBase = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/";
-        }
-
-        /// <summary>
         /// One activity with one unit, one level and one prize, plus 60 participants.
         /// </summary>
         sealed class Stage : IDisposable
