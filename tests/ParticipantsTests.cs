@@ -381,6 +381,7 @@ namespace LuckDraw.Tests
             frmUserManage f = Open(2);
             try
             {
+                Get<TabControl>(f, "tabControl2").SelectedIndex = 1;
                 Get<Button>(f, "btnUserInfoColumnSelectAll").PerformClick();
                 Get<CheckBox>(f, "chbFirstTitle").Checked = true;
                 Get<TextBox>(f, "txtUserInfo").Text = text;
@@ -557,7 +558,10 @@ namespace LuckDraw.Tests
                 Assert.Equal(new List<string> { "组别设置" }, OpenedForms(() => Get<Button>(f, "btnSetUserClass").PerformClick()));
                 Assert.Equal(new List<string> { "组别选择" }, OpenedForms(() => Get<Button>(f, "btnSelectClass").PerformClick()));
                 Assert.Equal(new List<string> { "组别选择" }, OpenedForms(() => Call(f, "txtclass_IDs_Click")));
+                Get<TabControl>(f, "tabControl1").SelectedIndex = 1;
                 Assert.Equal(new List<string> { "组别选择" }, OpenedForms(() => Get<Button>(f, "btnBatchclass_ID").PerformClick()));
+                Get<TabControl>(f, "tabControl1").SelectedIndex = 2;
+                Get<TabControl>(f, "tabControl2").SelectedIndex = 2;
                 Assert.Equal(new List<string> { "组别选择" }, OpenedForms(() => Get<Button>(f, "btnSelectClassPic").PerformClick()));
             }
             finally
