@@ -273,6 +273,7 @@ namespace LuckDraw.Tests
         {
             Db.Exec("insert into att_user(class_ID,user_No,user_Name,user_Dept) values(1,'U8X001','导出','财务部')");
             string xls = Path.Combine(Path.GetTempPath(), "u8-page-" + Guid.NewGuid().ToString("N") + ".xls");
+            string wps = Path.Combine(Path.GetTempPath(), "u8-all-" + Guid.NewGuid().ToString("N") + ".xls");
             string txt = Path.Combine(Path.GetTempPath(), "u8-all-" + Guid.NewGuid().ToString("N") + ".txt");
             frmUserManage f = Open(0);
             try
@@ -280,6 +281,7 @@ namespace LuckDraw.Tests
                 Get<TextBox>(f, "txtuser_Nos").Text = "U8X001";
                 Get<Button>(f, "btnSearch").PerformClick();
                 Assert.Contains("数据已经成功导出!", SaveAs(() => Get<Button>(f, "btnExport").PerformClick(), xls, 1));
+                Assert.Contains("数据已经成功导出!", SaveAs(() => Get<Button>(f, "btnExportAll").PerformClick(), wps, 2));
                 Assert.Contains("数据已经成功导出!", SaveAs(() => Get<Button>(f, "btnExportAll").PerformClick(), txt, 3));
 
                 ISheet sheet;
@@ -289,6 +291,11 @@ namespace LuckDraw.Tests
                 Assert.Equal("U8X001", sheet.GetRow(1).GetCell(1).StringCellValue);
                 Assert.Equal("财务部", sheet.GetRow(1).GetCell(3).StringCellValue);
                 Assert.Equal(2, sheet.PhysicalNumberOfRows);
+
+                using (FileStream fs = File.OpenRead(wps))
+                    sheet = new HSSFWorkbook(fs).GetSheet("参选用户");
+                Assert.Equal("分组", sheet.GetRow(0).GetCell(0).StringCellValue);
+                Assert.Equal(Db.Count("select count(*) from att_user u inner join att_class c on c.class_ID=u.class_ID") + 1, sheet.PhysicalNumberOfRows);
 
                 string[] lines = File.ReadAllLines(txt);
                 Assert.Equal("分组,编号,姓名,部门,岗位,手机,电话,邮件,身份证,单位", lines[0]);
@@ -300,6 +307,7 @@ namespace LuckDraw.Tests
                 f.Dispose();
                 Cleanup("U8X%");
                 File.Delete(xls);
+                File.Delete(wps);
                 File.Delete(txt);
             }
         }
