@@ -1011,9 +1011,9 @@ namespace syrivan
                 string itemPath = "";
                 itemPath = System.AppDomain.CurrentDomain.BaseDirectory + "MyFiles/Picture/Head";
                 syrivan.Code.Files.CreateDir(itemPath);
-                // The extension is whatever follows the last dot, so "C:\\a\\p.JPG" gives "JPG"
-                // and the copy is named, e.g., 001.JPG.
-                string newFileType = UserPicOrign.Substring(UserPicOrign.LastIndexOf(".") + 1, UserPicOrign.Length - UserPicOrign.LastIndexOf(".") - 1);
+                // The extension is whatever follows the last dot, lower-cased, so "C:\\a\\p.JPG"
+                // gives "jpg" and the copy is named, e.g., 001.jpg, the name the photo is read by.
+                string newFileType = UserPicOrign.Substring(UserPicOrign.LastIndexOf(".") + 1, UserPicOrign.Length - UserPicOrign.LastIndexOf(".") - 1).ToLower();
                 itemPath = itemPath + "/" + user_No + "." + newFileType;
                 if (!syrivan.Code.Files.ExistsFile(itemPath))
                 {

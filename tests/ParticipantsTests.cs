@@ -207,7 +207,9 @@ namespace LuckDraw.Tests
         [Fact]
         public void U02_AddEditDeleteWithHeadPhoto()
         {
-            string photo = Jpg(Path.Combine(Path.GetTempPath(), "u8photo"), "face");
+            // A camera's upper-case extension; the copy must still be <number>.jpg.
+            string photo = Path.Combine(Path.GetTempPath(), "u8-face-" + Guid.NewGuid().ToString("N") + ".JPG");
+            File.Move(Jpg(Path.GetTempPath(), "u8-face"), photo);
             string head = Head + "U8E001.jpg";
             frmUserManage f = Open(0);
             try
@@ -236,6 +238,7 @@ namespace LuckDraw.Tests
                 f.Dispose();
                 Cleanup("U8E%");
                 File.Delete(head);
+                File.Delete(photo);
             }
         }
 
