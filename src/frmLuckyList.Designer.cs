@@ -256,7 +256,8 @@ namespace syrivan
             this.dgvAwardList.RowHeadersWidth = 10;
             dataGridViewCellStyle5.Font = new System.Drawing.Font("宋体", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.dgvAwardList.RowsDefaultCellStyle = dataGridViewCellStyle5;
-            this.dgvAwardList.RowTemplate.Height = 30;
+            this.dgvAwardList.RowTemplate.Height = 40;
+            this.dgvAwardList.RowTemplate.DefaultCellStyle.Font = new System.Drawing.Font("宋体", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.dgvAwardList.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvAwardList.Size = new System.Drawing.Size(742, 296);
             this.dgvAwardList.TabIndex = 48;
@@ -498,7 +499,8 @@ namespace syrivan
             this.dgvAwardCount.RowHeadersWidth = 10;
             dataGridViewCellStyle10.Font = new System.Drawing.Font("宋体", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.dgvAwardCount.RowsDefaultCellStyle = dataGridViewCellStyle10;
-            this.dgvAwardCount.RowTemplate.Height = 30;
+            this.dgvAwardCount.RowTemplate.Height = 40;
+            this.dgvAwardCount.RowTemplate.DefaultCellStyle.Font = new System.Drawing.Font("宋体", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.dgvAwardCount.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvAwardCount.Size = new System.Drawing.Size(742, 367);
             this.dgvAwardCount.TabIndex = 49;

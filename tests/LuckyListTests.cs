@@ -1,0 +1,311 @@
+/*
+ * The winners list (frmLuckyList) and the printing jobs, through the program's own forms: the main
+ * window is shown, an activity, unit and level are picked in its lists, and the winners list is
+ * opened by the main menu's own handler, as F5 does. Each test makes its own activity, levels,
+ * prizes, participants and winners (titles prefixed L9) and removes them afterwards.
+ */
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Windows.Forms;
+using NPOI.HSSF.UserModel;
+using syrivan;
+using syrivan.Code;
+using Xunit;
+
+namespace LuckDraw.Tests
+{
+    public class LuckyListTests : IDisposable
+    {
+        private const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+        private static readonly string PdfDir = "/root/PDF";
+
+        private readonly string tag = "L9" + Guid.NewGuid().ToString("N").Substring(0, 6);
+        private readonly string activity, program;
+        private readonly int activityId, programId, item1, item2, prize1B;
+        private readonly List<Form> opened = new List<Form>();
+
+        /// <summary>
+        /// 一个活动、一个单元、两个奖级（一等奖名额2已抽满，二等奖名额4已抽2），每级两个奖品，四名中奖者分三批
+        /// </summary>
+        public LuckyListTests()
+        {
+            activity = tag + "年会";
+            program = tag + "单元";
+            Db.Exec("insert into att_activity(activity_Title,activity_XinyunBangdanText,activity_IsDefault,activity_OrderID) values('" + activity + "','" + tag + "榜',0,1)");
+            activityId = Db.Count("select max(activity_ID) from att_activity where activity_Title='" + activity + "'");
+            Db.Exec("insert into att_program(activity_ID,program_Title,program_Mainpart,program_IsAllowRepickSameitem,program_IsallowRepickAnotheritem,program_IsShowCongratulationsPic,program_IsOpenBeginMusic,program_IsOpenEndMusic,program_EndSeconds,program_OrderID,program_Interval) values(" + activityId + ",'" + program + "','姓名',0,0,0,0,0,0,1,50)");
+            programId = Db.Count("select max(program_ID) from att_program where activity_ID=" + activityId);
+            item1 = AddItem("一等奖", 2, 2, 2);
+            item2 = AddItem("二等奖", 4, 2, 1);
+            foreach (int item in new[] { item1, item2 })
+                foreach (string p in new[] { "A", "B" })
+                    Db.Exec("insert into att_prize(item_ID,prize_Title,prize_PicPath,prize_Num,prize_EveryNum,prize_OrderID) values(" + item + ",'" + tag + item + "奖品" + p + "','',10,1,1)");
+            prize1B = Db.Count("select max(prize_ID) from att_prize where item_ID=" + item1);
+            for (int i = 1; i <= 4; i++)
+                Db.Exec("insert into att_user(class_ID,user_No,user_Name,user_Dept) values(1,'" + tag + i + "','" + tag + "员工" + i + "','" + tag + "部门" + i % 2 + "')");
+            AddWinner(1, item1, 1);
+            AddWinner(2, item1, 1);
+            AddWinner(3, item2, 2);
+            AddWinner(4, item2, 3);
+        }
+
+        private int AddItem(string title, int places, int drawn, int order)
+        {
+            Db.Exec("insert into att_item(program_ID,item_Title,item_IsPrizeRolling,item_IsPrizePicRolling,item_IsPrizeRand,item_Isuser_NoShow,item_Isuser_NoRolling,item_Isuser_NameShow,item_Isuser_NameRolling,item_IsUserPicShow,item_IsUserPicRolling,item_PlaceNum,item_AwardNum,item_EveryTurn,item_ColumnsNum,item_OrderID) values(" + programId + ",'" + title + "',0,0,0,1,1,1,1,0,0," + places + "," + drawn + ",1,1," + order + ")");
+            return Db.Count("select max(item_ID) from att_item where program_ID=" + programId);
+        }
+
+        private void AddWinner(int user, int item, int batch)
+        {
+            Db.Exec("insert into att_awards(user_No,awards_Mainpart,item_ID,prize_ID,prize_EveryNum,awards_Batch,turnplan_TurnNo,awards_IsDeleted,awards_PrizeState) select '" + tag + user + "','" + tag + "员工" + user + "'," + item + ",min(prize_ID),1," + batch + ",0,0,'未领' from att_prize where item_ID=" + item);
+        }
+
+        public void Dispose()
+        {
+            foreach (Form f in opened)
+            {
+                f.Close();
+                f.Dispose();
+            }
+            Db.Exec("delete from att_awards where item_ID in (" + item1 + "," + item2 + ")");
+            Db.Exec("delete from att_prize where item_ID in (" + item1 + "," + item2 + ")");
+            Db.Exec("delete from att_item where program_ID=" + programId);
+            Db.Exec("delete from att_program where activity_ID=" + activityId);
+            Db.Exec("delete from att_activity where activity_ID=" + activityId);
+            Db.Exec("delete from att_user where user_No like '" + tag + "%'");
+        }
+
+        // ---- helpers: the main window, the winners list it opens, reflection on form members ----
+
+        private static T Get<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, All).GetValue(o);
+        }
+
+        private static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, All).Invoke(o, args);
+        }
+
+        private static void Click(object form, string button)
+        {
+            Get<Button>(form, button).PerformClick();
+        }
+
+        /// <summary>
+        /// 显示主窗口，按F2切换到抽奖模式，在其列表中选中本测试的活动、单元（及奖级）
+        /// </summary>
+        private frmLottery Main(string level = null)
+        {
+            var sw = System.Diagnostics.Stopwatch.StartNew();
+            frmLottery main = new frmLottery();
+            File.AppendAllText("/tmp/i9-times", "ctor " + sw.ElapsedMilliseconds + "\n");
+            opened.Add(main);
+            Ui.Answer(() => { main.Show(); Application.DoEvents(); });
+            File.AppendAllText("/tmp/i9-times", "show " + sw.ElapsedMilliseconds + "\n");
+            Call(main, "选择1主题2单元ToolStripMenuItem_Click", main, EventArgs.Empty);
+            Get<ListBox>(main, "lbxActivity").SelectedItem = activity;
+            Get<ListBox>(main, "lbxProgram").SelectedItem = program;
+            if (level != null)
+            {
+                ListView items = Get<ListView>(main, "lvwItem");
+                items.FindItemWithText(level).Selected = true;
+                Call(main, "lvwItem_SelectedIndexChanged", items, EventArgs.Empty);
+            }
+            Application.DoEvents();
+            File.AppendAllText("/tmp/i9-times", "selected " + sw.ElapsedMilliseconds + "\n");
+            return main;
+        }
+
+        /// <summary>
+        /// 用主菜单“幸运榜单”打开榜单（模态），榜单显示后执行act，然后关闭它
+        /// </summary>
+        private void WithList(frmLottery main, Action<frmLuckyList> act)
+        {
+            Exception error = null;
+            frmLuckyList shown = null;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                frmLuckyList list = Application.OpenForms.OfType<frmLuckyList>().FirstOrDefault(f => f.Visible);
+                if (list == null)
+                    return;
+                timer.Stop();
+                shown = list;
+                try
+                {
+                    act(list);
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+                list.Close();
+            };
+            timer.Start();
+            Call(main, "幸运榜单ToolStripMenuItem_Click", main, EventArgs.Empty);
+            timer.Dispose();
+            Assert.NotNull(shown);
+            opened.Add(shown);
+            if (error != null)
+                ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
+        private static List<DataGridViewRow> Rows(frmLuckyList list)
+        {
+            return Get<DataGridView>(list, "dgvAwardList").Rows.Cast<DataGridViewRow>().ToList();
+        }
+
+        private static string Cell(DataGridViewRow row, string column)
+        {
+            return Convert.ToString(row.Cells[column].Value);
+        }
+
+        /// <summary>
+        /// 双击一行，勾选它（榜单的勾选列只读，双击是勾选的方式）
+        /// </summary>
+        private static void Tick(frmLuckyList list, string userName)
+        {
+            DataGridView grid = Get<DataGridView>(list, "dgvAwardList");
+            DataGridViewRow row = Rows(list).First(r => Cell(r, "user_Name") == userName);
+            grid.CurrentCell = row.Cells["user_Name"];
+            Call(list, "dgvAwardList_CellDoubleClick", grid, new DataGridViewCellEventArgs(row.Cells["user_Name"].ColumnIndex, row.Index));
+        }
+
+        private static string[] PdfFiles()
+        {
+            return Directory.Exists(PdfDir) ? Directory.GetFiles(PdfDir, "*.pdf") : new string[0];
+        }
+
+        /// <summary>
+        /// 等打印机（CUPS PDF）写出新的PDF文件
+        /// </summary>
+        private static string[] NewPdfs(string[] before)
+        {
+            for (int i = 0; i < 100; i++)
+            {
+                string[] added = PdfFiles().Except(before).Where(f => new FileInfo(f).Length > 0).ToArray();
+                if (added.Length > 0)
+                    return added;
+                System.Threading.Thread.Sleep(100);
+                Application.DoEvents();
+            }
+            return new string[0];
+        }
+
+        // ---- the jobs ----
+
+        /// <summary>
+        /// L01 / M08: 主窗口的“幸运榜单”打开本活动的榜单；按单元、奖级、批次、姓名筛选，显示所有；统计页按奖级计名额与已抽
+        /// </summary>
+        [Fact]
+        public void L01_OpenedFromMainWindow_FiltersAndCounts()
+        {
+            frmLottery main = Main();
+            WithList(main, list =>
+            {
+                Assert.Equal(tag + "榜", list.Text);
+                Assert.Equal(4, Rows(list).Count);
+                Assert.All(Rows(list), r => Assert.Equal(activity, Cell(r, "activity")));
+
+                Get<ComboBox>(list, "cmbprogram").SelectedValue = programId;
+                Get<ComboBox>(list, "cmbitem").SelectedValue = item2;
+                Click(list, "btnSearchAwards");
+                Assert.Equal(new[] { tag + "员工4", tag + "员工3" }, Rows(list).Select(r => Cell(r, "user_Name")));
+
+                Get<ComboBox>(list, "cmbawards_Batch").SelectedValue = 3;
+                Click(list, "btnSearchAwards");
+                Assert.Equal(new[] { tag + "员工4" }, Rows(list).Select(r => Cell(r, "user_Name")));
+
+                Click(list, "btnSearchAll");
+                Get<TextBox>(list, "txtuser_Names").Text = "员工2";
+                Click(list, "btnSearchAwards");
+                Assert.Equal(new[] { tag + "员工2" }, Rows(list).Select(r => Cell(r, "user_Name")));
+
+                Click(list, "btnSearchAll");
+                Assert.Equal(4, Rows(list).Count);
+                Assert.Equal("", Get<TextBox>(list, "txtuser_Names").Text);
+
+                List<string[]> counts = Get<DataGridView>(list, "dgvAwardCount").Rows.Cast<DataGridViewRow>()
+                    .Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray()).ToList();
+                Assert.Equal(new[]
+                {
+                    new[] { activity, program, "一等奖", "2", "2", "0" },
+                    new[] { activity, program, "二等奖", "4", "2", "2" },
+                    new[] { activity, program + "小计", "", "6", "4", "2" },
+                    new[] { "", activity + "总计", "", "6", "4", "2" },
+                }, counts);
+            });
+        }
+
+        /// <summary>
+        /// L02: 删除（标记）一行后名额退回、主窗口刷新奖级列表；全选后彻底删除全部
+        /// </summary>
+        [Fact]
+        public void L02_DeleteMarkedThenAllForGood()
+        {
+            frmLottery main = Main("一等奖");
+            ListView levels = Get<ListView>(main, "lvwItem");
+            Assert.Equal(1, levels.SelectedItems.Count);
+            WithList(main, list =>
+            {
+                Tick(list, tag + "员工1");
+                List<string> texts = Ui.Answer(() => Click(list, "btnDelete"), DialogResult.Yes);
+                Assert.Contains("选择的 中奖明细", texts.Single());
+                Assert.Equal(1, Db.Count("select awards_IsDeleted from att_awards where user_No='" + tag + "1'"));
+                Assert.Equal(1, Db.Count("select item_AwardNum from att_item where item_ID=" + item1));
+                Assert.Equal("已删除", Cell(Rows(list).First(r => Cell(r, "user_Name") == tag + "员工1"), "awards_IsDeleted"));
+                Assert.Equal(0, levels.SelectedItems.Count);
+                Assert.Equal(2, levels.Items.Count);
+
+                Click(list, "button6");
+                texts = Ui.Answer(() => Click(list, "btnDelClear"), DialogResult.Yes);
+                Assert.Contains("所有 中奖明细", texts.Single());
+                Assert.Empty(Rows(list));
+                Assert.Equal(0, Db.Count("select count(*) from att_awards where item_ID in (" + item1 + "," + item2 + ")"));
+                Assert.Equal(0, Db.Count("select sum(item_AwardNum) from att_item where program_ID=" + programId));
+            });
+        }
+
+        /// <summary>
+        /// L03: 领奖、弃奖、换领所选奖品；已删除的行不变
+        /// </summary>
+        [Fact]
+        public void L03_ClaimForfeitExchange()
+        {
+            Db.Exec("update att_awards set awards_IsDeleted=1 where user_No='" + tag + "4'");
+            WithList(Main(), list =>
+            {
+                Tick(list, tag + "员工3");
+                Tick(list, tag + "员工4");
+                Click(list, "button3");
+                Assert.Equal("已领", Db.Table("select awards_PrizeState from att_awards where user_No='" + tag + "3'").Rows[0][0]);
+                Assert.Equal("未领", Db.Table("select awards_PrizeState from att_awards where user_No='" + tag + "4'").Rows[0][0]);
+
+                Tick(list, tag + "员工3");
+                Tick(list, tag + "员工4");
+                Tick(list, tag + "员工2");
+                Click(list, "button4");
+                Assert.Equal("弃奖", Db.Table("select awards_PrizeState from att_awards where user_No='" + tag + "2'").Rows[0][0]);
+                Assert.Equal("弃奖", Cell(Rows(list).First(r => Cell(r, "user_Name") == tag + "员工2"), "awards_PrizeState"));
+
+                ComboBox prizes = Get<ComboBox>(list, "chbPrize");
+                Assert.Equal(2, prizes.Items.Count);
+                prizes.SelectedValue = prize1B;
+                List<string> texts = Ui.Answer(() => Click(list, "button1"), DialogResult.Yes);
+                Assert.Contains(tag + item1 + "奖品B", texts.Single());
+                DataRow row = Db.Table("select prize_ID,awards_PrizeState from att_awards where user_No='" + tag + "2'").Rows[0];
+                Assert.Equal(prize1B.ToString(), row["prize_ID"].ToString());
+                Assert.Equal("已领", row["awards_PrizeState"]);
+                Assert.Equal(tag + item1 + "奖品B", Cell(Rows(list).First(r => Cell(r, "user_Name") == tag + "员工2"), "prize_Title"));
+            });
+        }
+    }
+}
