@@ -179,6 +179,45 @@ namespace LuckDraw.Tests
             Call(list, "dgvAwardList_CellDoubleClick", grid, new DataGridViewCellEventArgs(row.Cells["user_Name"].ColumnIndex, row.Index));
         }
 
+        /// <summary>
+        /// 在action打开的“导出文件保存为”窗口里填上path并按保存，其后的提示框按“确定”，返回提示框的文字
+        /// </summary>
+        private static List<string> SaveAs(Action action, string path)
+        {
+            List<string> texts = new List<string>();
+            HashSet<Form> before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (before.Contains(f) || !f.Modal || !f.Visible)
+                        continue;
+                    before.Add(f);
+                    if (f.GetType().Name == "DialogForm")
+                    {
+                        f.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = path;
+                        Button save = f.Controls.OfType<Button>().First(b => b.Text == "Save");
+                        f.BeginInvoke((Action)save.PerformClick);
+                        continue;
+                    }
+                    FieldInfo text = f.GetType().GetField("msgbox_text", All);
+                    texts.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                    f.DialogResult = DialogResult.OK;
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return texts;
+        }
+
         private static string[] PdfFiles()
         {
             return Directory.Exists(PdfDir) ? Directory.GetFiles(PdfDir, "*.pdf") : new string[0];
@@ -306,6 +345,46 @@ namespace LuckDraw.Tests
                 Assert.Equal("已领", row["awards_PrizeState"]);
                 Assert.Equal(tag + item1 + "奖品B", Cell(Rows(list).First(r => Cell(r, "user_Name") == tag + "员工2"), "prize_Title"));
             });
+        }
+        /// <summary>
+        /// L04: 导出明细与导出统计写出.xls文件（Microsoft Excel格式），表头与各行同表格所示
+        /// </summary>
+        [Fact]
+        public void L04_ExportDetailsAndStatistics()
+        {
+            string details = Path.Combine(Path.GetTempPath(), tag + "明细.xls");
+            string statistics = Path.Combine(Path.GetTempPath(), tag + "统计.xls");
+            try
+            {
+                WithList(Main(), list =>
+                {
+                    SaveAs(() => Click(list, "btnExport"), details);
+                    SaveAs(() => Click(list, "button7"), statistics);
+                });
+                using (FileStream stream = File.OpenRead(details))
+                {
+                    NPOI.SS.UserModel.ISheet sheet = new HSSFWorkbook(stream).GetSheetAt(0);
+                    Assert.Equal(tag + "榜明细", sheet.SheetName);
+                    List<string> header = sheet.GetRow(0).Cells.Select(c => c.ToString()).ToList();
+                    Assert.Contains("姓名", header);
+                    Assert.DoesNotContain("awards_ID", header);
+                    Assert.Equal(5, sheet.PhysicalNumberOfRows);
+                    string name = sheet.GetRow(1).GetCell(header.IndexOf("姓名")).ToString();
+                    Assert.EndsWith(tag + "员工4", name);
+                }
+                using (FileStream stream = File.OpenRead(statistics))
+                {
+                    NPOI.SS.UserModel.ISheet sheet = new HSSFWorkbook(stream).GetSheetAt(0);
+                    Assert.Equal(tag + "榜统计", sheet.SheetName);
+                    Assert.Equal(5, sheet.PhysicalNumberOfRows);
+                    Assert.EndsWith(activity + "总计", sheet.GetRow(4).Cells.Select(c => c.ToString()).First(t => t.Contains("总计")));
+                }
+            }
+            finally
+            {
+                File.Delete(details);
+                File.Delete(statistics);
+            }
         }
     }
 }
