@@ -32,6 +32,15 @@ namespace LuckDraw.Tests
         private readonly List<Form> opened = new List<Form>();
 
         /// <summary>
+        /// 程序自己启动时基目录以“/”结尾，代码在其后接“MyFiles/...”；测试进程的基目录没有，补上
+        /// </summary>
+        static LuckyListTests()
+        {
+            AppDomainSetup setup = (AppDomainSetup)typeof(AppDomain).GetMethod("getSetup", All).Invoke(AppDomain.CurrentDomain, null);
+            setup.ApplicationBase = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/";
+        }
+
+        /// <summary>
         /// 一个活动、一个单元、两个奖级（一等奖名额2已抽满，二等奖名额4已抽2），每级两个奖品，四名中奖者分三批
         /// </summary>
         public LuckyListTests()
@@ -40,7 +49,7 @@ namespace LuckDraw.Tests
             program = tag + "单元";
             Db.Exec("insert into att_activity(activity_Title,activity_XinyunBangdanText,activity_IsDefault,activity_OrderID) values('" + activity + "','" + tag + "榜',0,1)");
             activityId = Db.Count("select max(activity_ID) from att_activity where activity_Title='" + activity + "'");
-            Db.Exec("insert into att_program(activity_ID,program_Title,program_Mainpart,program_IsAllowRepickSameitem,program_IsallowRepickAnotheritem,program_IsShowCongratulationsPic,program_IsOpenBeginMusic,program_IsOpenEndMusic,program_EndSeconds,program_OrderID,program_Interval) values(" + activityId + ",'" + program + "','姓名',0,0,0,0,0,0,1,50)");
+            Db.Exec("insert into att_program(activity_ID,program_Title,program_Mainpart,program_IsAllowRepickSameitem,program_IsallowRepickAnotheritem,program_IsShowCongratulationsPic,program_IsOpenBeginMusic,program_IsOpenEndMusic,program_EndSeconds,program_OrderID,program_Interval,program_IsShowStar,program_StarBegin,program_StarEnd,program_StarChar) values(" + activityId + ",'" + program + "','姓名',0,0,0,0,0,0,1,50,0,1,1,'*')");
             programId = Db.Count("select max(program_ID) from att_program where activity_ID=" + activityId);
             item1 = AddItem("一等奖", 2, 2, 2);
             item2 = AddItem("二等奖", 4, 2, 1);
@@ -104,12 +113,9 @@ namespace LuckDraw.Tests
         /// </summary>
         private frmLottery Main(string level = null)
         {
-            var sw = System.Diagnostics.Stopwatch.StartNew();
             frmLottery main = new frmLottery();
-            File.AppendAllText("/tmp/i9-times", "ctor " + sw.ElapsedMilliseconds + "\n");
             opened.Add(main);
             Ui.Answer(() => { main.Show(); Application.DoEvents(); });
-            File.AppendAllText("/tmp/i9-times", "show " + sw.ElapsedMilliseconds + "\n");
             Call(main, "选择1主题2单元ToolStripMenuItem_Click", main, EventArgs.Empty);
             Get<ListBox>(main, "lbxActivity").SelectedItem = activity;
             Get<ListBox>(main, "lbxProgram").SelectedItem = program;
@@ -120,7 +126,6 @@ namespace LuckDraw.Tests
                 Call(main, "lvwItem_SelectedIndexChanged", items, EventArgs.Empty);
             }
             Application.DoEvents();
-            File.AppendAllText("/tmp/i9-times", "selected " + sw.ElapsedMilliseconds + "\n");
             return main;
         }
 
@@ -129,28 +134,38 @@ namespace LuckDraw.Tests
         /// </summary>
         private void WithList(frmLottery main, Action<frmLuckyList> act)
         {
+            WithDialog(() => Call(main, "幸运榜单ToolStripMenuItem_Click", main, EventArgs.Empty), act);
+        }
+
+        /// <summary>
+        /// open打开模态窗口T（其间的提示框按“确定”），窗口显示后执行act，然后关闭它
+        /// </summary>
+        private void WithDialog<T>(Action open, Action<T> act) where T : Form
+        {
             Exception error = null;
-            frmLuckyList shown = null;
+            T shown = null;
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += delegate
             {
-                frmLuckyList list = Application.OpenForms.OfType<frmLuckyList>().FirstOrDefault(f => f.Visible);
-                if (list == null)
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && f.GetType().GetField("msgbox_text", All) != null).ToList())
+                    box.DialogResult = DialogResult.OK;
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null)
                     return;
                 timer.Stop();
-                shown = list;
+                shown = form;
                 try
                 {
-                    act(list);
+                    act(form);
                 }
                 catch (Exception ex)
                 {
                     error = ex;
                 }
-                list.Close();
+                form.DialogResult = DialogResult.Cancel;
             };
             timer.Start();
-            Call(main, "幸运榜单ToolStripMenuItem_Click", main, EventArgs.Empty);
+            open();
             timer.Dispose();
             Assert.NotNull(shown);
             opened.Add(shown);
@@ -180,9 +195,9 @@ namespace LuckDraw.Tests
         }
 
         /// <summary>
-        /// 在action打开的“导出文件保存为”窗口里填上path并按保存，其后的提示框按“确定”，返回提示框的文字
+        /// 在action打开的文件或打印窗口里（填上path并）按button，其后的提示框按“确定”；返回各窗口的文字
         /// </summary>
-        private static List<string> SaveAs(Action action, string path)
+        private static List<string> Dialog(Action action, string button, string path = null)
         {
             List<string> texts = new List<string>();
             HashSet<Form> before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
@@ -196,9 +211,11 @@ namespace LuckDraw.Tests
                     before.Add(f);
                     if (f.GetType().Name == "DialogForm")
                     {
-                        f.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = path;
-                        Button save = f.Controls.OfType<Button>().First(b => b.Text == "Save");
-                        f.BeginInvoke((Action)save.PerformClick);
+                        texts.Add(f.Text);
+                        if (path != null)
+                            f.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = path;
+                        Button press = f.Controls.OfType<Button>().First(b => b.Text == button);
+                        f.BeginInvoke((Action)press.PerformClick);
                         continue;
                     }
                     FieldInfo text = f.GetType().GetField("msgbox_text", All);
@@ -301,7 +318,7 @@ namespace LuckDraw.Tests
                 Assert.Equal(1, Db.Count("select awards_IsDeleted from att_awards where user_No='" + tag + "1'"));
                 Assert.Equal(1, Db.Count("select item_AwardNum from att_item where item_ID=" + item1));
                 Assert.Equal("已删除", Cell(Rows(list).First(r => Cell(r, "user_Name") == tag + "员工1"), "awards_IsDeleted"));
-                Assert.Equal(0, levels.SelectedItems.Count);
+                Assert.Empty(levels.SelectedItems);
                 Assert.Equal(2, levels.Items.Count);
 
                 Click(list, "button6");
@@ -358,8 +375,8 @@ namespace LuckDraw.Tests
             {
                 WithList(Main(), list =>
                 {
-                    SaveAs(() => Click(list, "btnExport"), details);
-                    SaveAs(() => Click(list, "button7"), statistics);
+                    Dialog(() => Click(list, "btnExport"), "Save", details);
+                    Dialog(() => Click(list, "button7"), "Save", statistics);
                 });
                 using (FileStream stream = File.OpenRead(details))
                 {
@@ -384,6 +401,101 @@ namespace LuckDraw.Tests
             {
                 File.Delete(details);
                 File.Delete(statistics);
+            }
+        }
+            /// <summary>
+        /// L05: 打印明细用参数207的模板，先显示打印对话框，按确定后打印机写出PDF；模板不存在时给出程序自己的提示
+        /// </summary>
+        [Fact]
+        public void L05_PrintListWithDialog_MissingTemplateMessage()
+        {
+            string template = units.GetParametersValue(207);
+            try
+            {
+                WithList(Main(), list =>
+                {
+                    string[] before = PdfFiles();
+                    List<string> texts = Dialog(() => Click(list, "btnPrintAll"), "OK");
+                    Assert.Equal(new[] { "Print" }, texts);
+                    Assert.NotEmpty(NewPdfs(before));
+
+                    units.SetParametersValue(207, tag + ".frx");
+                    texts = Ui.Answer(() => Click(list, "btnPrintAll"));
+                    Assert.Equal("抱歉，未找到系统设置的报表" + tag + ".frx。\n请在【设置】>【系统设置】>【打印选项】内修改【打印小票报表】", texts.Single());
+                });
+            }
+            finally
+            {
+                units.SetParametersValue(207, template);
+            }
+        }
+
+        /// <summary>
+        /// M06: 自动打印开（参数204=1）时，主窗口每次抽奖结束即打印本次中奖名单，不显示对话框
+        /// </summary>
+        [Fact]
+        public void M06_EachDrawPrintsItsWinnersWithoutDialog()
+        {
+            string autoPrint = units.GetParametersValue(204);
+            units.SetParametersValue(204, "1");
+            try
+            {
+                frmLottery main = Main("二等奖");
+                string[] before = PdfFiles();
+                List<string> texts = Ui.Answer(() =>
+                {
+                    Click(main, "btnBegin");
+                    DateTime until = DateTime.Now.AddSeconds(2.2);
+                    while (DateTime.Now < until)
+                        Application.DoEvents();
+                    Click(main, "btnBegin");
+                    for (int i = 0; i < 100 && Db.Count("select count(*) from att_awards where item_ID=" + item2) == 2; i++)
+                    {
+                        System.Threading.Thread.Sleep(50);
+                        Application.DoEvents();
+                    }
+                });
+                Assert.Empty(texts);
+                Assert.Equal(3, Db.Count("select count(*) from att_awards where item_ID=" + item2));
+                Assert.NotEmpty(NewPdfs(before));
+            }
+            finally
+            {
+                units.SetParametersValue(204, autoPrint);
+            }
+        }
+
+        /// <summary>
+        /// PrintLuckyList: 系统设置里的“打印机测试”打印测试页；页面处理程序按LuckyListBatch.frx画出标题、各带与页脚的文字
+        /// </summary>
+        [Fact]
+        public void PrintLuckyList_TestPageAndBatchTemplate()
+        {
+            frmLottery main = Main();
+            string[] before = PdfFiles();
+            WithDialog<frmSysTools>(() => Call(main, "系统设置ToolStripMenuItem_Click", main, EventArgs.Empty), tools =>
+            {
+                Get<ComboBox>(tools, "cmbInstalledPrinters").SelectedItem = "PDF";
+                Assert.Empty(Ui.Answer(() => Click(tools, "btnPrintTest")));
+            });
+            Assert.NotEmpty(NewPdfs(before));
+
+            List<string> drawn = new List<string>();
+            using (Bitmap page = new Bitmap(850, 1100))
+            using (Graphics graphics = Graphics.FromImage(page))
+            {
+                graphics.Clear(Color.White);
+                PrintPageEventArgs e = new PrintPageEventArgs(graphics, new Rectangle(50, 50, 750, 1000), new Rectangle(0, 0, 850, 1100), new PageSettings());
+                PrintLuckyList.printDocument_PrintPage(null, e);
+                Assert.False(e.HasMorePages);
+                int dark = 0;
+                for (int y = 0; y < 200; y++)
+                    for (int x = 0; x < 850; x++)
+                        if (page.GetPixel(x, y).GetBrightness() < 0.5f)
+                            dark++;
+                Assert.True(dark > 200, "title, bands and footer drawn: " + dark);
+                Assert.True(Enumerable.Range(0, 850).Any(x => page.GetPixel(x, 160).GetBrightness() < 0.5f
+                    || page.GetPixel(x, 165).GetBrightness() < 0.5f || page.GetPixel(x, 170).GetBrightness() < 0.5f), "footer row drawn");
             }
         }
     }
