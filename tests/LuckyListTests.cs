@@ -309,7 +309,7 @@ namespace LuckDraw.Tests
         {
             frmLottery main = Main("一等奖");
             ListView levels = Get<ListView>(main, "lvwItem");
-            Assert.Equal(1, levels.SelectedItems.Count);
+            Assert.Single(levels.SelectedItems);
             WithList(main, list =>
             {
                 Tick(list, tag + "员工1");
