@@ -9,13 +9,12 @@ namespace syrivan.Code
 {
     public static class XMLHelper
     {
-        private static XmlDocument Load(string file)
+        private static XmlDocument Load(string file, bool preserveWhitespace = false)
         {
             if (!File.Exists(file))
                 return null;
             XmlDocument doc = new XmlDocument();
-            // Keeps empty elements empty when the file is saved again.
-            doc.PreserveWhitespace = true;
+            doc.PreserveWhitespace = preserveWhitespace;
             doc.Load(file);
             return doc;
         }
@@ -41,7 +40,8 @@ namespace syrivan.Code
         /// </summary>
         public static void CreateOrUpdateXmlNodeByXPath(string xmlFileName, string xpath, string xmlNodeName, string innerText)
         {
-            XmlDocument doc = Load(xmlFileName);
+            // Whitespace is kept so that empty elements stay empty when the file is saved again.
+            XmlDocument doc = Load(xmlFileName, true);
             XmlNode parent = doc == null ? null : doc.SelectSingleNode(xpath);
             if (parent == null)
                 return;
