@@ -98,6 +98,10 @@ namespace syrivan
                 {
                     DataTable dt = new DataTable();
                     dt.Load(dr);
+                    // Load marks computed columns (e.g. '' as 状态) read-only; filled tables keep every
+                    // column writable, and the grids write their status cells.
+                    foreach (DataColumn c in dt.Columns)
+                        c.ReadOnly = false;
                     ds.Tables.Add(dt);
                 }
                 KeepOutValues(cmd);

@@ -29,7 +29,6 @@ namespace syrivan
             this.label1 = new System.Windows.Forms.Label();
             this.txtuser_No = new System.Windows.Forms.TextBox();
             this.btnSignin = new System.Windows.Forms.Button();
-            this.btnSignout = new System.Windows.Forms.Button();
             this.btnPhoto = new System.Windows.Forms.Button();
             this.btnClose = new System.Windows.Forms.Button();
             this.lblMessage = new System.Windows.Forms.Label();
@@ -98,16 +97,6 @@ namespace syrivan
             this.btnSignin.UseVisualStyleBackColor = true;
             this.btnSignin.Click += new System.EventHandler(this.btnSignin_Click);
             // 
-            // btnSignout
-            // 
-            this.btnSignout.Location = new System.Drawing.Point(623, 298);
-            this.btnSignout.Name = "btnSignout";
-            this.btnSignout.Size = new System.Drawing.Size(105, 32);
-            this.btnSignout.TabIndex = 6;
-            this.btnSignout.Text = "签退";
-            this.btnSignout.UseVisualStyleBackColor = true;
-            this.btnSignout.Click += new System.EventHandler(this.btnSignout_Click);
-            // 
             // btnPhoto
             // 
             this.btnPhoto.Location = new System.Drawing.Point(508, 298);
@@ -149,7 +138,6 @@ namespace syrivan
             this.Controls.Add(this.lblMessage);
             this.Controls.Add(this.btnClose);
             this.Controls.Add(this.btnPhoto);
-            this.Controls.Add(this.btnSignout);
             this.Controls.Add(this.btnSignin);
             this.Controls.Add(this.txtuser_No);
             this.Controls.Add(this.label1);
@@ -178,7 +166,6 @@ namespace syrivan
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.TextBox txtuser_No;
         private System.Windows.Forms.Button btnSignin;
-        private System.Windows.Forms.Button btnSignout;
         private System.Windows.Forms.Button btnPhoto;
         private System.Windows.Forms.Button btnClose;
         private System.Windows.Forms.Label lblMessage;

@@ -3,8 +3,8 @@
  * is shown in pbxVideo. A participant number and 签到 writes the sign-in time into att_signin for
  * the activity shown by the main window (else the default activity, else the first one, in the
  * main window's order) and saves the current picture as the participant's head photo, which
- * frmSigninList shows; 签退 writes the sign-out time. A number missing from att_user is refused
- * unless parameter 405 is "1", which adds it to group 1 first.
+ * frmSigninList shows. A number missing from att_user is refused unless parameter 405 is "1",
+ * which adds it to group 1 first.
  * With user_No set by the caller the form only takes a head photo: 拍照 saves
  * MyFiles/Picture/Head/<number>.jpg in the size of parameters 403/404 and closes with OK.
  */
@@ -55,7 +55,6 @@ namespace syrivan
                 this.Text = "拍照头像";
                 txtuser_No.Text = _user_No;
                 btnSignin.Visible = false;
-                btnSignout.Visible = false;
                 btnPhoto.Visible = true;
             }
             else
@@ -244,7 +243,7 @@ namespace syrivan
         }
         #endregion
 
-        #region 签到签退
+        #region 签到
         /// <summary>
         /// 取参选人员姓名；编号不在全局参选人员内时，参数405为1则新增到分组1，否则返回null
         /// </summary>
@@ -274,7 +273,7 @@ namespace syrivan
         {
             MyHelper.ParameterAdd("activity_ID", activity_ID, DbType.Int32, 4);
             MyHelper.ParameterAdd("user_No", no, DbType.String, 50);
-            DataTable dt = MyHelper.ExecuteDataTable("select signin_ID,signin_OnTime,signin_OutTime from att_signin where activity_ID=? and user_No=? and signin_IsDeleted=0 order by signin_ID desc");
+            DataTable dt = MyHelper.ExecuteDataTable("select signin_ID,signin_OnTime from att_signin where activity_ID=? and user_No=? and signin_IsDeleted=0 order by signin_ID desc");
             MyHelper.ParametersClear();
             return dt.Rows.Count > 0 ? dt.Rows[0] : null;
         }
@@ -342,47 +341,6 @@ namespace syrivan
             {
                 MyHelper.ParametersClear();
                 lblMessage.Text = "签到失败：" + ex.Message;
-            }
-            txtuser_No.Focus();
-        }
-
-        private void btnSignout_Click(object sender, EventArgs e)
-        {
-            string no = txtuser_No.Text.Trim();
-            if (no == "")
-            {
-                lblMessage.Text = "请输入参选人员编号！";
-                txtuser_No.Focus();
-                return;
-            }
-            try
-            {
-                DataRow dr = GetSignin(no);
-                if (dr == null || dr["signin_OnTime"].ToString() == "")
-                {
-                    lblMessage.Text = "编号" + no + "未签到，不能签退！";
-                    txtuser_No.SelectAll();
-                    return;
-                }
-                string now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-                MyHelper.ParameterAdd("signin_OutTime", now, DbType.String, 50);
-                MyHelper.ParameterAdd("signin_ID", int.Parse(dr["signin_ID"].ToString()), DbType.Int32, 4);
-                int rows = MyHelper.ExecuteNonQuery("update att_signin set signin_OutTime=?,signin_OutRemark='',signin_OutPic='' where signin_ID=?");
-                MyHelper.ParametersClear();
-                if (rows > 0)
-                {
-                    lblMessage.Text = no + " 签退成功！" + now;
-                    txtuser_No.Text = "";
-                }
-                else
-                {
-                    lblMessage.Text = "签退数据更新失败，请重试！";
-                }
-            }
-            catch (Exception ex)
-            {
-                MyHelper.ParametersClear();
-                lblMessage.Text = "签退数据更新失败：" + ex.Message;
             }
             txtuser_No.Focus();
         }

@@ -209,7 +209,8 @@ namespace syrivan
             this.dgvAwardCount.RowHeadersWidth = 10;
             dataGridViewCellStyle5.Font = new System.Drawing.Font("宋体", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.dgvAwardCount.RowsDefaultCellStyle = dataGridViewCellStyle5;
-            this.dgvAwardCount.RowTemplate.Height = 30;
+            this.dgvAwardCount.RowTemplate.DefaultCellStyle.Font = new System.Drawing.Font("宋体", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.dgvAwardCount.RowTemplate.Height = 40;
             this.dgvAwardCount.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvAwardCount.Size = new System.Drawing.Size(742, 326);
             this.dgvAwardCount.TabIndex = 49;
@@ -471,6 +472,7 @@ namespace syrivan
             this.dgvSigninList.Location = new System.Drawing.Point(-2, 0);
             this.dgvSigninList.Name = "dgvSigninList";
             this.dgvSigninList.ReadOnly = true;
+            this.dgvSigninList.RowTemplate.DefaultCellStyle.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.dgvSigninList.RowTemplate.Height = 23;
             this.dgvSigninList.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvSigninList.Size = new System.Drawing.Size(750, 263);

@@ -60,9 +60,6 @@ namespace syrivan
             }
             catch
             {
-                // Only this constructor assigns activity_ID. Picking another event in the combo
-                // later reloads the grid with the combo's value but leaves the field as it was,
-                // while search, show-all, paging and the delete totals all read the field.
                 activity_ID = int.Parse(this.cmbactivity.SelectedValue.ToString());
             }
 
@@ -465,6 +462,8 @@ namespace syrivan
                 else
                     dgvSigninList.Rows[i].Cells["状态"].Value = "已删除";
             }
+            // Mono sizes the AllCells columns by their headers only when binding.
+            this.dgvSigninList.AutoResizeColumns();
             return pageData.TotalCount;
         }
 
@@ -517,8 +516,8 @@ namespace syrivan
                 return;
             }
             // The file name carries a yyyyMMddHHmmss timestamp, so successive exports get distinct
-            // names.
-            Files.ExportDataGridViewAsExcel(dgvSigninList, null, "出席明细_" + System.DateTime.Now.ToString("yyyyMMddHHmmss"), "出席明细");
+            // names. Column 0, the tick box, is left out.
+            Files.ExportDataGridViewAsExcel(dgvSigninList, "0", "出席明细_" + System.DateTime.Now.ToString("yyyyMMddHHmmss"), "出席明细");
         }
 
         private void dataGridView1_SelectionChanged(object sender, EventArgs e)
@@ -724,7 +723,8 @@ namespace syrivan
             {
 
             }
-            // Reloads for the combo's event without updating the activity_ID field.
+            // The combo's event becomes the one that search, show-all, paging and the totals read.
+            activity_ID = intactivity_ID;
             SigninList_View(intactivity_ID);
         }
 

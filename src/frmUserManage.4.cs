@@ -175,6 +175,7 @@ namespace syrivan
 			frmSigninByVideo.Owner = this;
 			// ShowDialog blocks this form until the camera dialog closes.
 			frmSigninByVideo.ShowDialog();
+			RefreshUserPic(txtuser_No.Text);
 		}
 
 		protected override void Dispose(bool disposing)

@@ -370,13 +370,13 @@ namespace syrivan.Code
                                 int iresCol = 0, iresRow = 0;
                                 for (int i = 0; i < gridView.ColumnCount; i++)
                                 {
-                                    // A column is kept only when its index appears in
+                                    // A column is skipped when its index appears in
                                     // excludeColumnsIndexList. Wrapping both sides in commas makes
                                     // matches whole numbers. With "0,2" the text becomes ",0,2,":
-                                    // column 2 finds ",2," and is kept, while column 1 finds no
-                                    // ",1," and is skipped. A list of "12" would not match column
-                                    // 1, and an empty list keeps no column at all.
-                                    if (("," + excludeColumnsIndexList + ",").IndexOf("," + i.ToString() + ",") == -1)
+                                    // column 2 finds ",2," and is skipped, while column 1 finds no
+                                    // ",1," and is kept. A list of "12" would not match column
+                                    // 1, and an empty list keeps every column.
+                                    if (("," + excludeColumnsIndexList + ",").IndexOf("," + i.ToString() + ",") != -1)
                                     {
                                         continue;
                                     }
@@ -395,7 +395,7 @@ namespace syrivan.Code
                                     iresRow = 0;
                                     for (int j = 0; j < gridView.ColumnCount; j++)
                                     {
-                                        if (("," + excludeColumnsIndexList + ",").IndexOf("," + j.ToString() + ",") == -1)
+                                        if (("," + excludeColumnsIndexList + ",").IndexOf("," + j.ToString() + ",") != -1)
                                         {
                                             continue;
                                         }
@@ -507,9 +507,9 @@ namespace syrivan.Code
                                 for (int i = 0; i < gridView.ColumnCount; i++)
                                 {
                                     // Uses the same whole-number matching of
-                                    // excludeColumnsIndexList as the Excel branch, so only listed,
+                                    // excludeColumnsIndexList as the Excel branch, so only unlisted,
                                     // visible columns are exported.
-                                    if (("," + excludeColumnsIndexList + ",").IndexOf("," + i.ToString() + ",") == -1)
+                                    if (("," + excludeColumnsIndexList + ",").IndexOf("," + i.ToString() + ",") != -1)
                                     {
                                         continue;
                                     }
@@ -526,7 +526,7 @@ namespace syrivan.Code
                                     iresRow = 0;
                                     for (int j = 0; j < gridView.ColumnCount; j++)
                                     {
-                                        if (("," + excludeColumnsIndexList + ",").IndexOf("," + j.ToString() + ",") == -1)
+                                        if (("," + excludeColumnsIndexList + ",").IndexOf("," + j.ToString() + ",") != -1)
                                         {
                                             continue;
                                         }
