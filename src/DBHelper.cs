@@ -96,8 +96,24 @@ namespace syrivan
                 DataSet ds = new DataSet();
                 using (DbDataReader dr = cmd.ExecuteReader())
                 {
+                    // Filled as a data adapter fills: the columns carry names and types only, no
+                    // read-only, length or key constraints from the source.
                     DataTable dt = new DataTable();
-                    dt.Load(dr);
+                    for (int i = 0; i < dr.FieldCount; i++)
+                    {
+                        string name = dr.GetName(i);
+                        string unique = name;
+                        for (int n = 1; dt.Columns.Contains(unique); n++)
+                            unique = name + n;
+                        dt.Columns.Add(unique, dr.GetFieldType(i));
+                    }
+                    object[] values = new object[dr.FieldCount];
+                    while (dr.Read())
+                    {
+                        dr.GetValues(values);
+                        dt.Rows.Add(values);
+                    }
+                    dt.AcceptChanges();
                     ds.Tables.Add(dt);
                 }
                 KeepOutValues(cmd);
