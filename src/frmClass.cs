@@ -364,19 +364,19 @@ namespace syrivan
                                 dtClass = MyHelper.ExecuteDataTable(sbSQL.ToString());
                                 if (dtClass.Rows.Count == 1)
                                 {
-                                    class_ParentPath_Old = dtClass.Rows[0]["class_ParentPath"].ToString();
+                                    class_ParentPath = dtClass.Rows[0]["class_ParentPath"].ToString();
                                     class_Level_Old_New = int.Parse(dtClass.Rows[0]["class_Level"].ToString());
 
                                     if (class_ParentID > 0)
                                     {
                                         //计算当前逗号分隔父路径符
-                                        if (class_ParentPath_Old == "")
+                                        if (class_ParentPath == "")
                                         {
                                             class_ParentPath = class_ParentID.ToString();
                                         }
                                         else
                                         {
-                                            class_ParentPath = class_ParentPath_Old + "," + class_ParentID.ToString();
+                                            class_ParentPath = class_ParentPath + "," + class_ParentID.ToString();
                                         }
                                     }
                                 }
@@ -576,28 +576,28 @@ namespace syrivan
 
 
 
+                        //ID为2的模块，是特殊模块，存的是人员的组别，需要删除对应的人员分组信息。
+                        if (channel_ID == 2)
+                        {
+                            //删除分组对应的人员档案（不删除，移到根节点）
+                            sbSQL = new StringBuilder("update att_user set class_ID=1  where class_ID in(select class_ID from att_class where channel_ID=" + channel_ID + " and (class_ID=" + class_ID + " or ','+class_ParentPath+',' like '%," + class_ID + ",%'))");
+                            MyHelper.ExecuteNonQuery(sbSQL.ToString());
+
+                            //同时删除对应的属性综合关系
+                            sbSQL = new StringBuilder("delete from att_itemclass where class_ID in(select class_ID from att_class where channel_ID=" + channel_ID + " and (class_ID=" + class_ID + " or ','+class_ParentPath+',' like '%," + class_ID + ",%'))");
+                            MyHelper.ExecuteNonQuery(sbSQL.ToString());
+
+                            //还需要删除相关班次关系数据
+                            sbSQL = new StringBuilder("delete from att_turnplan where class_ID in(select class_ID from att_class where channel_ID=" + channel_ID + " and (class_ID=" + class_ID + " or ','+class_ParentPath+',' like '%," + class_ID + ",%'))");
+                            MyHelper.ExecuteNonQuery(sbSQL.ToString());
+                        }
+
                         //2.2删除数据类别
                         sbSQL = new StringBuilder("delete from att_class where channel_ID=" + channel_ID + " and (class_ID=" + class_ID + " or ','+class_ParentPath+',' like '%," + class_ID + ",%')");
 
 
                         if (MyHelper.ExecuteNonQuery(sbSQL.ToString()) > 0)
                         {
-
-                            //ID为1的模块，是特殊模块，存的是人员的组别，需要删除对应的人员分组信息。
-                            if (channel_ID == 1)
-                            {
-                                //删除分组对应的人员档案（不删除，移到根节点）
-                                sbSQL = new StringBuilder("update att_user set class_ID=1  where class_ID in(select class_ID from att_class where channel_ID=" + channel_ID + " and (class_ID=" + class_ID + " or ','+class_ParentPath+',' like '%," + class_ID + ",%'))");
-                                MyHelper.ExecuteNonQuery(sbSQL.ToString());
-
-                                //同时删除对应的属性综合关系
-                                sbSQL = new StringBuilder("delete from att_itemclass where class_ID in(select class_ID from att_class where channel_ID=" + channel_ID + " and (class_ID=" + class_ID + " or ','+class_ParentPath+',' like '%," + class_ID + ",%'))");
-                                MyHelper.ExecuteNonQuery(sbSQL.ToString());
-
-                                //还需要删除相关班次关系数据
-                                sbSQL = new StringBuilder("delete from att_turnplan where class_ID in(select class_ID from att_class where channel_ID=" + channel_ID + " and (class_ID=" + class_ID + " or ','+class_ParentPath+',' like '%," + class_ID + ",%'))");
-                                MyHelper.ExecuteNonQuery(sbSQL.ToString());
-                            }
 
                             //2.3批量修改顺序号
                             sbSQL = new StringBuilder("update att_class set class_OrderID=class_OrderID-" + (class_OrderID_Max - class_OrderID_Min + 1));

@@ -60,9 +60,9 @@ namespace syrivan
             string sql = "select activity_ID,activity_Title,activity_XinyunBangdanText from att_activity order by activity_OrderID desc,activity_ID desc";
             DataTable dt = new DataTable();
             dt = MyHelper.ExecuteDataTable(sql);
-            cmbactivity.DataSource = dt.DefaultView;
             cmbactivity.DisplayMember = "activity_Title";
             cmbactivity.ValueMember = "activity_ID";
+            cmbactivity.DataSource = dt.DefaultView;
             // Binding and this preselection raise SelectedIndexChanged, which loads the sessions
             // for the chosen event.
             cmbactivity.SelectedValue = activity_ID;
@@ -79,9 +79,9 @@ namespace syrivan
             DataTable dt = new DataTable();
             dt = MyHelper.ExecuteDataTable(sql);
             this.cmbprogram.DataSource = null;
-            cmbprogram.DataSource = dt.DefaultView;
             cmbprogram.DisplayMember = "program_Title";
             cmbprogram.ValueMember = "program_ID";
+            cmbprogram.DataSource = dt.DefaultView;
             // Preselects the program_ID property; this raises SelectedIndexChanged and so refills
             // the tier grid.
             cmbprogram.SelectedValue = program_ID;

@@ -275,6 +275,7 @@ namespace syrivan
             dataGridViewCellStyle3.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridViewCellStyle3.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.dgvAllowUser.RowHeadersDefaultCellStyle = dataGridViewCellStyle3;
+            this.dgvAllowUser.RowTemplate.DefaultCellStyle = dataGridViewCellStyle2;
             this.dgvAllowUser.RowTemplate.Height = 23;
             this.dgvAllowUser.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvAllowUser.Size = new System.Drawing.Size(709, 278);
