@@ -129,7 +129,7 @@ namespace LuckDraw.Tests
         {
             Db.Exec("insert into att_activity(activity_Title,activity_OrderID) values('" + tag + "',1)");
             int a = Id("select activity_ID from att_activity where activity_Title='" + tag + "'");
-            Db.Exec("insert into att_program(activity_ID,program_Title,program_Mainpart,program_IsAllowRepickSameitem,program_IsallowRepickAnotheritem,program_OrderID) values(" + a + ",'" + tag + "','user_No',0,0,1)");
+            Db.Exec("insert into att_program(activity_ID,program_Title,program_Mainpart,program_IsAllowRepickSameitem,program_IsallowRepickAnotheritem,program_OrderID,program_StarBegin,program_StarEnd,program_Interval,program_EndSeconds) values(" + a + ",'" + tag + "','user_No',0,0,1,1,1,50,0)");
             int p = Id("select program_ID from att_program where program_Title='" + tag + "'");
             List<int> ids = new List<int> { a, p };
             for (int i = 0; i < levels.Length; i += 3)
@@ -407,6 +407,36 @@ namespace LuckDraw.Tests
             Assert.Equal(1, Db.Count("select count(*) from att_itemclass where item_ID=" + ids[3]));
             Ui.Answer(() => Call(f, "btnItemclassDelAll_Click"));
             Assert.Equal(0, Db.Count("select count(*) from att_itemclass where item_ID in (" + ids[2] + "," + ids[3] + ")"));
+        }
+
+        [Fact]
+        public void S05_S07_SettingsWindowOpensListsPlaceCountsAndPlan()
+        {
+            int[] ids = AddLevels("SL", 2, 1);
+            Db.Exec("insert into att_itemclass(item_ID,class_ID,itemclass_Type,itemclass_PlaceNum,itemclass_AwardNum) values(" + ids[2] + ",1,1,2,0)");
+            using (frmLottery lottery = new frmLottery { ChildDiolog = "tpActives" })
+            {
+                frmSysTools f = new frmSysTools { Owner = lottery };
+                Ui.Answer(() =>
+                {
+                    Open(f);
+                    for (int i = 0; i < 30; i++)
+                    {
+                        System.Threading.Thread.Sleep(50);
+                        Application.DoEvents();
+                    }
+                });
+                ((TextBox)Get(f, "txtactivity_ID")).Text = ids[0].ToString();
+                ((TextBox)Get(f, "txtprogram_ID")).Text = ids[1].ToString();
+                ((TextBox)Get(f, "txtitem_ID")).Text = ids[2].ToString();
+                ((TextBox)Get(f, "txtitem_Title")).Text = tag + "SL";
+                Assert.Contains("奖级参选/禁止/内定用户设置", Ui.Answer(() => Call(f, "btnSetItemuser_No_Click")));
+                Assert.Contains("奖级参选/禁止/内定用户设置", Ui.Answer(() => Call(f, "btnSetForbidUser_Click")));
+                Assert.Contains("奖级名额批量分配", Ui.Answer(() => Call(f, "btnItemPlaceNum_Click")));
+                Assert.Contains("人员分组出奖计划", Ui.Answer(() => Call(f, "btnItemPlanTurn_Click")));
+                Assert.Contains("成功恢复" + tag + "SL默认随机出奖计划！", Ui.Answer(() => Call(f, "btnItemclassDel_Click")));
+                Assert.Equal(0, Db.Count("select count(*) from att_itemclass where item_ID=" + ids[2]));
+            }
         }
     }
 }
