@@ -2029,6 +2029,7 @@ namespace syrivan
             this.txtitem_PlaceNum.Name = "txtitem_PlaceNum";
             this.txtitem_PlaceNum.Size = new System.Drawing.Size(27, 21);
             this.txtitem_PlaceNum.TabIndex = 2;
+            this.txtitem_PlaceNum.Text = "1";
             this.txtitem_PlaceNum.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtitem_PlaceNum.Validating += new System.ComponentModel.CancelEventHandler(this.tbxPlaceNum_Validating);
             this.txtitem_PlaceNum.Validated += new System.EventHandler(this.tbxPlaceNum_Validated);

@@ -1,0 +1,306 @@
+/*
+ * The settings window (frmSysTools) as the program opens it: a shown main window, its menu
+ * handler OpenfrmSysTools, the settings form owned by the main window, the form's own handlers.
+ * Each test makes its own rows (titles prefixed "设置测试") and removes them.
+ */
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using syrivan;
+using syrivan.Code;
+using Xunit;
+
+namespace LuckDraw.Tests
+{
+    public class SettingsTests
+    {
+        #region 测试辅助
+
+        /// <summary>
+        /// The test host's application base lacks the trailing separator that the program's own
+        /// exe has (the code joins BaseDirectory + "MyFiles/..."); give it one.
+        /// </summary>
+        static SettingsTests()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            if (!dir.EndsWith("/"))
+            {
+                PropertyInfo setup = typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.Instance | BindingFlags.NonPublic);
+                ((AppDomainSetup)setup.GetValue(AppDomain.CurrentDomain)).ApplicationBase = dir + "/";
+            }
+        }
+
+        /// <summary>
+        /// Shows the main window, opens the settings window through the given menu handler (it is
+        /// modal), waits until its worker thread has filled it, runs body on it and closes both.
+        /// </summary>
+        private static void WithSettings(string menuHandler, Action<frmSysTools, frmLottery> body)
+        {
+            frmLottery main = new frmLottery();
+            Exception failure = null;
+            bool ran = false;
+            try
+            {
+                main.Show();
+                Application.DoEvents();
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += delegate
+                {
+                    frmSysTools form = null;
+                    foreach (Form f in Application.OpenForms)
+                        if (f is frmSysTools && f.Visible)
+                            form = (frmSysTools)f;
+                    if (form == null)
+                        return;
+                    timer.Stop();
+                    try
+                    {
+                        WaitLoaded(form);
+                        body(form, main);
+                    }
+                    catch (Exception ex)
+                    {
+                        failure = ex;
+                        File.AppendAllText("/tmp/i7-diag.log", ex.ToString() + "\n");
+                    }
+                    ran = true;
+                    form.Close();
+                    if (form.Visible)
+                    {
+                        failure = failure ?? new Exception("the settings window refused to close");
+                        form.Dispose();
+                    }
+                };
+                timer.Start();
+                Call(main, menuHandler, null, EventArgs.Empty);
+                timer.Stop();
+                timer.Dispose();
+            }
+            finally
+            {
+                main.Close();
+                main.Dispose();
+            }
+            if (failure != null)
+                throw new Exception("settings: " + failure.Message, failure);
+            Assert.True(ran, "the settings window did not open");
+        }
+
+        /// <summary>Waits for the load thread: it fills the operator grid, then the parameters.</summary>
+        private static void WaitLoaded(frmSysTools form)
+        {
+            DataGridView grid = Get<DataGridView>(form, "dgvOpration");
+            for (int i = 0; i < 100 && grid.DataSource == null; i++)
+                Thread.Sleep(50);
+            Thread.Sleep(300);
+            Application.DoEvents();
+        }
+
+        private static T Get<T>(object o, string field)
+        {
+            return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        private static object Call(object o, string method, params object[] args)
+        {
+            try
+            {
+                return o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
+            }
+            catch (TargetInvocationException ex)
+            {
+                throw ex.InnerException;
+            }
+        }
+
+        /// <summary>Runs a button's click handler, answering message boxes with the given answer.</summary>
+        private static List<string> Click(frmSysTools form, string handler, DialogResult answer = DialogResult.Yes)
+        {
+            return Ui.Answer(() => Call(form, handler, form, EventArgs.Empty), answer);
+        }
+
+        private static void Type(frmSysTools form, string box, string text)
+        {
+            Get<Control>(form, box).Text = text;
+        }
+
+        /// <summary>
+        /// Runs a 浏览 handler and picks the given file in the file dialog it opens, as a user types
+        /// the path and presses Open; message boxes after it are answered Yes.
+        /// </summary>
+        private static void Browse(frmSysTools form, string handler, string file)
+        {
+            HashSet<Form> before = new HashSet<Form>();
+            foreach (Form f in Application.OpenForms)
+                before.Add(f);
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in new List<Form>(OpenForms()))
+                {
+                    if (before.Contains(f) || !f.Modal || !f.Visible)
+                        continue;
+                    before.Add(f);
+                    if (f.AcceptButton is Button && FileNameBox(f) != null)
+                    {
+                        FileNameBox(f).Text = file;
+                        ((Button)f.AcceptButton).PerformClick();
+                    }
+                    else
+                        f.DialogResult = DialogResult.Yes;
+                }
+            };
+            timer.Start();
+            try
+            {
+                Call(form, handler, form, EventArgs.Empty);
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+        }
+
+        private static IEnumerable<Form> OpenForms()
+        {
+            foreach (Form f in Application.OpenForms)
+                yield return f;
+        }
+
+        private static ComboBox FileNameBox(Control c)
+        {
+            foreach (Control child in c.Controls)
+            {
+                if (child is ComboBox && ((ComboBox)child).DropDownStyle == ComboBoxStyle.DropDown && child.GetType() == typeof(ComboBox))
+                    return (ComboBox)child;
+                ComboBox inner = FileNameBox(child);
+                if (inner != null)
+                    return inner;
+            }
+            return null;
+        }
+
+        private static string Scalar(string sql)
+        {
+            DataTable dt = Db.Table(sql);
+            return dt.Rows.Count == 0 ? null : dt.Rows[0][0].ToString();
+        }
+
+        private static string TempFile(string name, byte[] content)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "settings-tests");
+            Directory.CreateDirectory(dir);
+            string path = Path.Combine(dir, name);
+            File.WriteAllBytes(path, content);
+            return path;
+        }
+
+        private static void RemoveActivity(string titlePrefix)
+        {
+            string ids = "select activity_ID from att_activity where activity_Title like '" + titlePrefix + "%'";
+            string items = "select item_ID from att_item where program_ID in(select program_ID from att_program where activity_ID in(" + ids + "))";
+            Db.Exec("delete from att_prize where item_ID in(" + items + ")");
+            Db.Exec("delete from att_itemuser where item_ID in(" + items + ")");
+            Db.Exec("delete from att_awards where item_ID in(" + items + ")");
+            Db.Exec("delete from att_itemclass where item_ID in(" + items + ")");
+            Db.Exec("delete from att_turnplan where item_ID in(" + items + ")");
+            Db.Exec("delete from att_item where program_ID in(select program_ID from att_program where activity_ID in(" + ids + "))");
+            Db.Exec("delete from att_program where activity_ID in(" + ids + ")");
+            Db.Exec("delete from att_activity where activity_Title like '" + titlePrefix + "%'");
+        }
+
+        #endregion
+
+        private static readonly byte[] Png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mP8z8BQDwAEhQGAhKmMIQAAAABJRU5ErkJggg==");
+
+        private static void Select(frmSysTools form, string list, string title)
+        {
+            Get<ListBox>(form, list).SelectedItem = title;
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void S01_Activities_AddEditReorderRemoveClear()
+        {
+            string p = "设置测试S01" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string pic = TempFile(p + "bg.png", Png);
+            string music = TempFile(p + ".wav", new byte[44]);
+            string copiedPic = AppDomain.CurrentDomain.BaseDirectory + "MyFiles/Picture/BackGround/" + Path.GetFileName(pic);
+            string copiedMusic = AppDomain.CurrentDomain.BaseDirectory + "MyFiles/Music/" + Path.GetFileName(music);
+            try
+            {
+                WithSettings("活动设置toolStripMenuItem_Click", (form, main) =>
+                {
+                    Assert.Same(main, form.Owner);
+                    Assert.Equal("tpActives", form.tabControl1.SelectedTab.Name);
+
+                    // 添加, with a picture and music copied into MyFiles
+                    Type(form, "txtactivity_Title", p + "甲");
+                    Browse(form, "btnactivity_BackgroundImageOpen_Click", pic);
+                    Browse(form, "btnactivity_BackMusicOpen_Click", music);
+                    Assert.True(File.Exists(copiedPic));
+                    Assert.True(File.Exists(copiedMusic));
+                    Assert.Contains("添加活动成功", Click(form, "btnactivityAdd_Click")[0]);
+                    DataRow row = Db.Table("select * from att_activity where activity_Title='" + p + "甲'").Rows[0];
+                    Assert.Equal(Path.GetFileName(pic), row["activity_BackgroundImage"].ToString());
+                    Assert.Equal(Path.GetFileName(music), row["activity_BackMusic"].ToString());
+                    Assert.Equal(new[] { "添加失败，已有同名活动,请更改活动名称！" }, Click(form, "btnactivityAdd_Click"));
+
+                    Type(form, "txtactivity_Title", p + "乙");
+                    Click(form, "btnactivityAdd_Click");
+                    ListBox list = Get<ListBox>(form, "lbxActivity");
+                    Assert.Equal(p + "乙", list.Items[0]);
+
+                    // 更改
+                    Select(form, "lbxActivity", p + "甲");
+                    Type(form, "txtactivity_Title", p + "乙");
+                    Assert.Equal(new[] { "更改失败，已有同名活动,请更改活动名称！" }, Click(form, "btnactivityEdit_Click"));
+                    Type(form, "txtactivity_Title", p + "丙");
+                    Assert.Contains("更改活动成功", Click(form, "btnactivityEdit_Click")[0]);
+                    Assert.Equal(1, Db.Count("select count(*) from att_activity where activity_Title='" + p + "丙'"));
+
+                    // 置顶
+                    Assert.Equal(new[] { "置顶成功！" }, Click(form, "btnactivityToFirst_Click"));
+                    Assert.Equal(p + "丙", list.Items[0]);
+                    Assert.Equal(p + "丙", Scalar("select activity_Title from att_activity order by activity_OrderID desc,activity_ID desc"));
+
+                    // 移除 takes the units, levels, prizes, lists and winners with it
+                    Select(form, "lbxActivity", p + "乙");
+                    string id = Get<TextBox>(form, "txtactivity_ID").Text;
+                    Db.Exec("insert into att_program(activity_ID,program_Title,program_OrderID,program_StarBegin,program_StarEnd) values(" + id + ",'" + p + "单元',1,4,7)");
+                    string programId = Scalar("select program_ID from att_program where activity_ID=" + id);
+                    Db.Exec("insert into att_item(program_ID,item_Title,item_OrderID,item_PlaceNum,item_EveryTurn,item_ColumnsNum) values(" + programId + ",'" + p + "奖级',1,1,1,1)");
+                    string itemId = Scalar("select item_ID from att_item where program_ID=" + programId);
+                    Db.Exec("insert into att_prize(item_ID,prize_Title,prize_OrderID) values(" + itemId + ",'" + p + "奖品',1)");
+                    Db.Exec("insert into att_itemuser(item_ID,itemuser_TypeID,user_No) values(" + itemId + ",1,'" + p + "')");
+                    Db.Exec("insert into att_awards(item_ID,user_No) values(" + itemId + ",'" + p + "')");
+                    Db.Exec("insert into att_itemclass(item_ID,class_ID) values(" + itemId + ",1)");
+                    Db.Exec("insert into att_turnplan(item_ID,class_ID) values(" + itemId + ",1)");
+                    Assert.Contains("移除活动成功", Click(form, "btnactivityDel_Click")[1]);
+                    Assert.DoesNotContain(p + "乙", list.Items.Cast<object>());
+                    Assert.Equal(0, Db.Count("select count(*) from att_activity where activity_ID=" + id));
+                    Assert.Equal(0, Db.Count("select count(*) from att_program where program_ID=" + programId));
+                    foreach (string table in new[] { "att_item", "att_prize", "att_itemuser", "att_awards", "att_itemclass", "att_turnplan" })
+                        Assert.Equal(0, Db.Count("select count(*) from " + table + " where item_ID=" + itemId));
+
+                    // 清空
+                    Assert.Contains("清空活动成功", Click(form, "btnactivityDelAll_Click")[1]);
+                    Assert.Empty(list.Items);
+                    Assert.Equal(0, Db.Count("select count(*) from att_activity where activity_Title like '" + p + "%'"));
+                });
+            }
+            finally
+            {
+                RemoveActivity(p);
+                File.Delete(copiedPic);
+                File.Delete(copiedMusic);
+            }
+        }
+    }
+}
