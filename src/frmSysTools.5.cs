@@ -651,7 +651,7 @@ namespace syrivan
         private void btnitemToFirst_Click(object sender, System.EventArgs e)
         {
             string item_ID = this.txtitem_ID.Text.ToString();
-            infoMove(this.lbxItem, "item", "program", item_ID, "first", 0);
+            infoMove(this.lbxItem, "item", "program", item_ID, "up", 0);
         }
     }
 }

@@ -302,5 +302,252 @@ namespace LuckDraw.Tests
                 File.Delete(copiedMusic);
             }
         }
+
+        /// <summary>An activity row made for a test; its units etc. come with NewProgram/NewItem.</summary>
+        private static string NewActivity(string title)
+        {
+            Db.Exec("insert into att_activity(activity_Title,activity_IsDefault,activity_OrderID) select '" + title + "',0,coalesce(max(activity_OrderID),0)+1 from att_activity");
+            return Scalar("select activity_ID from att_activity where activity_Title='" + title + "'");
+        }
+
+        private static string NewProgram(string activityId, string title)
+        {
+            Db.Exec("insert into att_program(activity_ID,program_Title,program_Mainpart,program_MainPartDefaultXX,program_user_NameDefaultXX,program_Interval,program_EndSeconds,program_StarBegin,program_StarEnd,program_StarChar,program_OrderID) values(" + activityId + ",'" + title + "','编号','0000','####',50,0,4,7,'*',1)");
+            return Scalar("select program_ID from att_program where activity_ID=" + activityId + " and program_Title='" + title + "'");
+        }
+
+        private static string NewItem(string programId, string title)
+        {
+            Db.Exec("insert into att_item(program_ID,item_Title,item_Isuser_NoShow,item_Isuser_NoRolling,item_PlaceNum,item_AwardNum,item_EveryTurn,item_ColumnsNum,item_OrderID) values(" + programId + ",'" + title + "',1,1,4,0,1,1,1)");
+            return Scalar("select item_ID from att_item where program_ID=" + programId + " and item_Title='" + title + "'");
+        }
+
+        /// <summary>Keeps the main-part layout rows that adding a unit rewrites, and puts them back.</summary>
+        private static void KeepLayout(Action action)
+        {
+            DataTable saved = Db.Table("select control_ID,control_Font,control_Width from att_control where control_Name in('lbmainpart1','lbuser_Name1')");
+            try
+            {
+                action();
+            }
+            finally
+            {
+                foreach (DataRow r in saved.Rows)
+                    Db.Exec("update att_control set control_Font='" + r["control_Font"] + "',control_Width=" + r["control_Width"] + " where control_ID=" + r["control_ID"]);
+            }
+        }
+
+        [Fact]
+        public void S02_Units_AddEditReorderRemoveClear()
+        {
+            string p = "设置测试S02" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string pic = TempFile(p + "congrats.png", Png);
+            string music = TempFile(p + "begin.wav", new byte[44]);
+            string copiedPic = AppDomain.CurrentDomain.BaseDirectory + "MyFiles/Picture/BackGround/" + Path.GetFileName(pic);
+            string copiedMusic = AppDomain.CurrentDomain.BaseDirectory + "MyFiles/Music/" + Path.GetFileName(music);
+            string activityId = NewActivity(p);
+            try
+            {
+                KeepLayout(() => WithSettings("活动设置toolStripMenuItem_Click", (form, main) =>
+                {
+                    Select(form, "lbxActivity", p);
+                    Type(form, "txtprogram_Title", p + "甲");
+                    Browse(form, "btnprogram_CongratulationsImageOpen_Click", pic);
+                    Browse(form, "btnprogram_BeginMusicOpen_Click", music);
+                    Assert.True(File.Exists(copiedPic));
+                    Assert.True(File.Exists(copiedMusic));
+                    Get<CheckBox>(form, "chbprogram_IsAllowRepickSameitem").Checked = true;
+                    List<string> msgs = Click(form, "btnprogramAdd_Click");
+                    Assert.Contains("添加单元成功！\n抽奖界面重新选择主题，对应设置才生效！", msgs);
+                    DataRow row = Db.Table("select * from att_program where activity_ID=" + activityId + " and program_Title='" + p + "甲'").Rows[0];
+                    Assert.Equal(Path.GetFileName(pic), row["program_CongratulationsImage"].ToString());
+                    Assert.Equal(Path.GetFileName(music), row["program_BeginMusic"].ToString());
+                    Assert.Equal("1", row["program_IsAllowRepickSameitem"].ToString());
+                    Assert.Equal("编号", row["program_Mainpart"].ToString());
+                    Assert.Equal(new[] { "添加失败，同活动内已有同名单元,请更改单元名称！" }, Click(form, "btnprogramAdd_Click"));
+
+                    Type(form, "txtprogram_Title", p + "乙");
+                    Click(form, "btnprogramAdd_Click");
+                    ListBox list = Get<ListBox>(form, "lbxProgram");
+                    Assert.Equal(new object[] { p + "乙", p + "甲" }, list.Items.Cast<object>().ToArray());
+
+                    // 更改
+                    Select(form, "lbxProgram", p + "甲");
+                    Type(form, "txtprogram_Title", p + "乙");
+                    Assert.Equal(new[] { "更改失败，同活动内已有同名单元,请更改单元名称！" }, Click(form, "btnprogramEdit_Click"));
+                    Type(form, "txtprogram_Title", p + "丙");
+                    Type(form, "txtprogram_Interval", "80");
+                    Assert.Contains("修改单元成功", Click(form, "btnprogramEdit_Click")[0]);
+                    Assert.Equal("80", Scalar("select program_Interval from att_program where program_Title='" + p + "丙'"));
+
+                    // 自动主体显示
+                    Assert.Contains("已同步更新", Click(form, "btnAutoMainpart_Click")[1]);
+
+                    // 置顶, 下移
+                    Click(form, "btnprogramToFirst_Click");
+                    Assert.Equal(new object[] { p + "丙", p + "乙" }, list.Items.Cast<object>().ToArray());
+                    Assert.Equal(new[] { "下移1位成功！" }, Click(form, "btnprogramDownOne_Click"));
+                    Assert.Equal(p + "乙", Scalar("select program_Title from att_program where activity_ID=" + activityId + " order by program_OrderID desc"));
+
+                    // 移除 with its levels and prizes, then 清空
+                    string programId = Scalar("select program_ID from att_program where program_Title='" + p + "丙'");
+                    string itemId = NewItem(programId, p + "奖级");
+                    Db.Exec("insert into att_prize(item_ID,prize_Title,prize_OrderID) values(" + itemId + ",'" + p + "',1)");
+                    Db.Exec("insert into att_awards(item_ID,user_No) values(" + itemId + ",'" + p + "')");
+                    Select(form, "lbxProgram", p + "丙");
+                    Assert.Contains("移除单元成功", Click(form, "btnprogramDel_Click")[1]);
+                    Assert.Equal(new object[] { p + "乙" }, list.Items.Cast<object>().ToArray());
+                    Assert.Equal(0, Db.Count("select count(*) from att_item where item_ID=" + itemId));
+                    Assert.Equal(0, Db.Count("select count(*) from att_prize where item_ID=" + itemId));
+                    Assert.Equal(0, Db.Count("select count(*) from att_awards where item_ID=" + itemId));
+
+                    Assert.Contains("清空单元成功", Click(form, "btnprogramDelAll_Click")[1]);
+                    Assert.Empty(list.Items);
+                    Assert.Equal(0, Db.Count("select count(*) from att_program where activity_ID=" + activityId));
+                }));
+            }
+            finally
+            {
+                RemoveActivity(p);
+                File.Delete(copiedPic);
+                File.Delete(copiedMusic);
+            }
+        }
+
+        [Fact]
+        public void S03_PrizeLevels_AddCopyEditReorderRemoveClear()
+        {
+            string p = "设置测试S03" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string pic = TempFile(p + "item.png", Png);
+            string copiedPic = AppDomain.CurrentDomain.BaseDirectory + "MyFiles/Picture/BackGround/" + Path.GetFileName(pic);
+            string activityId = NewActivity(p);
+            string programId = NewProgram(activityId, p + "单元");
+            try
+            {
+                WithSettings("活动设置toolStripMenuItem_Click", (form, main) =>
+                {
+                    Select(form, "lbxActivity", p);
+                    Type(form, "txtitem_Title", p + "甲");
+                    Type(form, "txtitem_PlaceNum", "6");
+                    Type(form, "txtitem_EveryTurn", "2");
+                    Get<CheckBox>(form, "chbitem_Isuser_NoRolling").Checked = true;
+                    Browse(form, "btnitem_BackgroundImageOpen_Click", pic);
+                    Assert.True(File.Exists(copiedPic));
+                    Assert.Contains("添加奖级成功", Click(form, "btnitemAdd_Click")[0]);
+                    DataRow row = Db.Table("select * from att_item where program_ID=" + programId + " and item_Title='" + p + "甲'").Rows[0];
+                    Assert.Equal("6", row["item_PlaceNum"].ToString());
+                    Assert.Equal("2", row["item_EveryTurn"].ToString());
+                    Assert.Equal("1", row["item_Isuser_NoShow"].ToString());
+                    Assert.Equal(Path.GetFileName(pic), row["item_BackgroundImage"].ToString());
+                    Assert.Equal(new[] { "添加失败，该单元内已有同名项目奖级，请更改项目奖级名称！" }, Click(form, "btnitemAdd_Click"));
+
+                    // 复制
+                    Assert.Contains("复制添加奖级成功", Click(form, "btnitemCopy_Click")[0]);
+                    ListBox list = Get<ListBox>(form, "lbxItem");
+                    Assert.Equal(new object[] { "复制自" + p + "甲", p + "甲" }, list.Items.Cast<object>().ToArray());
+                    Assert.Equal("6", Scalar("select item_PlaceNum from att_item where item_Title='复制自" + p + "甲'"));
+
+                    // 更改
+                    Select(form, "lbxItem", p + "甲");
+                    Type(form, "txtitem_Title", "复制自" + p + "甲");
+                    Assert.Equal(new[] { "更改失败，该单元内已有同名项目奖级，请更改项目奖级名称！" }, Click(form, "btnitemEdit_Click"));
+                    Type(form, "txtitem_Title", p + "乙");
+                    Type(form, "txtitem_PlaceNum", "8");
+                    Assert.Contains("修改奖级成功", Click(form, "btnitemEdit_Click")[0]);
+                    Assert.Equal("8", Scalar("select item_PlaceNum from att_item where item_Title='" + p + "乙'"));
+
+                    // 置顶, 置底
+                    Assert.Equal(new[] { "置顶成功！" }, Click(form, "btnitemToFirst_Click"));
+                    Assert.Equal(new object[] { p + "乙", "复制自" + p + "甲" }, list.Items.Cast<object>().ToArray());
+                    Assert.Equal(new[] { "置底成功！" }, Click(form, "btnitemToEnd_Click"));
+                    Assert.Equal(new object[] { "复制自" + p + "甲", p + "乙" }, list.Items.Cast<object>().ToArray());
+                    Assert.Equal("复制自" + p + "甲", Scalar("select item_Title from att_item where program_ID=" + programId + " order by item_OrderID desc"));
+
+                    // 移除 with its prizes and lists, then 清空
+                    string itemId = Scalar("select item_ID from att_item where item_Title='" + p + "乙'");
+                    Db.Exec("insert into att_prize(item_ID,prize_Title,prize_OrderID) values(" + itemId + ",'" + p + "',1)");
+                    Db.Exec("insert into att_itemuser(item_ID,itemuser_TypeID,user_No) values(" + itemId + ",0,'" + p + "')");
+                    Select(form, "lbxItem", p + "乙");
+                    Assert.Contains("移除奖级成功", Click(form, "btnitemDel_Click")[1]);
+                    Assert.Equal(new object[] { "复制自" + p + "甲" }, list.Items.Cast<object>().ToArray());
+                    Assert.Equal(0, Db.Count("select count(*) from att_prize where item_ID=" + itemId));
+                    Assert.Equal(0, Db.Count("select count(*) from att_itemuser where item_ID=" + itemId));
+
+                    Assert.Contains("清空奖级成功", Click(form, "btnitemDelAll_Click")[1]);
+                    Assert.Empty(list.Items);
+                    Assert.Equal(0, Db.Count("select count(*) from att_item where program_ID=" + programId));
+                });
+            }
+            finally
+            {
+                RemoveActivity(p);
+                File.Delete(copiedPic);
+            }
+        }
+
+        [Fact]
+        public void S04_Prizes_AddEditReorderRemoveClear()
+        {
+            string p = "设置测试S04" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string pic = TempFile(p + "prize.png", Png);
+            string copiedPic = AppDomain.CurrentDomain.BaseDirectory + "MyFiles/Picture/Prize/" + Path.GetFileName(pic);
+            string itemId = NewItem(NewProgram(NewActivity(p), p + "单元"), p + "奖级");
+            try
+            {
+                WithSettings("活动设置toolStripMenuItem_Click", (form, main) =>
+                {
+                    Select(form, "lbxActivity", p);
+                    Assert.Equal(itemId, Get<TextBox>(form, "txtitem_ID").Text);
+                    Call(form, "btnitemPrizeSet_Click", form, EventArgs.Empty);
+                    Assert.Equal("tpPrize", form.tabControl1.SelectedTab.Name);
+
+                    Type(form, "txtprize_Title", p + "甲");
+                    Type(form, "txtprize_Num", "2");
+                    Type(form, "txtprize_EveryNum", "1");
+                    Browse(form, "btnprize_PicOpen_Click", pic);
+                    Assert.True(File.Exists(copiedPic));
+                    Assert.NotNull(Get<PictureBox>(form, "pbxPrizePic").Image);
+                    Assert.Contains("添加奖品成功", Click(form, "btnprizeAdd_Click")[0]);
+                    DataRow row = Db.Table("select * from att_prize where item_ID=" + itemId + " and prize_Title='" + p + "甲'").Rows[0];
+                    Assert.Equal("2", row["prize_Num"].ToString());
+                    Assert.Equal(Path.GetFileName(pic), row["prize_PicPath"].ToString());
+                    Assert.Equal(new[] { "添加失败，该奖级内已有同名奖品，请更改奖品名称！" }, Click(form, "btnprizeAdd_Click"));
+
+                    Type(form, "txtprize_Title", p + "乙");
+                    Type(form, "txtprize_PicPath", "");
+                    Click(form, "btnprizeAdd_Click");
+                    ListBox list = Get<ListBox>(form, "lbxPrize");
+                    Assert.Equal(new object[] { p + "乙", p + "甲" }, list.Items.Cast<object>().ToArray());
+
+                    // 更改
+                    Select(form, "lbxPrize", p + "甲");
+                    Assert.NotNull(Get<PictureBox>(form, "pbxPrizePic").Image);
+                    Type(form, "txtprize_Title", p + "乙");
+                    Assert.Equal(new[] { "更改失败，该奖级内已有同名奖品，请更改奖品名称！" }, Click(form, "btnprizeEdit_Click"));
+                    Type(form, "txtprize_Title", p + "丙");
+                    Type(form, "txtprize_Num", "4");
+                    Assert.Contains("更改奖品成功", Click(form, "btnprizeEdit_Click")[0]);
+                    Assert.Equal("4", Scalar("select prize_Num from att_prize where prize_Title='" + p + "丙'"));
+
+                    // 上移
+                    Assert.Equal(new[] { "上移1位成功！" }, Click(form, "btnprizeUpOne_Click"));
+                    Assert.Equal(new object[] { p + "丙", p + "乙" }, list.Items.Cast<object>().ToArray());
+                    Assert.Equal(p + "丙", Scalar("select prize_Title from att_prize where item_ID=" + itemId + " order by prize_OrderID desc"));
+
+                    // 移除, 清空
+                    Assert.Contains("移除奖品成功", Click(form, "btnprizeDel_Click")[1]);
+                    Assert.Equal(new object[] { p + "乙" }, list.Items.Cast<object>().ToArray());
+                    Assert.Equal(0, Db.Count("select count(*) from att_prize where prize_Title='" + p + "丙'"));
+                    Assert.Contains("清空奖品成功", Click(form, "btnprizeDelAll_Click")[1]);
+                    Assert.Empty(list.Items);
+                    Assert.Equal(0, Db.Count("select count(*) from att_prize where item_ID=" + itemId));
+                });
+            }
+            finally
+            {
+                RemoveActivity(p);
+                File.Delete(copiedPic);
+            }
+        }
     }
 }
