@@ -549,5 +549,140 @@ namespace LuckDraw.Tests
                 File.Delete(copiedPic);
             }
         }
+
+        /// <summary>
+        /// Runs an action that opens a modal dialog of type T, hands the shown dialog to inspect and
+        /// closes it; message boxes are answered OK. Returns whether the dialog opened.
+        /// </summary>
+        private static bool Opens<T>(Action action, Action<T> inspect) where T : Form
+        {
+            bool opened = false;
+            Exception failure = null;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in new List<Form>(OpenForms()))
+                {
+                    if (!f.Visible || !f.Modal)
+                        continue;
+                    if (f is T && !opened)
+                    {
+                        opened = true;
+                        try
+                        {
+                            inspect((T)f);
+                        }
+                        catch (Exception ex)
+                        {
+                            failure = ex;
+                        }
+                        f.DialogResult = DialogResult.Cancel;
+                    }
+                    else if (f.GetType().Name == "MessageBoxForm")
+                        f.DialogResult = DialogResult.OK;
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            if (failure != null)
+                throw failure;
+            return opened;
+        }
+
+        [Fact]
+        public void S05_LevelLists_OpenForTheSelectedLevel()
+        {
+            string p = "设置测试S05" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string itemId = NewItem(NewProgram(NewActivity(p), p + "单元"), p + "奖级");
+            string old203 = units.GetParametersValue(203);
+            try
+            {
+                units.SetParametersValue(203, "1");
+                WithSettings("活动设置toolStripMenuItem_Click", (form, main) =>
+                {
+                    Select(form, "lbxActivity", p);
+                    Assert.True(Get<Button>(form, "btnSetDesignateUser").Visible);
+                    foreach (KeyValuePair<string, int> button in new Dictionary<string, int> { { "btnSetItemuser_No_Click", 1 }, { "btnSetForbidUser_Click", 0 }, { "btnSetDesignateUser_Click", 2 } })
+                    {
+                        Assert.True(Opens<frmItemuser>(() => Call(form, button.Key, form, EventArgs.Empty), f =>
+                        {
+                            Assert.Same(form, f.Owner);
+                            Assert.Equal(int.Parse(itemId), f.item_ID);
+                            Assert.Equal(button.Value, f.itemuser_TypeID);
+                        }), button.Key);
+                    }
+                });
+                units.SetParametersValue(203, "0");
+                WithSettings("活动设置toolStripMenuItem_Click", (form, main) =>
+                    Assert.False(Get<Button>(form, "btnSetDesignateUser").Visible));
+            }
+            finally
+            {
+                units.SetParametersValue(203, old203);
+                RemoveActivity(p);
+            }
+        }
+
+        [Fact]
+        public void S06_S07_PlaceCountsAndGroupPlan_OpenAndPlanRemoves()
+        {
+            string p = "设置测试S06" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string activityId = NewActivity(p);
+            string programId = NewProgram(activityId, p + "单元");
+            string itemId = NewItem(programId, p + "奖级");
+            try
+            {
+                WithSettings("活动设置toolStripMenuItem_Click", (form, main) =>
+                {
+                    Select(form, "lbxActivity", p);
+                    Assert.True(Opens<frmItemPlaceNum>(() => Call(form, "btnItemPlaceNum_Click", form, EventArgs.Empty), f =>
+                    {
+                        Assert.Same(form, f.Owner);
+                        Assert.Equal(new[] { activityId, programId, itemId }, new[] { f.activity_ID.ToString(), f.program_ID.ToString(), f.item_ID.ToString() });
+                    }));
+                    Assert.True(Opens<frmItemPlanTurn>(() => Call(form, "btnItemPlanTurn_Click", form, EventArgs.Empty), f =>
+                    {
+                        Assert.Same(form, f.Owner);
+                        Assert.Equal(new[] { activityId, programId, itemId }, new[] { f.activity_ID.ToString(), f.program_ID.ToString(), f.item_ID.ToString() });
+                    }));
+
+                    // 删除人员分组出奖计划
+                    Db.Exec("insert into att_itemclass(item_ID,class_ID,itemclass_Type,itemclass_PlaceNum) values(" + itemId + ",1,1,1)");
+                    Db.Exec("insert into att_turnplan(item_ID,class_ID,itemclass_Type,turnplan_EveryTurn,turnplan_TurnNo) values(" + itemId + ",1,1,1,1)");
+                    List<string> msgs = Ui.Answer(() => Call(form, "btnItemclassDel_Click", form, EventArgs.Empty), DialogResult.OK);
+                    Assert.Equal("成功恢复" + p + "奖级默认随机出奖计划！", msgs[1]);
+                    Assert.Equal(0, Db.Count("select count(*) from att_itemclass where item_ID=" + itemId));
+                    Assert.Equal(0, Db.Count("select count(*) from att_turnplan where item_ID=" + itemId));
+                    msgs = Ui.Answer(() => Call(form, "btnItemclassDel_Click", form, EventArgs.Empty), DialogResult.OK);
+                    Assert.Equal(p + "奖级默认未设置固定出奖计划，无需恢复！", msgs[1]);
+                });
+            }
+            finally
+            {
+                RemoveActivity(p);
+            }
+        }
+
+        [Fact]
+        public void S08_Participants_OpenFromSettings()
+        {
+            WithSettings("活动设置toolStripMenuItem_Click", (form, main) =>
+            {
+                frmUserManage._userSelectTabIndex = 2;
+                Assert.True(Opens<frmUserManage>(() => Call(form, "btnUserManage_Click", form, EventArgs.Empty), f =>
+                {
+                    Assert.Same(form, f.Owner);
+                    Assert.Equal(0, Get<TabControl>(f, "tabControl1").SelectedIndex);
+                }));
+            });
+        }
     }
 }
