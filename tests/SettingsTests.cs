@@ -91,13 +91,23 @@ namespace LuckDraw.Tests
             Assert.True(ran, "the settings window did not open");
         }
 
-        /// <summary>Waits for the load thread: it fills the operator grid, then the parameters.</summary>
+        /// <summary>
+        /// Waits for the load thread: it fills the lists, the parameters, the operator grid, then
+        /// the parameters again, the report file name last. A mark put in that box after the grid
+        /// is filled is overwritten by that last step (or, if it had already run, put back).
+        /// </summary>
         private static void WaitLoaded(frmSysTools form)
         {
             DataGridView grid = Get<DataGridView>(form, "dgvOpration");
-            for (int i = 0; i < 100 && grid.DataSource == null; i++)
-                Thread.Sleep(50);
-            Thread.Sleep(300);
+            for (int i = 0; i < 500 && grid.DataSource == null; i++)
+                Thread.Sleep(10);
+            TextBox report = Get<TextBox>(form, "txtReportFileName");
+            string stored = units.GetParametersValue(207);
+            report.Text = "\u0001";
+            for (int i = 0; i < 100 && report.Text == "\u0001"; i++)
+                Thread.Sleep(10);
+            if (report.Text == "\u0001")
+                report.Text = stored;
             Application.DoEvents();
         }
 
@@ -552,9 +562,9 @@ namespace LuckDraw.Tests
 
         /// <summary>
         /// Runs an action that opens a modal dialog of type T, hands the shown dialog to inspect and
-        /// closes it; message boxes are answered OK. Returns whether the dialog opened.
+        /// closes it; message boxes are answered with the given answer. Returns whether the dialog opened.
         /// </summary>
-        private static bool Opens<T>(Action action, Action<T> inspect) where T : Form
+        private static bool Opens<T>(Action action, Action<T> inspect, DialogResult answer = DialogResult.OK) where T : Form
         {
             bool opened = false;
             Exception failure = null;
@@ -576,10 +586,11 @@ namespace LuckDraw.Tests
                         {
                             failure = ex;
                         }
-                        f.DialogResult = DialogResult.Cancel;
+                        if (f.Visible)
+                            f.DialogResult = DialogResult.Cancel;
                     }
                     else if (f.GetType().Name == "MessageBoxForm")
-                        f.DialogResult = DialogResult.OK;
+                        f.DialogResult = answer;
                 }
             };
             timer.Start();
@@ -683,6 +694,195 @@ namespace LuckDraw.Tests
                     Assert.Equal(0, Get<TabControl>(f, "tabControl1").SelectedIndex);
                 }));
             });
+        }
+
+        /// <summary>What a click on a check box does: it toggles, then raises Click.</summary>
+        private static List<string> Tick(frmSysTools form, string box, string handler, DialogResult answer = DialogResult.Yes)
+        {
+            CheckBox c = Get<CheckBox>(form, box);
+            c.Checked = !c.Checked;
+            return Click(form, handler, answer);
+        }
+
+        [Fact]
+        public void S09_SystemOptions_AdminFlagsCompanyFieldsSignInAndShortcuts()
+        {
+            int[] ids = { 202, 203, 301, 302, 303, 304, 305, 306, 307, 308, 309, 405 };
+            Dictionary<int, string> saved = ids.ToDictionary(id => id, id => units.GetParametersValue(id));
+            string dir = Path.Combine(Path.GetTempPath(), "settings-tests", Guid.NewGuid().ToString("N"));
+            string[] env = { "XDG_DESKTOP_DIR", "XDG_DATA_HOME" };
+            string[] savedEnv = env.Select(Environment.GetEnvironmentVariable).ToArray();
+            try
+            {
+                foreach (int id in new[] { 202, 203, 405 })
+                    units.SetParametersValue(id, "0");
+                Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", Path.Combine(dir, "desktop"));
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(dir, "data"));
+                common.setLoginuser_No = "";
+                WithSettings("系统设置ToolStripMenuItem_Click", (form, main) =>
+                {
+                    Assert.Equal("tpSys", form.tabControl1.SelectedTab.Name);
+
+                    // 202 and 203 need the administrator: the click is undone and the login offered
+                    Assert.Equal(new[] { "此操作需要系统管理员登陆後才有许可权，\n是否现在登陆？" }, Tick(form, "cbxOptionLogin", "cbxOptionLogin_Click", DialogResult.No));
+                    Assert.False(Get<CheckBox>(form, "cbxOptionLogin").Checked);
+                    Assert.Equal("0", units.GetParametersValue(202));
+                    Assert.True(Opens<syrivan.Login.frmLogin>(() => Tick(form, "chbShowSetDesignateUser", "chbShowSetDesignateUser_Click"), f =>
+                    {
+                        Assert.Same(form, f.Owner);
+                        Get<TextBox>(f, "txtuser_No").Text = "admin";
+                        Call(f, "btnLogin_Click", f, EventArgs.Empty);
+                    }, DialogResult.Yes));
+                    Assert.Equal("admin", common.setLoginuser_No);
+                    Assert.Equal("0", units.GetParametersValue(203));
+
+                    Tick(form, "cbxOptionLogin", "cbxOptionLogin_Click");
+                    Tick(form, "chbShowSetDesignateUser", "chbShowSetDesignateUser_Click");
+                    Assert.Equal("1", units.GetParametersValue(202));
+                    Assert.Equal("1", units.GetParametersValue(203));
+                    Assert.True(Get<CheckBox>(form, "cbxOptionLogin").Checked);
+                    form.tabControl1.SelectTab("tpActives");
+                    Assert.True(Get<Button>(form, "btnSetDesignateUser").Visible);
+
+                    // company fields 301-309 are saved as typed
+                    string[] boxes = { "txtuser_Company", "txtContact", "txtuser_Mobile", "txtTel", "txtFax", "txtAddress", "txtPostCode", "txtEmail", "txtWeb" };
+                    for (int i = 0; i < boxes.Length; i++)
+                    {
+                        Type(form, boxes[i], "设置测试'" + i + " ");
+                        Assert.Equal("设置测试'" + i + " ", units.GetParametersValue(301 + i));
+                    }
+
+                    // 405
+                    Tick(form, "chbIsAllowNewUserNo", "chbIsAllowNewUserNo_Click");
+                    Assert.Equal("1", units.GetParametersValue(405));
+
+                    // 到桌面, 到开始菜单
+                    Assert.Equal(new[] { "桌面快捷方式设置成功!" }, Click(form, "button14_Click"));
+                    Assert.Equal(new[] { "开始功能表快捷方式设置成功!" }, Click(form, "button15_Click"));
+                    foreach (string link in new[] { Path.Combine(dir, "desktop", "LuckDraw.lnk"), Path.Combine(dir, "data", "applications", "LuckDraw.lnk") })
+                        Assert.Contains("Exec=\"" + Application.ExecutablePath + "\"", File.ReadAllText(link));
+                });
+            }
+            finally
+            {
+                common.setLoginuser_No = "";
+                common.setLoginuser_Name = "";
+                foreach (KeyValuePair<int, string> kv in saved)
+                    units.SetParametersValue(kv.Key, kv.Value);
+                for (int i = 0; i < env.Length; i++)
+                    Environment.SetEnvironmentVariable(env[i], savedEnv[i]);
+                if (Directory.Exists(dir))
+                    Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void S10_UpdateOptions_SavedToSettingsFileAndCheckNow()
+        {
+            string xml = new DBHelper().xmlpath;
+            byte[] saved = File.ReadAllBytes(xml);
+            string xpath = "/configuration/topdesk[@id='1']";
+            try
+            {
+                XMLHelper.CreateOrUpdateXmlNodeByXPath(xml, xpath, "IsAutoUpdate", "False");
+                WithSettings("系统设置ToolStripMenuItem_Click", (form, main) =>
+                {
+                    ComboBox period = Get<ComboBox>(form, "cmbAutoUpdatePeriod");
+                    Assert.False(period.Enabled);
+                    Get<CheckBox>(form, "chbIsAutoUpdate").Checked = true;
+                    Assert.True(period.Enabled);
+                    period.SelectedValue = "w";
+                    Assert.Equal("True", XMLHelper.GetXmlNodeByXpath(xml, xpath)["IsAutoUpdate"].InnerText);
+                    Assert.Equal("w", XMLHelper.GetXmlNodeByXpath(xml, xpath)["AutoUpdatePeriod"].InnerText);
+
+                    // 立即检测更新 starts the updater beside the program
+                    Assert.Equal(new[] { "升级程序未找到，请重新安装！" }, Click(form, "btnUpdate_Click"));
+                });
+                WithSettings("系统设置ToolStripMenuItem_Click", (form, main) =>
+                {
+                    Assert.True(Get<CheckBox>(form, "chbIsAutoUpdate").Checked);
+                    Assert.Equal("w", Get<ComboBox>(form, "cmbAutoUpdatePeriod").SelectedValue);
+                });
+            }
+            finally
+            {
+                File.WriteAllBytes(xml, saved);
+            }
+        }
+
+        [Fact]
+        public void S11_PrintSettings_SavedOntoMainWindowAndTestPagePrints()
+        {
+            int[] ids = { 204, 205, 206, 207 };
+            Dictionary<int, string> saved = ids.ToDictionary(id => id, id => units.GetParametersValue(id));
+            string pdfDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            try
+            {
+                WithSettings("系统设置ToolStripMenuItem_Click", (form, main) =>
+                {
+                    ComboBox printers = Get<ComboBox>(form, "cmbInstalledPrinters");
+                    Assert.Contains("PDF", printers.Items.Cast<object>());
+                    printers.SelectedItem = "PDF";
+                    Get<CheckBox>(form, "chbIsAutoPrintPerDraw").Checked = true;
+                    Type(form, "txtPrintCopies", "2");
+                    Type(form, "txtReportFileName", "");
+                    Assert.Equal(new[] { "保存失败，您选择了自动打印小票，必须选择打印小票格式报表！" }, Click(form, "btnSavePrintSet_Click"));
+                    Type(form, "txtReportFileName", "LuckyList.frx");
+                    Assert.Equal(new[] { "打印设置保存成功！" }, Click(form, "btnSavePrintSet_Click"));
+                    Assert.Equal(new[] { "1", "2", "PDF", "LuckyList.frx" }, ids.Select(units.GetParametersValue).ToArray());
+                    Assert.True(main.IsAutoPrintPerDraw);
+                    Assert.Equal(2, main.PrintCopies);
+                    Assert.Equal("PDF", main.PrinterName);
+                    Assert.Equal("LuckyList.frx", main.ReportFileName);
+
+                    // 打印机测试
+                    int before = Directory.Exists(pdfDir) ? Directory.GetFiles(pdfDir, "*.pdf").Length : 0;
+                    Assert.Empty(Click(form, "btnPrintTest_Click"));
+                    for (int i = 0; i < 100 && (!Directory.Exists(pdfDir) || Directory.GetFiles(pdfDir, "*.pdf").Length == before); i++)
+                        Thread.Sleep(100);
+                    Assert.True(Directory.GetFiles(pdfDir, "*.pdf").Length > before, "no PDF printed");
+                });
+            }
+            finally
+            {
+                foreach (KeyValuePair<int, string> kv in saved)
+                    units.SetParametersValue(kv.Key, kv.Value);
+            }
+        }
+
+        [Fact]
+        public void S12_Operators_ListedAndPasswordChanged()
+        {
+            string no = "设置测试" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            Db.Exec("insert into TT_Admin(user_No,user_Name,Password,UserLevel) values('" + no + "','测试操作员','" + units.MD5("old", false) + "',9)");
+            try
+            {
+                WithSettings("操作员管理ToolStripMenuItem_Click", (form, main) =>
+                {
+                    Assert.Equal("tpOpration", form.tabControl1.SelectedTab.Name);
+                    DataGridView grid = Get<DataGridView>(form, "dgvOpration");
+                    DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["编号"].Value.ToString() == no);
+                    Assert.False(grid.Columns["密码"].Visible);
+                    grid.CurrentCell = row.Cells["编号"];
+                    Call(form, "dgvOpration_CellClick", grid, new DataGridViewCellEventArgs(0, row.Index));
+                    Assert.Equal(no, Get<TextBox>(form, "tbxuser_No").Text);
+
+                    Type(form, "tbxOldPassword", "wrong");
+                    Type(form, "tbxPassword", "new");
+                    Type(form, "tbxRePassword", "new");
+                    Assert.Equal(new[] { "原始密码错误，请检查重新输入原始密码！" }, Click(form, "btnSaveOpration_Click"));
+                    Type(form, "tbxOldPassword", "old");
+                    Type(form, "tbxRePassword", "other");
+                    Assert.Equal(new[] { "修改失败，确认密码与新密码不相同！" }, Click(form, "btnSaveOpration_Click"));
+                    Type(form, "tbxRePassword", "new");
+                    Assert.Equal(new[] { "修改密码成功！" }, Click(form, "btnSaveOpration_Click"));
+                    Assert.Equal("22AF645D1859CB5CA6DA0C484F1F37EA", Scalar("select Password from TT_Admin where user_No='" + no + "'"));
+                });
+            }
+            finally
+            {
+                Db.Exec("delete from TT_Admin where user_No='" + no + "'");
+            }
         }
     }
 }
