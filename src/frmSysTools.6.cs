@@ -237,10 +237,8 @@ namespace syrivan
                         MyHelper.ExecuteNonQuery(sbSQL.ToString());
 
                         _lbxinfo.Items.Remove(p_title);
-                        // Index myInfoOrderID1 - 1 is the end of the list after the removal only
-                        // when order values run 1..n; five siblings give a highest value of 5 and
-                        // index 4, which appends after the four remaining items.
-                        _lbxinfo.Items.Insert(myInfoOrderID1 - 1, p_title);
+                        // After the removal the end of the list is index tempCount - 1.
+                        _lbxinfo.Items.Insert(tempCount - 1, p_title);
                         _lbxinfo.SelectedItem = p_title;
 
                         //操作结束

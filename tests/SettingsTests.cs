@@ -884,5 +884,30 @@ namespace LuckDraw.Tests
                 Db.Exec("delete from TT_Admin where user_No='" + no + "'");
             }
         }
+
+        [Fact]
+        public void Reorder_ToEndAfterARemovalLeftAGapInTheOrder()
+        {
+            string p = "设置测试序" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string activityId = NewActivity(p);
+            NewProgram(activityId, p + "甲");
+            string second = NewProgram(activityId, p + "乙");
+            Db.Exec("update att_program set program_OrderID=3 where program_ID=" + second);
+            try
+            {
+                WithSettings("活动设置toolStripMenuItem_Click", (form, main) =>
+                {
+                    Select(form, "lbxActivity", p);
+                    Assert.Equal(second, Get<TextBox>(form, "txtprogram_ID").Text);
+                    Assert.Equal(new[] { "置底成功！" }, Click(form, "btnprogramToEnd_Click"));
+                    Assert.Equal(new object[] { p + "甲", p + "乙" }, Get<ListBox>(form, "lbxProgram").Items.Cast<object>().ToArray());
+                    Assert.Equal(p + "乙", Scalar("select program_Title from att_program where activity_ID=" + activityId + " order by program_OrderID"));
+                });
+            }
+            finally
+            {
+                RemoveActivity(p);
+            }
+        }
     }
 }
