@@ -909,5 +909,28 @@ namespace LuckDraw.Tests
                 RemoveActivity(p);
             }
         }
+
+        [Fact]
+        public void ActivityCaptions_ClashWithAnotherButtonsWordIsRefused()
+        {
+            string p = "设置测试字" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            try
+            {
+                WithSettings("活动设置toolStripMenuItem_Click", (form, main) =>
+                {
+                    Type(form, "txtactivity_Title", p);
+                    Type(form, "txtactivity_BeginTextBegin", "结 束");
+                    Assert.Equal(new[] { "添加失败,【开 始】自定义的文字不能与【,结 束,加载中…,抽奖中,结束中,本项抽完,】中任意一项重复，请留空或设置为其他文字！" }, Click(form, "btnactivityAdd_Click"));
+                    Type(form, "txtactivity_BeginTextBegin", "开 始");
+                    Type(form, "txtactivity_BeginTextEnding", "开 始");
+                    Assert.Equal(new[] { "添加失败,【开 始】自定义的文字不能与【加载中…，结 束，抽奖中，结束中，本项抽完】自定义的内容中任意一项重复，请留空或设置为其他文字！" }, Click(form, "btnactivityAdd_Click"));
+                    Assert.Equal(0, Db.Count("select count(*) from att_activity where activity_Title='" + p + "'"));
+                });
+            }
+            finally
+            {
+                RemoveActivity(p);
+            }
+        }
     }
 }
