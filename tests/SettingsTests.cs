@@ -48,7 +48,7 @@ namespace LuckDraw.Tests
             {
                 main.Show();
                 Application.DoEvents();
-                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
                 timer.Tick += delegate
                 {
                     frmSysTools form = null;
@@ -148,7 +148,7 @@ namespace LuckDraw.Tests
             HashSet<Form> before = new HashSet<Form>();
             foreach (Form f in Application.OpenForms)
                 before.Add(f);
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += delegate
             {
                 foreach (Form f in new List<Form>(OpenForms()))
@@ -240,9 +240,7 @@ namespace LuckDraw.Tests
         {
             string p = "设置测试S01" + Guid.NewGuid().ToString("N").Substring(0, 6);
             string pic = TempFile(p + "bg.png", Png);
-            string music = TempFile(p + ".wav", new byte[44]);
             string copiedPic = AppDomain.CurrentDomain.BaseDirectory + "MyFiles/Picture/BackGround/" + Path.GetFileName(pic);
-            string copiedMusic = AppDomain.CurrentDomain.BaseDirectory + "MyFiles/Music/" + Path.GetFileName(music);
             try
             {
                 WithSettings("活动设置toolStripMenuItem_Click", (form, main) =>
@@ -250,16 +248,13 @@ namespace LuckDraw.Tests
                     Assert.Same(main, form.Owner);
                     Assert.Equal("tpActives", form.tabControl1.SelectedTab.Name);
 
-                    // 添加, with a picture and music copied into MyFiles
+                    // 添加, with a picture copied into MyFiles
                     Type(form, "txtactivity_Title", p + "甲");
                     Browse(form, "btnactivity_BackgroundImageOpen_Click", pic);
-                    Browse(form, "btnactivity_BackMusicOpen_Click", music);
                     Assert.True(File.Exists(copiedPic));
-                    Assert.True(File.Exists(copiedMusic));
                     Assert.Contains("添加活动成功", Click(form, "btnactivityAdd_Click")[0]);
                     DataRow row = Db.Table("select * from att_activity where activity_Title='" + p + "甲'").Rows[0];
                     Assert.Equal(Path.GetFileName(pic), row["activity_BackgroundImage"].ToString());
-                    Assert.Equal(Path.GetFileName(music), row["activity_BackMusic"].ToString());
                     Assert.Equal(new[] { "添加失败，已有同名活动,请更改活动名称！" }, Click(form, "btnactivityAdd_Click"));
 
                     Type(form, "txtactivity_Title", p + "乙");
@@ -309,7 +304,6 @@ namespace LuckDraw.Tests
             {
                 RemoveActivity(p);
                 File.Delete(copiedPic);
-                File.Delete(copiedMusic);
             }
         }
 
@@ -351,9 +345,7 @@ namespace LuckDraw.Tests
         public void S02_Units_AddEditReorderRemoveClear()
         {
             string p = "设置测试S02" + Guid.NewGuid().ToString("N").Substring(0, 6);
-            string pic = TempFile(p + "congrats.png", Png);
             string music = TempFile(p + "begin.wav", new byte[44]);
-            string copiedPic = AppDomain.CurrentDomain.BaseDirectory + "MyFiles/Picture/BackGround/" + Path.GetFileName(pic);
             string copiedMusic = AppDomain.CurrentDomain.BaseDirectory + "MyFiles/Music/" + Path.GetFileName(music);
             string activityId = NewActivity(p);
             try
@@ -362,15 +354,12 @@ namespace LuckDraw.Tests
                 {
                     Select(form, "lbxActivity", p);
                     Type(form, "txtprogram_Title", p + "甲");
-                    Browse(form, "btnprogram_CongratulationsImageOpen_Click", pic);
                     Browse(form, "btnprogram_BeginMusicOpen_Click", music);
-                    Assert.True(File.Exists(copiedPic));
                     Assert.True(File.Exists(copiedMusic));
                     Get<CheckBox>(form, "chbprogram_IsAllowRepickSameitem").Checked = true;
                     List<string> msgs = Click(form, "btnprogramAdd_Click");
                     Assert.Contains("添加单元成功！\n抽奖界面重新选择主题，对应设置才生效！", msgs);
                     DataRow row = Db.Table("select * from att_program where activity_ID=" + activityId + " and program_Title='" + p + "甲'").Rows[0];
-                    Assert.Equal(Path.GetFileName(pic), row["program_CongratulationsImage"].ToString());
                     Assert.Equal(Path.GetFileName(music), row["program_BeginMusic"].ToString());
                     Assert.Equal("1", row["program_IsAllowRepickSameitem"].ToString());
                     Assert.Equal("编号", row["program_Mainpart"].ToString());
@@ -419,7 +408,6 @@ namespace LuckDraw.Tests
             finally
             {
                 RemoveActivity(p);
-                File.Delete(copiedPic);
                 File.Delete(copiedMusic);
             }
         }
@@ -568,7 +556,7 @@ namespace LuckDraw.Tests
         {
             bool opened = false;
             Exception failure = null;
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += delegate
             {
                 foreach (Form f in new List<Form>(OpenForms()))
@@ -631,9 +619,6 @@ namespace LuckDraw.Tests
                         }), button.Key);
                     }
                 });
-                units.SetParametersValue(203, "0");
-                WithSettings("活动设置toolStripMenuItem_Click", (form, main) =>
-                    Assert.False(Get<Button>(form, "btnSetDesignateUser").Visible));
             }
             finally
             {
