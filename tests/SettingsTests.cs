@@ -22,20 +22,6 @@ namespace LuckDraw.Tests
         #region 测试辅助
 
         /// <summary>
-        /// The test host's application base lacks the trailing separator that the program's own
-        /// exe has (the code joins BaseDirectory + "MyFiles/..."); give it one.
-        /// </summary>
-        static SettingsTests()
-        {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            if (!dir.EndsWith("/"))
-            {
-                PropertyInfo setup = typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.Instance | BindingFlags.NonPublic);
-                ((AppDomainSetup)setup.GetValue(AppDomain.CurrentDomain)).ApplicationBase = dir + "/";
-            }
-        }
-
-        /// <summary>
         /// Shows the main window, opens the settings window through the given menu handler (it is
         /// modal), waits until its worker thread has filled it, runs body on it and closes both.
         /// </summary>
