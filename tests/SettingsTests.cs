@@ -698,7 +698,9 @@ namespace LuckDraw.Tests
                     Assert.Equal(new[] { "此操作需要系统管理员登陆後才有许可权，\n是否现在登陆？" }, Tick(form, "cbxOptionLogin", "cbxOptionLogin_Click", DialogResult.No));
                     Assert.False(Get<CheckBox>(form, "cbxOptionLogin").Checked);
                     Assert.Equal("0", units.GetParametersValue(202));
-                    Assert.True(Opens<syrivan.Login.frmLogin>(() => Tick(form, "chbShowSetDesignateUser", "chbShowSetDesignateUser_Click"), f =>
+                    CheckBox designate = Get<CheckBox>(form, "chbShowSetDesignateUser");
+                    designate.Checked = !designate.Checked;
+                    Assert.True(Opens<syrivan.Login.frmLogin>(() => Call(form, "chbShowSetDesignateUser_Click", form, EventArgs.Empty), f =>
                     {
                         Assert.Same(form, f.Owner);
                         Get<TextBox>(f, "txtuser_No").Text = "admin";
