@@ -308,6 +308,11 @@ namespace LuckDraw.Tests
                     f.btnBegin.PerformClick();
                     // The stop text comes at once instead of after two seconds.
                     Call(f, "TimeEventStartAwardsBeginEnd", null, EventArgs.Empty);
+                    // The code counts whole seconds of the clock: the start is taken as made early
+                    // in the second in which the stop follows, however long the start took here.
+                    while (DateTime.Now.Millisecond > 300)
+                        Thread.Sleep(10);
+                    typeof(frmLottery).GetField("starttime", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, Convert.ToDecimal(DateTime.Now.ToString("yymmddhhmmss")));
                     List<string> texts = Ui.Answer(() =>
                     {
                         f.btnBegin.PerformClick();

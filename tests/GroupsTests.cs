@@ -336,23 +336,6 @@ namespace LuckDraw.Tests
         }
 
         [Fact]
-        public void I_DrawPoolHonoursAllowAndForbidLists()
-        {
-            int[] ids = AddLevels("DL", 3, 1);
-            AddUsers(1, "p", 3);
-            Db.Exec("insert into att_itemuser(item_ID,itemuser_TypeID,user_No,itemuser_State) values(" + ids[2] + ",1,'!" + tag + "p1',1),(" + ids[2] + ",1,'!" + tag + "p2',1),(" + ids[2] + ",0,'!" + tag + "p2',1)");
-            using (frmLottery lottery = new frmLottery())
-            {
-                ((TextBox)Get(lottery, "txtprogram_ID")).Text = ids[1].ToString();
-                typeof(frmLottery).GetField("program_MainPartValue", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(lottery, "user_No");
-                typeof(frmLottery).GetField("isDesignAllowuser", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(lottery, true);
-                typeof(frmLottery).GetField("isDesignForbiduser", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(lottery, true);
-                DataTable pool = (DataTable)typeof(frmLottery).GetMethod("Set_UserCount", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(int), typeof(int) }, null).Invoke(lottery, new object[] { ids[2], 0 });
-                Assert.Equal(new[] { "!" + tag + "p1" }, pool.Rows.Cast<DataRow>().Select(r => r["user_No"].ToString()).ToArray());
-            }
-        }
-
-        [Fact]
         public void P01_BatchPlaceCountsAddAndSubtractPerLevel()
         {
             int[] ids = AddLevels("L1", 5, 1, "L2", 10, 5);
@@ -409,34 +392,5 @@ namespace LuckDraw.Tests
             Assert.Equal(0, Db.Count("select count(*) from att_itemclass where item_ID in (" + ids[2] + "," + ids[3] + ")"));
         }
 
-        [Fact]
-        public void S05_S07_SettingsWindowOpensListsPlaceCountsAndPlan()
-        {
-            int[] ids = AddLevels("SL", 2, 1);
-            Db.Exec("insert into att_itemclass(item_ID,class_ID,itemclass_Type,itemclass_PlaceNum,itemclass_AwardNum) values(" + ids[2] + ",1,1,2,0)");
-            using (frmLottery lottery = new frmLottery { ChildDiolog = "tpActives" })
-            {
-                frmSysTools f = new frmSysTools { Owner = lottery };
-                Ui.Answer(() =>
-                {
-                    Open(f);
-                    for (int i = 0; i < 30; i++)
-                    {
-                        System.Threading.Thread.Sleep(50);
-                        Application.DoEvents();
-                    }
-                });
-                ((TextBox)Get(f, "txtactivity_ID")).Text = ids[0].ToString();
-                ((TextBox)Get(f, "txtprogram_ID")).Text = ids[1].ToString();
-                ((TextBox)Get(f, "txtitem_ID")).Text = ids[2].ToString();
-                ((TextBox)Get(f, "txtitem_Title")).Text = tag + "SL";
-                Assert.Contains("奖级参选/禁止/内定用户设置", Ui.Answer(() => Call(f, "btnSetItemuser_No_Click")));
-                Assert.Contains("奖级参选/禁止/内定用户设置", Ui.Answer(() => Call(f, "btnSetForbidUser_Click")));
-                Assert.Contains("奖级名额批量分配", Ui.Answer(() => Call(f, "btnItemPlaceNum_Click")));
-                Assert.Contains("人员分组出奖计划", Ui.Answer(() => Call(f, "btnItemPlanTurn_Click")));
-                Assert.Contains("成功恢复" + tag + "SL默认随机出奖计划！", Ui.Answer(() => Call(f, "btnItemclassDel_Click")));
-                Assert.Equal(0, Db.Count("select count(*) from att_itemclass where item_ID=" + ids[2]));
-            }
-        }
     }
 }

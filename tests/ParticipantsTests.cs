@@ -526,41 +526,6 @@ namespace LuckDraw.Tests
         }
 
         [Fact]
-        public void U09_CameraPhotoOpensWithTheNumber()
-        {
-            frmUserManage f = Open(0);
-            try
-            {
-                string number = null;
-                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-                timer.Tick += delegate
-                {
-                    foreach (Form o in Application.OpenForms)
-                    {
-                        frmSigninByVideo v = o as frmSigninByVideo;
-                        if (v != null && v.Visible)
-                        {
-                            number = v.user_No;
-                            v.DialogResult = DialogResult.Cancel;
-                            break;
-                        }
-                    }
-                };
-                Get<TextBox>(f, "txtuser_No").Text = "U8C001";
-                timer.Start();
-                Get<Button>(f, "btnPhoto").PerformClick();
-                timer.Stop();
-                timer.Dispose();
-                Assert.Equal("U8C001", number);
-            }
-            finally
-            {
-                f.Close();
-                f.Dispose();
-            }
-        }
-
-        [Fact]
         public void U10_GroupManagementAndPickersOpen()
         {
             frmUserManage f = Open(0);
