@@ -14,16 +14,12 @@ using syrivan;
 using syrivan.Code;
 using syrivan.Login;
 using Xunit;
+using static LuckDraw.Tests.Members;
 
 namespace LuckDraw.Tests
 {
     public class AccountTests
     {
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-        }
-
         /// <summary>
         /// Runs open; when a dialog of type T shows, act runs on it (and it is closed if it stays
         /// open); every other dialog or message box gets answer. Returns the texts of those.
@@ -77,11 +73,11 @@ namespace LuckDraw.Tests
         /// <summary>Types the operator and password into the login dialog and presses 登录.</summary>
         static void Login(frmLogin f, string user_No, string password)
         {
-            TextBox no = Field<TextBox>(f, "txtuser_No");
+            TextBox no = Get<TextBox>(f, "txtuser_No");
             if (!no.ReadOnly)
                 no.Text = user_No;
-            Field<TextBox>(f, "txtPassword").Text = password;
-            Field<Button>(f, "btnLogin").PerformClick();
+            Get<TextBox>(f, "txtPassword").Text = password;
+            Get<Button>(f, "btnLogin").PerformClick();
         }
 
         static frmLottery OpenLottery()
@@ -160,11 +156,11 @@ namespace LuckDraw.Tests
                 Assert.Equal(op, common.setLoginuser_No);
 
                 string ask = "此操作需要系统管理员登陆後才有查看幸运榜单许可权，\n是否现在登陆？";
-                List<string> texts = Drive<frmLogin>(Field<ToolStripMenuItem>(lottery, "幸运榜单ToolStripMenuItem").PerformClick, f => Login(f, "admin", ""), DialogResult.Yes);
+                List<string> texts = Drive<frmLogin>(Get<ToolStripMenuItem>(lottery, "幸运榜单ToolStripMenuItem").PerformClick, f => Login(f, "admin", ""), DialogResult.Yes);
                 Assert.Equal(ask, texts[0]);
                 Assert.Equal("admin", common.setLoginuser_No);
 
-                texts = Ui.Answer(Field<ToolStripMenuItem>(lottery, "幸运榜单ToolStripMenuItem").PerformClick);
+                texts = Ui.Answer(Get<ToolStripMenuItem>(lottery, "幸运榜单ToolStripMenuItem").PerformClick);
                 Assert.DoesNotContain(ask, texts);
             }
             finally
@@ -187,12 +183,12 @@ namespace LuckDraw.Tests
             try
             {
                 string shownServer = null, shownType = null;
-                List<string> texts = Drive<frmLogin>(Field<ToolStripMenuItem>(lottery, "系统数据库连接设置ToolStripMenuItem").PerformClick, f =>
+                List<string> texts = Drive<frmLogin>(Get<ToolStripMenuItem>(lottery, "系统数据库连接设置ToolStripMenuItem").PerformClick, f =>
                 {
-                    shownServer = Field<TextBox>(f, "txtServer").Text;
-                    shownType = Convert.ToString(Field<ComboBox>(f, "cmbDatatype").SelectedValue);
-                    Field<TextBox>(f, "txtServer").Text = "acc-server";
-                    Field<Button>(f, "btnSave").PerformClick();
+                    shownServer = Get<TextBox>(f, "txtServer").Text;
+                    shownType = Convert.ToString(Get<ComboBox>(f, "cmbDatatype").SelectedValue);
+                    Get<TextBox>(f, "txtServer").Text = "acc-server";
+                    Get<Button>(f, "btnSave").PerformClick();
                 });
                 Assert.Equal(c.ReadConfig("Datatype"), shownType);
                 Assert.Contains("保存成功，重新启动软件后生效！", texts);
@@ -214,13 +210,13 @@ namespace LuckDraw.Tests
             frmLottery lottery = OpenLottery();
             try
             {
-                Assert.Contains("帮助文件未找到，注册用户可联系作者索取！", Ui.Answer(Field<ToolStripMenuItem>(lottery, "帮助toolStripMenuItem1").PerformClick));
+                Assert.Contains("帮助文件未找到，注册用户可联系作者索取！", Ui.Answer(Get<ToolStripMenuItem>(lottery, "帮助toolStripMenuItem1").PerformClick));
 
                 string version = null, company = null;
-                Drive<frmAboutBox>(Field<ToolStripMenuItem>(lottery, "关于toolStripMenuItem").PerformClick, f =>
+                Drive<frmAboutBox>(Get<ToolStripMenuItem>(lottery, "关于toolStripMenuItem").PerformClick, f =>
                 {
-                    version = Field<Label>(f, "lblVersion").Text;
-                    company = Field<TextBox>(f, "txtCompany").Text;
+                    version = Get<Label>(f, "lblVersion").Text;
+                    company = Get<TextBox>(f, "txtCompany").Text;
                 });
                 Assert.Equal("版本 " + units.AssemblyVersion, version);
                 Assert.StartsWith("公司名称：" + units.GetParametersValue(301) + "\r\n", company);
@@ -280,10 +276,10 @@ namespace LuckDraw.Tests
                 string code = null;
                 List<string> texts = Drive<frmCertification>(lottery.软件注册ToolStripMenuItem.PerformClick, f =>
                 {
-                    code = Field<TextBox>(f, "txtMachineCode").Text;
-                    Field<Button>(f, "btnRegister").PerformClick();
-                    Field<TextBox>(f, "txtSerialnumber").Text = "AAAAA-BBBBB-CCCCC-DDDDD-EEEEE";
-                    Field<Button>(f, "btnRegister").PerformClick();
+                    code = Get<TextBox>(f, "txtMachineCode").Text;
+                    Get<Button>(f, "btnRegister").PerformClick();
+                    Get<TextBox>(f, "txtSerialnumber").Text = "AAAAA-BBBBB-CCCCC-DDDDD-EEEEE";
+                    Get<Button>(f, "btnRegister").PerformClick();
                 });
                 Assert.Equal(new Hasher().GetMachineCode(), code);
                 Assert.Equal(new List<string> { "请输入注册码！", "注册码错误，请核对本机机器码后重新输入！" }, texts);
@@ -311,9 +307,9 @@ namespace LuckDraw.Tests
                 bool again = true;
                 List<string> texts = Drive<frmUpdateData>(() => { using (frmUpdateData f = new frmUpdateData()) f.ShowDialog(); }, f =>
                 {
-                    message = Field<Label>(f, "lblMessage").Text;
-                    again = Field<Button>(f, "btnUpdateData").Enabled;
-                    email = Field<TextBox>(f, "txtEmail").Text;
+                    message = Get<Label>(f, "lblMessage").Text;
+                    again = Get<Button>(f, "btnUpdateData").Enabled;
+                    email = Get<TextBox>(f, "txtEmail").Text;
                     typeof(frmUpdateData).GetMethod("txtEmail_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
                 });
                 Assert.Equal(new List<string> { "复制Email成功！" }, texts);

@@ -16,6 +16,7 @@ using System.Windows.Forms;
 using syrivan;
 using syrivan.Code;
 using Xunit;
+using static LuckDraw.Tests.Members;
 
 namespace LuckDraw.Tests
 {
@@ -95,19 +96,9 @@ namespace LuckDraw.Tests
             Assert.True(done(), "timed out");
         }
 
-        static T Field<T>(frmLottery f, string name)
-        {
-            return (T)typeof(frmLottery).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(f);
-        }
-
-        static object Call(frmLottery f, string name, params object[] args)
-        {
-            return typeof(frmLottery).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(f, args);
-        }
-
         static void Click(frmLottery f, string menuItem)
         {
-            Field<ToolStripMenuItem>(f, menuItem).PerformClick();
+            Get<ToolStripMenuItem>(f, menuItem).PerformClick();
             Application.DoEvents();
         }
 
@@ -126,7 +117,7 @@ namespace LuckDraw.Tests
             Assert.Equal(s.Title + "单元", f.lbxProgram.SelectedItem);
             if (chooseLevel)
             {
-                Field<ListView>(f, "lvwItem").Items[0].Selected = true;
+                Get<ListView>(f, "lvwItem").Items[0].Selected = true;
                 Application.DoEvents();
             }
             return f;
@@ -134,7 +125,7 @@ namespace LuckDraw.Tests
 
         static void Close(frmLottery f)
         {
-            Field<NotifyIcon>(f, "TrayIcon").Visible = false;
+            Get<NotifyIcon>(f, "TrayIcon").Visible = false;
             f.Close();
             f.Dispose();
             Application.DoEvents();
@@ -250,7 +241,7 @@ namespace LuckDraw.Tests
                     // With repeats in the same level allowed, one of the two wins again.
                     Db.Exec("update att_program set program_IsAllowRepickSameitem=1 where program_ID=" + s.ProgramID);
                     f.program_SelectedIndexChanged();
-                    Field<ListView>(f, "lvwItem").Items[0].Selected = true;
+                    Get<ListView>(f, "lvwItem").Items[0].Selected = true;
                     Application.DoEvents();
                     Round(f, s);
                     List<string> winners = s.Winners();
@@ -341,7 +332,7 @@ namespace LuckDraw.Tests
                     List<string> texts = Ui.Answer(() => f.btnBegin.PerformClick());
                     Assert.Contains(texts, t => t.StartsWith("请选择活动项目奖级!"));
 
-                    Field<ListView>(f, "lvwItem").Items[0].Selected = true;
+                    Get<ListView>(f, "lvwItem").Items[0].Selected = true;
                     Application.DoEvents();
                     texts = Ui.Answer(() => f.btnBegin.PerformClick());
                     Assert.Contains(texts, t => t.StartsWith("所选奖级未设置每次同时抽选人数!"));
@@ -366,14 +357,14 @@ namespace LuckDraw.Tests
                     Pump(() => f.btnBegin.Text.Trim() == "结 束");
                     Click(f, "暂停ToolStripMenuItem1");
                     Assert.Equal("已暂停", f.btnBegin.Text);
-                    Assert.Equal("继续", Field<ToolStripMenuItem>(f, "暂停ToolStripMenuItem1").Text);
+                    Assert.Equal("继续", Get<ToolStripMenuItem>(f, "暂停ToolStripMenuItem1").Text);
                     Click(f, "暂停ToolStripMenuItem1");
                     Assert.Equal("结 束", f.btnBegin.Text.Trim());
 
                     List<string> texts = Ui.Answer(() => Click(f, "取消ToolStripMenuItem1"), DialogResult.Yes);
                     Assert.Contains(texts, t => t.StartsWith("确认要取消本轮抽取吗？"));
                     Assert.Equal("开 始", f.btnBegin.Text.Trim());
-                    Assert.False(Field<ToolStripMenuItem>(f, "取消ToolStripMenuItem1").Enabled);
+                    Assert.False(Get<ToolStripMenuItem>(f, "取消ToolStripMenuItem1").Enabled);
                     Assert.Empty(s.Winners());
                 }
                 finally
@@ -489,7 +480,7 @@ namespace LuckDraw.Tests
             {
                 Click(f, "全屏常规ToolStripMenuItem");
                 Assert.Equal(FormBorderStyle.None, f.FormBorderStyle);
-                Assert.Equal("常规窗体显示", Field<ToolStripMenuItem>(f, "全屏常规ToolStripMenuItem").Text);
+                Assert.Equal("常规窗体显示", Get<ToolStripMenuItem>(f, "全屏常规ToolStripMenuItem").Text);
                 Click(f, "全屏常规ToolStripMenuItem");
                 Assert.Equal(FormBorderStyle.FixedDialog, f.FormBorderStyle);
 
@@ -498,7 +489,7 @@ namespace LuckDraw.Tests
                 Click(f, "打开隐藏ToolStripMenuItem");
                 Assert.True(f.Visible);
 
-                MenuStrip menu = Field<MenuStrip>(f, "menuStrip1");
+                MenuStrip menu = Get<MenuStrip>(f, "menuStrip1");
                 Click(f, "菜单隐藏ToolStripMenuItem");
                 Assert.False(menu.Visible);
                 Call(f, "btnShowMenu_MouseMove", null, new MouseEventArgs(MouseButtons.None, 0, 1, 1, 0));
@@ -521,7 +512,7 @@ namespace LuckDraw.Tests
                 List<string> texts = Ui.Answer(() => Click(f, "退出ToolStripMenuItem"), DialogResult.No);
                 Assert.Equal(new[] { "您确定退出软件吗?" }, texts);
                 Assert.True(f.Visible);
-                Assert.True(Field<NotifyIcon>(f, "TrayIcon").Visible);
+                Assert.True(Get<NotifyIcon>(f, "TrayIcon").Visible);
             }
             finally
             {

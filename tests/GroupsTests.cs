@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using syrivan;
 using Xunit;
+using static LuckDraw.Tests.Members;
 
 namespace LuckDraw.Tests
 {
@@ -38,16 +39,6 @@ namespace LuckDraw.Tests
         }
 
         #region helpers
-        static object Get(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        static void Call(object o, string handler)
-        {
-            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
-        }
-
         T Open<T>(T f) where T : Form
         {
             forms.Add(f);

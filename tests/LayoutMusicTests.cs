@@ -11,6 +11,7 @@ using System.Text;
 using System.Windows.Forms;
 using syrivan;
 using Xunit;
+using static LuckDraw.Tests.Members;
 
 namespace LuckDraw.Tests
 {
@@ -158,11 +159,6 @@ namespace LuckDraw.Tests
         {
             f.Close();
             f.Dispose();
-        }
-
-        private static T Get<T>(object o, string field)
-        {
-            return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
 
         private static void Mouse(Control c, string method, int x, int y)

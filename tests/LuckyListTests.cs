@@ -18,6 +18,7 @@ using NPOI.HSSF.UserModel;
 using syrivan;
 using syrivan.Code;
 using Xunit;
+using static LuckDraw.Tests.Members;
 
 namespace LuckDraw.Tests
 {
@@ -83,16 +84,6 @@ namespace LuckDraw.Tests
         }
 
         // ---- helpers: the main window, the winners list it opens, reflection on form members ----
-
-        private static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, All).GetValue(o);
-        }
-
-        private static object Call(object o, string name, params object[] args)
-        {
-            return o.GetType().GetMethod(name, All).Invoke(o, args);
-        }
 
         private static void Click(object form, string button)
         {

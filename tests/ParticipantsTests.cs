@@ -19,6 +19,7 @@ using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using syrivan;
 using Xunit;
+using static LuckDraw.Tests.Members;
 
 namespace LuckDraw.Tests
 {
@@ -36,19 +37,6 @@ namespace LuckDraw.Tests
             f.Show();
             Application.DoEvents();
             return f;
-        }
-
-        private static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
-        }
-
-        private static object Call(object o, string name, params object[] args)
-        {
-            MethodInfo m = o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
-            if (args.Length == 0 && m.GetParameters().Length == 2)
-                args = new object[] { null, EventArgs.Empty };
-            return m.Invoke(o, args);
         }
 
         private static void Cleanup(string like)

@@ -14,6 +14,7 @@ using System.Windows.Forms;
 using syrivan;
 using syrivan.Code;
 using Xunit;
+using static LuckDraw.Tests.Members;
 
 namespace LuckDraw.Tests
 {
@@ -95,23 +96,6 @@ namespace LuckDraw.Tests
             if (report.Text == "\u0001")
                 report.Text = stored;
             Application.DoEvents();
-        }
-
-        private static T Get<T>(object o, string field)
-        {
-            return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
-        private static object Call(object o, string method, params object[] args)
-        {
-            try
-            {
-                return o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
-            }
-            catch (TargetInvocationException ex)
-            {
-                throw ex.InnerException;
-            }
         }
 
         /// <summary>Runs a button's click handler, answering message boxes with the given answer.</summary>

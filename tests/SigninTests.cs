@@ -18,6 +18,7 @@ using syrivan;
 using syrivan.Code;
 using Xunit;
 using Timer = System.Windows.Forms.Timer;
+using static LuckDraw.Tests.Members;
 
 namespace LuckDraw.Tests
 {
@@ -67,17 +68,6 @@ namespace LuckDraw.Tests
             }
         }
 
-        private static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(form);
-        }
-
-        private static void Call(object form, string handler)
-        {
-            MethodInfo m = form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance);
-            m.Invoke(form, new object[] { null, m.GetParameters()[1].ParameterType == typeof(EventArgs) ? EventArgs.Empty : null });
-        }
-
         /// <summary>
         /// Runs an action and handles the windows it opens as a user would: message boxes are
         /// answered (their texts kept), a form of type T gets act once its camera shows a
@@ -104,7 +94,7 @@ namespace LuckDraw.Tests
                     }
                     else if (f is T && act != null)
                     {
-                        PictureBox video = f.GetType().GetField("pbxVideo", BindingFlags.NonPublic | BindingFlags.Instance) != null ? Field<PictureBox>(f, "pbxVideo") : null;
+                        PictureBox video = f.GetType().GetField("pbxVideo", BindingFlags.NonPublic | BindingFlags.Instance) != null ? Get<PictureBox>(f, "pbxVideo") : null;
                         if (video != null && video.Image == null)
                             continue;
                         done.Add(f);
@@ -148,9 +138,9 @@ namespace LuckDraw.Tests
         /// </summary>
         private static string SignIn(frmSigninByVideo f, string no)
         {
-            Field<TextBox>(f, "txtuser_No").Text = no;
-            Field<Button>(f, "btnSignin").PerformClick();
-            return Field<Label>(f, "lblMessage").Text;
+            Get<TextBox>(f, "txtuser_No").Text = no;
+            Get<Button>(f, "btnSignin").PerformClick();
+            return Get<Label>(f, "lblMessage").Text;
         }
 
         /// <summary>
@@ -161,13 +151,13 @@ namespace LuckDraw.Tests
             frmSigninList list = new frmSigninList();
             list.Show();
             Application.DoEvents();
-            Field<ComboBox>(list, "cmbactivity").SelectedValue = activity;
+            Get<ComboBox>(list, "cmbactivity").SelectedValue = activity;
             return list;
         }
 
         private static void Tick(frmSigninList list, string no)
         {
-            DataGridView grid = Field<DataGridView>(list, "dgvSigninList");
+            DataGridView grid = Get<DataGridView>(list, "dgvSigninList");
             DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["编号"].Value.ToString() == no);
             grid.CurrentCell = row.Cells["编号"];
             Call(list, "dgvSigninList_CellDoubleClick");
@@ -190,7 +180,7 @@ namespace LuckDraw.Tests
                     string ok = null, refused = null;
                     Drive<frmSigninByVideo>(() => Call(main, "签到ToolStripMenuItem_Click"), f =>
                     {
-                        Assert.Equal(d.Tag, Field<Label>(f, "lblactivity_Title").Text);
+                        Assert.Equal(d.Tag, Get<Label>(f, "lblactivity_Title").Text);
                         ok = SignIn(f, d.Tag + "1");
                         refused = SignIn(f, d.Tag + "X");
                         f.Close();
@@ -207,11 +197,11 @@ namespace LuckDraw.Tests
                     frmSigninList list = OpenList(d.Activity);
                     try
                     {
-                        DataGridViewRow row = Field<DataGridView>(list, "dgvSigninList").Rows[0];
+                        DataGridViewRow row = Get<DataGridView>(list, "dgvSigninList").Rows[0];
                         Assert.Equal(d.Tag + "1", row.Cells["编号"].Value.ToString());
                         Assert.Equal(rows.Rows[0]["signin_OnTime"].ToString(), row.Cells["签到时间"].Value.ToString());
-                        Assert.NotNull(Field<PictureBox>(list, "pbxFaceShow").Image);
-                        Assert.Equal(d.Tag + "1", Field<Label>(list, "lbuser_No").Text);
+                        Assert.NotNull(Get<PictureBox>(list, "pbxFaceShow").Image);
+                        Assert.Equal(d.Tag + "1", Get<Label>(list, "lbuser_No").Text);
                     }
                     finally
                     {
@@ -275,11 +265,11 @@ namespace LuckDraw.Tests
                 Ui.Answer(() => { main.Show(); Application.DoEvents(); });
                 List<string> texts = Drive<frmSetVideo>(() => Call(main, "签到拍照设置ToolStripMenuItem_Click"), f =>
                 {
-                    Assert.Single(Field<ComboBox>(f, "cmbDevice").Items);
-                    Field<ComboBox>(f, "cmbResolution").SelectedIndex = 1;
-                    Field<TextBox>(f, "txtPicWidth").Text = "100";
-                    Field<TextBox>(f, "txtPicHeight").Text = "80";
-                    Field<Button>(f, "btnSave").PerformClick();
+                    Assert.Single(Get<ComboBox>(f, "cmbDevice").Items);
+                    Get<ComboBox>(f, "cmbResolution").SelectedIndex = 1;
+                    Get<TextBox>(f, "txtPicWidth").Text = "100";
+                    Get<TextBox>(f, "txtPicHeight").Text = "80";
+                    Get<Button>(f, "btnSave").PerformClick();
                 });
                 Assert.Contains("拍照设置保存成功！", texts);
                 Assert.NotEqual("", units.GetParametersValue(401));
@@ -288,7 +278,7 @@ namespace LuckDraw.Tests
                 using (Data d = new Data(1))
                 {
                     frmSigninByVideo f = new frmSigninByVideo { user_No = d.Tag + "1" };
-                    Drive<frmSigninByVideo>(() => f.ShowDialog(), g => Field<Button>(g, "btnPhoto").PerformClick());
+                    Drive<frmSigninByVideo>(() => f.ShowDialog(), g => Get<Button>(g, "btnPhoto").PerformClick());
                     f.Dispose();
                     using (Image head = Image.FromFile(HeadDir + d.Tag + "1.jpg"))
                         Assert.Equal(new Size(100, 80), head.Size);
@@ -320,20 +310,20 @@ namespace LuckDraw.Tests
                 frmSigninList list = OpenList(d.Activity);
                 try
                 {
-                    DataGridView grid = Field<DataGridView>(list, "dgvSigninList");
+                    DataGridView grid = Get<DataGridView>(list, "dgvSigninList");
                     Assert.Equal(2, grid.Rows.Count);
                     Drive<frmClassSelect>(() => Call(list, "txtclass_IDs_Click_1"), f =>
                     {
-                        TreeView tree = Field<TreeView>(f, "trvClass");
+                        TreeView tree = Get<TreeView>(f, "trvClass");
                         All(tree.Nodes).First(n => n.Text == d.Tag).Checked = true;
                     });
-                    Assert.Equal(d.Tag, Field<TextBox>(list, "txtclass_IDs").Text);
+                    Assert.Equal(d.Tag, Get<TextBox>(list, "txtclass_IDs").Text);
                     Call(list, "btnSearchSignin_Click");
                     Assert.Equal(new[] { d.Tag + "1" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["编号"].Value.ToString()));
                     Call(list, "btnSearchAll_Click");
                     Assert.Equal(2, grid.Rows.Count);
 
-                    DataGridView totals = Field<DataGridView>(list, "dgvAwardCount");
+                    DataGridView totals = Get<DataGridView>(list, "dgvAwardCount");
                     List<string> lines = totals.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + "|" + r.Cells[1].Value + "|" + r.Cells[2].Value).ToList();
                     Assert.Contains(d.Tag + "|" + d.Tag + "|1", lines);
                     Assert.Contains(d.Tag + "|" + other.Tag + "|1", lines);
@@ -377,16 +367,16 @@ namespace LuckDraw.Tests
                     Assert.Equal(new[] { "", "放弃签到" }, new[] { rows.Rows[0]["signin_OnTime"].ToString(), rows.Rows[0]["signin_OnRemark"].ToString() });
                     Assert.Equal("2024-01-01 08:00:00", rows.Rows[1]["signin_OnTime"].ToString());
 
-                    Field<TextBox>(list, "txtsignin_OnRemark").Text = "补签";
+                    Get<TextBox>(list, "txtsignin_OnRemark").Text = "补签";
                     Call(list, "button1_Click");
-                    Field<TextBox>(list, "txtsignin_OutRemark").Text = "早退";
+                    Get<TextBox>(list, "txtsignin_OutRemark").Text = "早退";
                     Call(list, "button4_Click");
                     rows = d.Rows();
                     Assert.StartsWith(DateTime.Now.ToString("yyyy-MM-dd"), rows.Rows[0]["signin_OnTime"].ToString());
                     Assert.Equal("补签", rows.Rows[0]["signin_OnRemark"].ToString());
                     Assert.StartsWith(DateTime.Now.ToString("yyyy-MM-dd"), rows.Rows[0]["signin_OutTime"].ToString());
                     Assert.Equal("", rows.Rows[1]["signin_OutTime"].ToString());
-                    DataGridViewRow row = Field<DataGridView>(list, "dgvSigninList").Rows.Cast<DataGridViewRow>().First(r => r.Cells["编号"].Value.ToString() == d.Tag + "1");
+                    DataGridViewRow row = Get<DataGridView>(list, "dgvSigninList").Rows.Cast<DataGridViewRow>().First(r => r.Cells["编号"].Value.ToString() == d.Tag + "1");
                     Assert.Equal(rows.Rows[0]["signin_OutTime"].ToString(), row.Cells["签退时间"].Value.ToString());
 
                     Call(list, "button7_Click");
@@ -418,7 +408,7 @@ namespace LuckDraw.Tests
                 frmSigninList list = OpenList(d.Activity);
                 try
                 {
-                    DataGridView grid = Field<DataGridView>(list, "dgvSigninList");
+                    DataGridView grid = Get<DataGridView>(list, "dgvSigninList");
                     Tick(list, d.Tag + "1");
                     Assert.Contains(Drive<Form>(() => Call(list, "btnDelete_Click"), null, DialogResult.Yes), t => t.Contains("选择的 出席明细"));
                     Assert.Equal("1", d.Rows().Rows[0]["signin_IsDeleted"].ToString());
@@ -526,7 +516,7 @@ namespace LuckDraw.Tests
                     string msg = null;
                     Drive<frmSigninByVideo>(() =>
                     {
-                        Field<Button>(list, "btnSignin").PerformClick();
+                        Get<Button>(list, "btnSignin").PerformClick();
                         DateTime end = DateTime.Now.AddSeconds(10);
                         while (msg == null && DateTime.Now < end)
                         {
@@ -540,7 +530,7 @@ namespace LuckDraw.Tests
                     });
                     Assert.Contains("签到成功", msg);
                     Call(list, "btnSearchSignin_Click");
-                    Assert.Equal(d.Tag + "1", Field<DataGridView>(list, "dgvSigninList").Rows[0].Cells["编号"].Value.ToString());
+                    Assert.Equal(d.Tag + "1", Get<DataGridView>(list, "dgvSigninList").Rows[0].Cells["编号"].Value.ToString());
                 }
                 finally
                 {
@@ -563,10 +553,10 @@ namespace LuckDraw.Tests
                 try
                 {
                     Ui.Answer(() => { users.Show(); Application.DoEvents(); });
-                    Field<TextBox>(users, "txtuser_No").Text = d.Tag + "1";
-                    Drive<frmSigninByVideo>(() => Call(users, "btnPhoto_Click"), f => Field<Button>(f, "btnPhoto").PerformClick());
+                    Get<TextBox>(users, "txtuser_No").Text = d.Tag + "1";
+                    Drive<frmSigninByVideo>(() => Call(users, "btnPhoto_Click"), f => Get<Button>(f, "btnPhoto").PerformClick());
                     Assert.True(File.Exists(HeadDir + d.Tag + "1.jpg"));
-                    Image shown = Field<PictureBox>(users, "pbxFaceShow").Image;
+                    Image shown = Get<PictureBox>(users, "pbxFaceShow").Image;
                     Assert.NotNull(shown);
                     Assert.Equal(new Size(int.Parse(units.GetParametersValue(403)), int.Parse(units.GetParametersValue(404))), shown.Size);
                 }

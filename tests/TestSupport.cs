@@ -33,6 +33,44 @@ namespace LuckDraw.Tests
     }
 
     /// <summary>
+    /// Reaches the forms' own fields and handlers, as the tests drive the program's forms.
+    /// </summary>
+    static class Members
+    {
+        const BindingFlags All = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        public static object Get(object o, string name)
+        {
+            return o.GetType().GetField(name, All).GetValue(o);
+        }
+
+        public static T Get<T>(object o, string name)
+        {
+            return (T)Get(o, name);
+        }
+
+        /// <summary>
+        /// Runs a method of the form; a handler called without arguments gets (null, EventArgs.Empty),
+        /// or null for event data of another type. The method's own exception is thrown as is.
+        /// </summary>
+        public static object Call(object o, string name, params object[] args)
+        {
+            MethodInfo m = o.GetType().GetMethod(name, All);
+            if (args.Length == 0 && m.GetParameters().Length == 2)
+                args = new object[] { null, m.GetParameters()[1].ParameterType == typeof(EventArgs) ? EventArgs.Empty : null };
+            try
+            {
+                return m.Invoke(o, args);
+            }
+            catch (TargetInvocationException ex)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
+                throw;
+            }
+        }
+    }
+
+    /// <summary>
     /// SQL through the program's own data layer, for setting up and checking rows.
     /// </summary>
     static class Db
