@@ -78,13 +78,15 @@ namespace syrivan
             sql = sql + " order by program_OrderID desc,program_ID desc";
             DataTable dt = new DataTable();
             dt = MyHelper.ExecuteDataTable(sql);
+            // Kept before binding, as binding raises SelectedIndexChanged, which sets program_ID.
+            int selected = program_ID;
             this.cmbprogram.DataSource = null;
             cmbprogram.DisplayMember = "program_Title";
             cmbprogram.ValueMember = "program_ID";
             cmbprogram.DataSource = dt.DefaultView;
             // Preselects the program_ID property; this raises SelectedIndexChanged and so refills
             // the tier grid.
-            cmbprogram.SelectedValue = program_ID;
+            cmbprogram.SelectedValue = selected;
         }
 
         private void cmbactivity_SelectedIndexChanged(object sender, EventArgs e)
@@ -104,7 +106,7 @@ namespace syrivan
         private void cmbprogram_SelectedIndexChanged(object sender, EventArgs e)
         {
             // A failed parse leaves 0, and dgvItemshow then leaves the grid empty.
-            int program_ID = 0;
+            program_ID = 0;
             try
             {
                 program_ID = int.Parse(cmbprogram.SelectedValue.ToString());

@@ -316,7 +316,6 @@ namespace syrivan
                 DialogResult dr = System.Windows.Forms.MessageBox.Show("您确定要清空吗?", "清空提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
                 if (dr == DialogResult.Yes)
                 {
-                    string  itemuser_TypeID=lbxitemuser_Type.SelectedValue.ToString();
                     sbSQL = new StringBuilder("delete from att_itemuser where "); 
                     sbSQL.Append(" item_ID=" + _item_ID + " and itemuser_TypeID=" + _itemuser_TypeID + " ");
                     MyHelper.ExecuteNonQuery(sbSQL.ToString());

@@ -370,7 +370,7 @@ namespace syrivan
             #region 【启动倒计时】
 
             timer2.Start();
-            starttime = Convert.ToDecimal(DateTime.Now.ToString("yymmddhhmmss"));
+            starttime = Convert.ToDecimal(DateTime.Now.ToString("yyMMddHHmmss"));
             timer2.Interval = 1;
             timer2.Tick += new System.EventHandler(TimeEventStart);
             #endregion
@@ -609,7 +609,7 @@ namespace syrivan
         /// <param name="e"></param>
         public void TimeEventStart(object sender, EventArgs e)
         {
-            endtime = Convert.ToDecimal(DateTime.Now.ToString("yymmddhhmmss"));
+            endtime = Convert.ToDecimal(DateTime.Now.ToString("yyMMddHHmmss"));
         }
 
         #endregion

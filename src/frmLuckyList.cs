@@ -891,7 +891,7 @@ namespace syrivan
         /// </summary>
         private void btnSearchAwards_Click(object sender, EventArgs e)
         {
-            // Searches with the activity_ID field, not the event currently shown in the combo.
+            // Searches with the activity_ID field, the event currently shown in the combo.
             Awards_View(activity_ID);
         }
 
@@ -1043,12 +1043,12 @@ namespace syrivan
 
         /// <summary>
         /// Parses the chosen event (0 on failure), reloads its heading text and updates the titles,
-        /// then rebuilds the units combo and the winners list for that event. The field activity_ID
-        /// is not changed here.
+        /// then rebuilds the units combo and the winners list for that event, which the field
+        /// activity_ID now holds.
         /// </summary>
         private void cmbactivity_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int activity_ID = 0;
+            activity_ID = 0;
             try
             {
                 activity_ID = Int32.Parse(cmbactivity.SelectedValue.ToString());

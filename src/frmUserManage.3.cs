@@ -342,7 +342,7 @@ namespace syrivan
             // Builds a comma-wrapped, upper-cased exclusion list: full-width commas and line
             // breaks become commas, so "a1，B2" becomes ",A1,B2," and each candidate is looked up
             // as ",NUMBER," to avoid partial matches.
-            String removeNum = "," + txtremoveNum.Text.ToUpper().Replace("，", ",").Replace("\r\n", ",") + ",";
+            String removeNum = "," + txtremoveNum.Text.ToUpper().Replace("，", ",").Replace("\r\n", ",").Replace("\n", ",") + ",";
 
             syrivan.Code.Config MyConfig = new syrivan.Code.Config();
             MyConfig.SetConfigName(MyHelper.xmlpath);

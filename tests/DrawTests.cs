@@ -297,13 +297,15 @@ namespace LuckDraw.Tests
                 try
                 {
                     f.btnBegin.PerformClick();
+                    // The start stamp is the clock's time, so that stamps grow with it across hours.
+                    Assert.InRange(DateTime.Now - DateTime.ParseExact(Get(f, "starttime").ToString(), "yyMMddHHmmss", null), TimeSpan.Zero, TimeSpan.FromSeconds(10));
                     // The stop text comes at once instead of after two seconds.
                     Call(f, "TimeEventStartAwardsBeginEnd", null, EventArgs.Empty);
                     // The code counts whole seconds of the clock: the start is taken as made early
                     // in the second in which the stop follows, however long the start took here.
                     while (DateTime.Now.Millisecond > 300)
                         Thread.Sleep(10);
-                    typeof(frmLottery).GetField("starttime", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, Convert.ToDecimal(DateTime.Now.ToString("yymmddhhmmss")));
+                    typeof(frmLottery).GetField("starttime", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, Convert.ToDecimal(DateTime.Now.ToString("yyMMddHHmmss")));
                     List<string> texts = Ui.Answer(() =>
                     {
                         f.btnBegin.PerformClick();

@@ -271,14 +271,14 @@ namespace LuckDraw.Tests
         }
 
         [Fact]
-        public void I02_I03_AllowListAddsByGroupDeletesOneAndClearsOnlyItsType()
+        public void I02_I03_DesignatedListAddsByGroupDeletesOneAndClearsOnlyItsType()
         {
             frmClass fc = Open(new frmClass { channel_ID = 2 });
             int g = AddGroup(fc, "IG", 0);
             AddUsers(g, "g", 3);
             int item = AddLevels("L", 3, 1)[2];
             Db.Exec("insert into att_itemuser(item_ID,itemuser_TypeID,user_No,itemuser_State) values(" + item + ",0,'!" + tag + "g1',1)");
-            frmItemuser f = OpenItemuser(item, 1);
+            frmItemuser f = OpenItemuser(item, 2);
             ((TextBox)Get(f, "txtclass_IDlist")).Tag = g.ToString();
             Assert.Contains("导入用户组用户成功！", Ui.Answer(() => Call(f, "btnclass_IDlistAdd_Click")));
             DataGridView dgv = (DataGridView)Get(f, "dgvAllowUser");
@@ -287,11 +287,11 @@ namespace LuckDraw.Tests
             dgv.CurrentCell = dgv.Rows[0].Cells["编号"];
             string no = dgv.Rows[0].Cells["编号"].Value.ToString();
             Ui.Answer(() => Call(f, "btnDel_Click"), DialogResult.Yes);
-            Assert.Equal(0, Db.Count("select count(*) from att_itemuser where item_ID=" + item + " and itemuser_TypeID=1 and user_No='" + no + "'"));
+            Assert.Equal(0, Db.Count("select count(*) from att_itemuser where item_ID=" + item + " and itemuser_TypeID=2 and user_No='" + no + "'"));
             Assert.Equal(2, dgv.Rows.Count);
 
             Ui.Answer(() => Call(f, "btnDelAll_Click"), DialogResult.Yes);
-            Assert.Equal(0, Db.Count("select count(*) from att_itemuser where item_ID=" + item + " and itemuser_TypeID=1"));
+            Assert.Equal(0, Db.Count("select count(*) from att_itemuser where item_ID=" + item + " and itemuser_TypeID=2"));
             Assert.Equal(1, Db.Count("select count(*) from att_itemuser where item_ID=" + item + " and itemuser_TypeID=0"));
         }
 
@@ -351,6 +351,11 @@ namespace LuckDraw.Tests
             AddUsers(g2, "n", 1);
             int[] ids = AddLevels("L1", 3, 2, "L2", 2, 1);
             Db.Exec("insert into att_itemclass(item_ID,class_ID,itemclass_Type,itemclass_PlaceNum,itemclass_AwardNum) values(" + ids[3] + "," + g1 + ",1,2,0)");
+            Db.Exec("insert into att_program(activity_ID,program_Title,program_OrderID) values(" + ids[0] + ",'" + tag + "U2',2)");
+            int p2 = Id("select program_ID from att_program where program_Title='" + tag + "U2'");
+            Db.Exec("insert into att_item(program_ID,item_Title,item_PlaceNum,item_EveryTurn,item_AwardNum,item_OrderID,item_ColumnsNum) values(" + p2 + ",'" + tag + "U2L',2,1,0,1,5)");
+            int i2 = Id("select item_ID from att_item where program_ID=" + p2);
+            Db.Exec("insert into att_itemclass(item_ID,class_ID,itemclass_Type,itemclass_PlaceNum,itemclass_AwardNum) values(" + i2 + "," + g1 + ",1,1,0)");
             frmItemPlaceNum f = Open(new frmItemPlaceNum { activity_ID = ids[0], program_ID = ids[1], item_ID = ids[2] });
 
             DataGridView dgv = (DataGridView)Get(f, "dgvItem");
@@ -379,6 +384,13 @@ namespace LuckDraw.Tests
             Assert.Contains("成功恢复" + tag + "L1默认随机出奖计划！", texts);
             Assert.Equal(0, Db.Count("select count(*) from att_turnplan where item_ID=" + ids[2]));
             Assert.Equal(1, Db.Count("select count(*) from att_itemclass where item_ID=" + ids[3]));
+            // 删除所有 clears the unit on screen: first the other unit, then the one opened on.
+            ComboBox units = (ComboBox)Get(f, "cmbprogram");
+            units.SelectedValue = p2;
+            Ui.Answer(() => Call(f, "btnItemclassDelAll_Click"));
+            Assert.Equal(0, Db.Count("select count(*) from att_itemclass where item_ID=" + i2));
+            Assert.Equal(1, Db.Count("select count(*) from att_itemclass where item_ID=" + ids[3]));
+            units.SelectedValue = ids[1];
             Ui.Answer(() => Call(f, "btnItemclassDelAll_Click"));
             Assert.Equal(0, Db.Count("select count(*) from att_itemclass where item_ID in (" + ids[2] + "," + ids[3] + ")"));
         }

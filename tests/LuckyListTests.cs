@@ -79,7 +79,7 @@ namespace LuckDraw.Tests
             Db.Exec("delete from att_prize where item_ID in (" + item1 + "," + item2 + ")");
             Db.Exec("delete from att_item where program_ID=" + programId);
             Db.Exec("delete from att_program where activity_ID=" + activityId);
-            Db.Exec("delete from att_activity where activity_ID=" + activityId);
+            Db.Exec("delete from att_activity where activity_Title like '" + tag + "%'");
             Db.Exec("delete from att_user where user_No like '" + tag + "%'");
         }
 
@@ -246,6 +246,7 @@ namespace LuckDraw.Tests
         [Fact]
         public void L01_OpenedFromMainWindow_FiltersAndCounts()
         {
+            Db.Exec("insert into att_activity(activity_Title,activity_OrderID) values('" + tag + "其它',1)");
             frmLottery main = Main();
             WithList(main, list =>
             {
@@ -280,6 +281,12 @@ namespace LuckDraw.Tests
                     new[] { activity, program + "小计", "", "6", "4", "2" },
                     new[] { "", activity + "总计", "", "6", "4", "2" },
                 }, counts);
+
+                // Another activity picked in 主题 is the one searched: it has no winners.
+                ComboBox activities = Get<ComboBox>(list, "cmbactivity");
+                activities.SelectedIndex = activities.FindStringExact(tag + "其它");
+                Click(list, "btnSearchAwards");
+                Assert.Empty(Rows(list));
             });
         }
 

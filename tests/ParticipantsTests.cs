@@ -448,16 +448,16 @@ namespace LuckDraw.Tests
                 Get<TextBox>(f, "txtBeginNum").Text = "1";
                 Get<TextBox>(f, "txtEndNum").Text = "20";
                 Get<TextBox>(f, "txtStepNum").Text = "1";
-                Get<TextBox>(f, "txtremoveNum").Text = "u8g13";
+                Get<TextBox>(f, "txtremoveNum").Text = "u8g13\nu8g14";
                 List<string> texts = Ui.Answer(() =>
                 {
                     Get<Button>(f, "btnBatchAdd").PerformClick();
                     WaitFor(Get<Thread>(f, "fThreadBatchAdd"));
                 });
-                Assert.Contains("导入资料成功，新增编号19个 ！", texts);
-                Assert.Equal(19, Db.Count("select count(*) from att_user where user_No like 'U8G%'"));
+                Assert.Contains("导入资料成功，新增编号18个 ！", texts);
+                Assert.Equal(18, Db.Count("select count(*) from att_user where user_No like 'U8G%'"));
                 Assert.Equal(1, Db.Count("select count(*) from att_user where user_No='U8G01' and user_Name='U8G01'"));
-                Assert.Equal(0, Db.Count("select count(*) from att_user where user_No='U8G13'"));
+                Assert.Equal(0, Db.Count("select count(*) from att_user where user_No in ('U8G13','U8G14')"));
             }
             finally
             {
