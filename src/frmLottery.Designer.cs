@@ -393,6 +393,11 @@ namespace syrivan
 
         private void TimeEventStartAwardsBeginEnd(object sender, EventArgs e)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new EventHandler(TimeEventStartAwardsBeginEnd), sender, e);
+                return;
+            }
             if (btnBegin.Text == activity_BeginTextDrawing)
             {
                 btnBegin.Text = activity_BeginTextEnd;
@@ -525,6 +530,12 @@ namespace syrivan
         /// </summary>
         private void EndAwards()
         {
+            // The thread hands the end of the draw to the window's own thread.
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new MethodInvoker(EndAwards));
+                return;
+            }
             btnBegin.Text = activity_BeginTextEnding;
             EndAwardsPre();
             Awards_Save();
@@ -627,6 +638,11 @@ namespace syrivan
         /// <param name="e"></param>
         private void TimeEventStartAwards(object sender, ElapsedEventArgs e)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new ElapsedEventHandler(TimeEventStartAwards), sender, e);
+                return;
+            }
             DecelerateEnd();
         }
         #endregion

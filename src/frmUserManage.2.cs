@@ -115,8 +115,11 @@ namespace syrivan
             }
             catch
             {
-                MessageBox.Show(" 导入失败，分隔符请设置单个符号不能为空！");
-                txtUserInfoSplit.Focus();
+                this.Invoke(new MethodInvoker(delegate
+                {
+                    MessageBox.Show(" 导入失败，分隔符请设置单个符号不能为空！");
+                    txtUserInfoSplit.Focus();
+                }));
                 return;
             }
             sbSQL = new StringBuilder("select top 1 user_ID from att_user order by user_ID desc");
@@ -145,7 +148,7 @@ namespace syrivan
 
                             if ((sscount-1) != UIColunmIndex)
                             {
-                                toolStripStatusLabel1.Text = "系统正检测第" + (j + 1) + "条,因输入列数与您勾选的文本录入示例列数不一致，该条导入失败，的其中导入成功" + rej + "条,请耐心等待……";
+                                this.Invoke(new MethodInvoker(delegate { toolStripStatusLabel1.Text = "系统正检测第" + (j + 1) + "条,因输入列数与您勾选的文本录入示例列数不一致，该条导入失败，的其中导入成功" + rej + "条,请耐心等待……"; }));
                                 continue;
                             }
 
@@ -211,7 +214,7 @@ namespace syrivan
 
                             if (chksameUser(user_No) == true)
                             {
-                                toolStripStatusLabel1.Text = "系统正检测第" + (j + 1) + "条,因输入编号列与系统已存在编号列相同，该条导入失败，的其中导入成功" + rej + "条,请耐心等待……";
+                                this.Invoke(new MethodInvoker(delegate { toolStripStatusLabel1.Text = "系统正检测第" + (j + 1) + "条,因输入编号列与系统已存在编号列相同，该条导入失败，的其中导入成功" + rej + "条,请耐心等待……"; }));
                                 continue;
                             }
 
@@ -297,28 +300,34 @@ namespace syrivan
                                     rej++;
                                 }
                             }
-                            toolStripStatusLabel1.Text = "系统正检测第" + (j + 1) + "条,其中导入成功" + rej + "条,请耐心等待……";
+                            this.Invoke(new MethodInvoker(delegate { toolStripStatusLabel1.Text = "系统正检测第" + (j + 1) + "条,其中导入成功" + rej + "条,请耐心等待……"; }));
                         }
                         
                     }
                     j++;
                 }
 
-                MessageBox.Show("导入资料成功，共导入" + rej.ToString() + "条记录！");
-                toolStripStatusLabel1.Text = "";
-                toolStripProgressBar1.Value = 0;
-                reader.Close();
-                this.pager1.PageCurrent = 1;
-                this.pager1.Bind();
-                this.tabControl1.SelectedIndex = 0;
+                this.Invoke(new MethodInvoker(delegate
+                {
+                    MessageBox.Show("导入资料成功，共导入" + rej.ToString() + "条记录！");
+                    toolStripStatusLabel1.Text = "";
+                    toolStripProgressBar1.Value = 0;
+                    reader.Close();
+                    this.pager1.PageCurrent = 1;
+                    this.pager1.Bind();
+                    this.tabControl1.SelectedIndex = 0;
+                }));
                
                 
             }
             catch
             {
-                MessageBox.Show("导入资料失败，请检查使用者资料中的格式是否正确！");
-                toolStripStatusLabel1.Text = "";
-                toolStripProgressBar1.Value = 0;
+                this.Invoke(new MethodInvoker(delegate
+                {
+                    MessageBox.Show("导入资料失败，请检查使用者资料中的格式是否正确！");
+                    toolStripStatusLabel1.Text = "";
+                    toolStripProgressBar1.Value = 0;
+                }));
             }
         }
 
@@ -378,12 +387,12 @@ namespace syrivan
             {
 
                 string class_ID = txtclass_IDlist.Tag.ToString();
-                toolStripProgressBar1.Value = 0;
+                this.Invoke(new MethodInvoker(delegate { toolStripProgressBar1.Value = 0; }));
                 string[] picfilesource = Directory.GetFiles(tbxHeadPicPath.Text);
                 int rej = 0;
 
-                DialogResult TIPS = MessageBox.Show("安装目录中的MyFiles\\Picture\\Head\\资料夹中如果存在同名档，请确认覆盖吗", "您确定覆盖吗?",
-                    MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+                DialogResult TIPS = (DialogResult)this.Invoke(new Func<DialogResult>(() => MessageBox.Show("安装目录中的MyFiles\\Picture\\Head\\资料夹中如果存在同名档，请确认覆盖吗", "您确定覆盖吗?",
+                    MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2)));
                 if (TIPS == DialogResult.Yes)
                 {
                     int j = 0;
@@ -437,24 +446,33 @@ namespace syrivan
                                 }
                             }
                         }
-                        toolStripProgressBar1.Value += 100 / picfilesource.Length;
-                        toolStripStatusLabel1.Text = "系统正检测第" + (j + 1) + "/" + picfilesource.Length + "条,其中导入成功" + rej + "条,请耐心等待……";
+                        this.Invoke(new MethodInvoker(delegate
+                        {
+                            toolStripProgressBar1.Value += 100 / picfilesource.Length;
+                            toolStripStatusLabel1.Text = "系统正检测第" + (j + 1) + "/" + picfilesource.Length + "条,其中导入成功" + rej + "条,请耐心等待……";
+                        }));
                         j++;
                     }
                 }
-                MessageBox.Show("导入资料成功，共导入" + rej.ToString() + "条记录！");                
-                toolStripProgressBar1.Value = 0;
-                toolStripStatusLabel1.Text = "";
-                tabControl1.SelectedIndex = 0;
-                pager1.PageCurrent = 1;
-                pager1.Bind();
+                this.Invoke(new MethodInvoker(delegate
+                {
+                    MessageBox.Show("导入资料成功，共导入" + rej.ToString() + "条记录！");
+                    toolStripProgressBar1.Value = 0;
+                    toolStripStatusLabel1.Text = "";
+                    tabControl1.SelectedIndex = 0;
+                    pager1.PageCurrent = 1;
+                    pager1.Bind();
+                }));
                 
             }
             catch
             {
-                MessageBox.Show("导入资料失败，请检查使用者资料中的格式是否正确！");
-                toolStripProgressBar1.Value = 0;
-                toolStripStatusLabel1.Text = "";
+                this.Invoke(new MethodInvoker(delegate
+                {
+                    MessageBox.Show("导入资料失败，请检查使用者资料中的格式是否正确！");
+                    toolStripProgressBar1.Value = 0;
+                    toolStripStatusLabel1.Text = "";
+                }));
             }
         }
         private void DG_Click(object sender, EventArgs e)

@@ -312,7 +312,9 @@ namespace syrivan
             // AutoGenerateColumns turns the Chinese aliases into the grid's headers. class_ID
             // keeps its own name so it can be found and hidden below.
             PD.QueryFieldName = "c.class_ID,c.class_Title as 分组,u.user_No as 编号,u.user_Name as 姓名,u.user_Dept as 部门,u.user_Post as 岗位,u.user_Mobile as 手机,u.user_Phone as 电话,u.user_Email as 邮件,u.user_IDCard as 身份证,u.user_Company as 单位";
-            // Only the first table of the returned DataSet is shown.
+            // Only the first table of the returned DataSet is shown. The position goes back to the
+            // first row before, so that no current cell is left beyond the rows of the new page.
+            pager1.bindingSource.Position = 0;
             pager1.bindingSource.DataSource = PD.QueryDataTable().Tables[0];
             // The navigator and the grid share one BindingSource, so moving in the navigator moves
             // the grid's current row.
@@ -715,8 +717,11 @@ namespace syrivan
                 // Zero rows stops the import before the progress bar or any insert is touched.
                 if (dt_userRowsCount == 0)
                 {
-                    System.Windows.Forms.MessageBox.Show("所选工作表无数据记录，请重新选择！");
-                    toolStripStatusLabel1.Text = "";
+                    this.Invoke(new MethodInvoker(delegate
+                    {
+                        System.Windows.Forms.MessageBox.Show("所选工作表无数据记录，请重新选择！");
+                        toolStripStatusLabel1.Text = "";
+                    }));
                     return;
                 }
                 string user_No = "";
@@ -731,7 +736,7 @@ namespace syrivan
                 string class_ID = "";
 
                 // Reset before the loop so the bar from a previous run does not linger.
-                toolStripProgressBar1.Value = 0;
+                this.Invoke(new MethodInvoker(delegate { toolStripProgressBar1.Value = 0; }));
                 for (int i = 0; i < dt_userRowsCount; i++)
                 {
                     try
@@ -748,7 +753,7 @@ namespace syrivan
                     {
                         user_No = units.SafeSqlLiteral(dt_user.Rows[i]["编号"].ToString());
                     }
-                    catch { MessageBox.Show("未找到 编号 列，请检查Excel表内是否存在 编号 列，不存在则请添加！"); return; }
+                    catch { this.Invoke(new MethodInvoker(delegate { MessageBox.Show("未找到 编号 列，请检查Excel表内是否存在 编号 列，不存在则请添加！"); })); return; }
                     try
                     {
                         user_Name = units.SafeSqlLiteral(dt_user.Rows[i]["姓名"].ToString());
@@ -795,27 +800,36 @@ namespace syrivan
                     // Shows the percentage done before this row, using integer division. With 250
                     // rows, i = 124 gives 124 * 100 / 250 = 49, and the last row gives 99. The bar
                     // is reset to 0 after the loop.
-                    toolStripProgressBar1.Value = i * 100 / dt_userRowsCount;
-                    // Shows rows checked (i + 1) next to the running insert count. The gap between
-                    // the two is the rows that insertUser did not count.
-                    toolStripStatusLabel1.Text = "系统正检测第" + (i + 1) + "/" + dt_userRowsCount + "条,其中导入成功" + insertUsers + "条,请耐心等待……";
+                    this.Invoke(new MethodInvoker(delegate
+                    {
+                        toolStripProgressBar1.Value = i * 100 / dt_userRowsCount;
+                        // Shows rows checked (i + 1) next to the running insert count. The gap between
+                        // the two is the rows that insertUser did not count.
+                        toolStripStatusLabel1.Text = "系统正检测第" + (i + 1) + "/" + dt_userRowsCount + "条,其中导入成功" + insertUsers + "条,请耐心等待……";
+                    }));
                 }
-                MessageBox.Show("导入资料成功，共导入" + insertUsers.ToString() + "条记录！");
-                toolStripStatusLabel1.Text = "";
-                toolStripProgressBar1.Value = 0;
-                // Switches to the list tab and rebinds from page 1 so the imported participants
-                // show.
-                this.tabControl1.SelectedIndex = 0;
-                this.pager1.PageCurrent = 1;
-                this.pager1.Bind();
+                this.Invoke(new MethodInvoker(delegate
+                {
+                    MessageBox.Show("导入资料成功，共导入" + insertUsers.ToString() + "条记录！");
+                    toolStripStatusLabel1.Text = "";
+                    toolStripProgressBar1.Value = 0;
+                    // Switches to the list tab and rebinds from page 1 so the imported participants
+                    // show.
+                    this.tabControl1.SelectedIndex = 0;
+                    this.pager1.PageCurrent = 1;
+                    this.pager1.Bind();
+                }));
             }
             catch
             {
                 // Any failure not handled above ends here, including a null SelectedItem when no
                 // list item was chosen or a file that LendInDT cannot read.
-                System.Windows.Forms.MessageBox.Show("导入资料失败，请检查参选用户资料中的格式是否正确！");
-                toolStripStatusLabel1.Text = "";
-                toolStripProgressBar1.Value = 0;
+                this.Invoke(new MethodInvoker(delegate
+                {
+                    System.Windows.Forms.MessageBox.Show("导入资料失败，请检查参选用户资料中的格式是否正确！");
+                    toolStripStatusLabel1.Text = "";
+                    toolStripProgressBar1.Value = 0;
+                }));
             }
         }
 
@@ -840,8 +854,11 @@ namespace syrivan
                 int insertUsers = 0;
                 if (dt_userRowsCount <= 0)
                 {
-                    System.Windows.Forms.MessageBox.Show("所选工作表无数据记录，请重新选择！");
-                    toolStripStatusLabel1.Text = "";
+                    this.Invoke(new MethodInvoker(delegate
+                    {
+                        System.Windows.Forms.MessageBox.Show("所选工作表无数据记录，请重新选择！");
+                        toolStripStatusLabel1.Text = "";
+                    }));
                     return;
                 }
                 // Same header scan as the WPS preview: each default is replaced by the 1-based
@@ -885,7 +902,7 @@ namespace syrivan
                 string user_Company = "";
                 string class_ID = "";
 
-                toolStripProgressBar1.Value = 0;
+                this.Invoke(new MethodInvoker(delegate { toolStripProgressBar1.Value = 0; }));
                 // Every data row under the header is processed, reading sheet row i + 2 for the
                 // same reason as in the preview.
                 for (int i = 0; i < dt_userRowsCount; i++)
@@ -948,25 +965,34 @@ namespace syrivan
 
                     // Same integer percentage as the Excel path; it tops out at 99 and is reset
                     // after the loop.
-                    toolStripProgressBar1.Value = i * 100 / dt_userRowsCount;
-                    toolStripStatusLabel1.Text = "系统正检测第" + (i + 1) + "/" + dt_userRowsCount + "条,其中导入成功" + insertUsers + "条,请耐心等待……";
+                    this.Invoke(new MethodInvoker(delegate
+                    {
+                        toolStripProgressBar1.Value = i * 100 / dt_userRowsCount;
+                        toolStripStatusLabel1.Text = "系统正检测第" + (i + 1) + "/" + dt_userRowsCount + "条,其中导入成功" + insertUsers + "条,请耐心等待……";
+                    }));
                 }
-                MessageBox.Show("导入资料成功，共导入" + insertUsers.ToString() + "条记录！");
-                toolStripStatusLabel1.Text = "";
-                toolStripProgressBar1.Value = 0;
-                // Returns to the list tab and reloads from the first page so the new rows are
-                // visible.
-                this.tabControl1.SelectedIndex = 0;
-                this.pager1.PageCurrent = 1;
-                this.pager1.Bind();
+                this.Invoke(new MethodInvoker(delegate
+                {
+                    MessageBox.Show("导入资料成功，共导入" + insertUsers.ToString() + "条记录！");
+                    toolStripStatusLabel1.Text = "";
+                    toolStripProgressBar1.Value = 0;
+                    // Returns to the list tab and reloads from the first page so the new rows are
+                    // visible.
+                    this.tabControl1.SelectedIndex = 0;
+                    this.pager1.PageCurrent = 1;
+                    this.pager1.Bind();
+                }));
             }
             catch
             {
                 // Any failure in opening WPS, reading the workbook or inserting lands here and
                 // resets the status bar.
-                System.Windows.Forms.MessageBox.Show("导入资料失败，请检查参选用户资料中的格式是否正确！");
-                toolStripStatusLabel1.Text = "";
-                toolStripProgressBar1.Value = 0;
+                this.Invoke(new MethodInvoker(delegate
+                {
+                    System.Windows.Forms.MessageBox.Show("导入资料失败，请检查参选用户资料中的格式是否正确！");
+                    toolStripStatusLabel1.Text = "";
+                    toolStripProgressBar1.Value = 0;
+                }));
             }
         }
     }

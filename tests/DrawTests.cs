@@ -171,7 +171,12 @@ namespace LuckDraw.Tests
                     Assert.Empty(f.panel1.Controls.Find("lbmainpart3", true));
                     Assert.Equal(1, f.dgvPrize.Rows.Count);
 
+                    // The timer and the closing thread change the window on its own thread.
+                    int ui = Thread.CurrentThread.ManagedThreadId;
+                    List<int> threads = new List<int>();
+                    f.btnBegin.TextChanged += delegate { lock (threads) threads.Add(Thread.CurrentThread.ManagedThreadId); };
                     Round(f, s);
+                    Assert.All(threads, id => Assert.Equal(ui, id));
                     Assert.Equal(2, s.Winners().Count);
                     Assert.Equal("开 始", f.btnBegin.Text.Trim());
                     Assert.Equal(s.Title + "奖级共有3名，已抽出2名，剩余1名", f.lblCountAwards.Text);

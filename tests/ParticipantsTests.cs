@@ -169,20 +169,26 @@ namespace LuckDraw.Tests
         [Fact]
         public void U01_SearchListsMatchesPaged()
         {
-            for (int i = 1; i <= 3; i++)
-                Db.Exec("insert into att_user(class_ID,user_No,user_Name) values(1,'U8L00" + i + "','列表" + i + "')");
+            for (int i = 1; i <= 11; i++)
+                Db.Exec("insert into att_user(class_ID,user_No,user_Name) values(1,'U8L0" + i.ToString("00") + "','列表" + i + "')");
             frmUserManage f = Open(0);
             try
             {
-                Get<syrivan.MyControl.Pager>(f, "pager1").PageSize = 2;
-                Get<TextBox>(f, "txtuser_Nos").Text = "U8L00";
+                Get<syrivan.MyControl.Pager>(f, "pager1").PageSize = 10;
+                Get<TextBox>(f, "txtuser_Nos").Text = "U8L0";
                 Get<Button>(f, "btnSearch").PerformClick();
 
                 DataGridView grid = Get<DataGridView>(f, "dgvUser");
-                Assert.Equal(2, grid.Rows.Count);
-                Assert.Equal("U8L003", grid.Rows[0].Cells["编号"].Value);
-                Assert.Equal(3, Get<syrivan.MyControl.Pager>(f, "pager1").NMax);
+                Assert.Equal(10, grid.Rows.Count);
+                Assert.Equal("U8L011", grid.Rows[0].Cells["编号"].Value);
+                Assert.Equal(11, Get<syrivan.MyControl.Pager>(f, "pager1").NMax);
                 Assert.Equal(2, Get<syrivan.MyControl.Pager>(f, "pager1").PageCount);
+
+                // A lower row picked, then a search with two hits.
+                grid.CurrentCell = grid.Rows[9].Cells["编号"];
+                Get<TextBox>(f, "txtuser_Nos").Text = "U8L01";
+                Get<Button>(f, "btnSearch").PerformClick();
+                Assert.Equal(2, grid.Rows.Count);
             }
             finally
             {
@@ -324,8 +330,25 @@ namespace LuckDraw.Tests
                 Assert.Equal(3, preview.Rows.Count);
                 Assert.Equal("U8I001", preview.Rows[0].Cells[1].Value);
 
-                List<string> texts = Ui.Answer(() => Call(f, "ExcelExportIn"));
+                // Started by its button, the import runs on its own thread; what it changes in the
+                // window is changed on the window's own thread.
+                int ui = Thread.CurrentThread.ManagedThreadId;
+                List<int> threads = new List<int>();
+                TabControl tabs = Get<TabControl>(f, "tabControl1");
+                tabs.SelectedIndexChanged += delegate { lock (threads) threads.Add(Thread.CurrentThread.ManagedThreadId); };
+                Get<ToolStripStatusLabel>(f, "toolStripStatusLabel1").TextChanged += delegate { lock (threads) threads.Add(Thread.CurrentThread.ManagedThreadId); };
+                List<string> texts = Ui.Answer(() =>
+                {
+                    Get<Button>(f, "btnLendIN").PerformClick();
+                    for (int i = 0; i < 1000 && tabs.SelectedIndex != 0; i++)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(20);
+                    }
+                });
                 Assert.Contains("导入资料成功，共导入3条记录！", texts);
+                Assert.Equal(0, tabs.SelectedIndex);
+                Assert.All(threads, id => Assert.Equal(ui, id));
                 DataTable dt = Db.Table("select u.user_Name, u.user_Dept, c.class_Title from att_user u inner join att_class c on c.class_ID=u.class_ID where u.user_No like 'U8I%' order by u.user_No");
                 Assert.Equal(3, dt.Rows.Count);
                 Assert.Equal(group, dt.Rows[0]["class_Title"]);
