@@ -1,6 +1,7 @@
 /*
  * The data layer every form goes through: it takes the connection named by
- * Creater.DefaultConnStrName from the application config, runs the SQL text it is given and
+ * Creater.DefaultConnStrName from the application config, with the server, database, user and
+ * password from the settings file at xmlpath, runs the SQL text it is given and
  * hands back tables, data sets, readers or row counts. Parameters added with ParameterAdd are
  * bound in order to the next command and stay until ParametersClear; output values are read
  * back through the indexer. Errors are not caught here: callers catch them.
@@ -11,6 +12,7 @@ using System.Data;
 using System.Data.Common;
 using System.IO;
 using NPOI.SS.UserModel;
+using syrivan.Code;
 
 namespace syrivan
 {
@@ -35,6 +37,15 @@ namespace syrivan
         public DBHelper()
         {
             Creater.GetConnectionString(Creater.DefaultConnStrName, out connectionString, out dataBaseType);
+            Config config = new Config();
+            config.SetConfigName(xmlpath);
+            DbConnectionStringBuilder builder = new DbConnectionStringBuilder(dataBaseType == DataBaseType.ODBC);
+            builder.ConnectionString = connectionString;
+            builder["Server"] = config.ReadConfig("Server");
+            builder["Database"] = config.ReadConfig("DataBase");
+            builder["Uid"] = config.ReadConfig("Uid");
+            builder["Pwd"] = config.ReadConfig("Password");
+            connectionString = builder.ConnectionString;
         }
 
         private DbConnection OpenConnection()

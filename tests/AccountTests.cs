@@ -182,19 +182,24 @@ namespace LuckDraw.Tests
             frmLottery lottery = OpenLottery();
             try
             {
-                string shownServer = null, shownType = null;
+                string shownDataBase = null, shownType = null;
                 List<string> texts = Drive<frmLogin>(Get<ToolStripMenuItem>(lottery, "系统数据库连接设置ToolStripMenuItem").PerformClick, f =>
                 {
-                    shownServer = Get<TextBox>(f, "txtServer").Text;
+                    shownDataBase = Get<TextBox>(f, "txtDataBase").Text;
                     shownType = Convert.ToString(Get<ComboBox>(f, "cmbDatatype").SelectedValue);
-                    Get<TextBox>(f, "txtServer").Text = "acc-server";
+                    Get<TextBox>(f, "txtDataBase").Text = "acc_none";
                     Get<Button>(f, "btnSave").PerformClick();
                 });
                 Assert.Equal(c.ReadConfig("Datatype"), shownType);
                 Assert.Contains("保存成功，重新启动软件后生效！", texts);
-                Assert.NotEqual("acc-server", shownServer);
-                Assert.Equal("acc-server", c.ReadConfig("Server"));
+                Assert.Equal("luckdraw", shownDataBase);
+                Assert.Equal("acc_none", c.ReadConfig("DataBase"));
                 Assert.Equal(lastUpdate, XMLHelper.GetXmlNodeByXpath(xml, "/configuration/topdesk[@id='1']")["LastUpdateData"].InnerText);
+
+                // The data layer connects with what was saved: a database that is not there.
+                Assert.ThrowsAny<System.Data.Common.DbException>(() => Db.Table("select 1"));
+                File.WriteAllBytes(xml, saved);
+                Assert.Equal("1", Db.Table("select 1").Rows[0][0].ToString());
             }
             finally
             {
