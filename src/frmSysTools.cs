@@ -1,8 +1,8 @@
 /*
  * Loads and edits the settings of the prize-draw events. Load reads the owner form to pick the
  * opening tab and to decide whether the designate-user button shows. It then binds the printer and
- * update-period lists on the UI thread and starts a worker thread running bindData. bindData fills
- * the activity list, the stored parameters and the operation log. Picking an activity looks its
+ * update-period lists on the UI thread and starts a worker thread running bindData. bindData has
+ * the UI thread fill the activity list, the stored parameters and the operation log. Picking an activity looks its
  * row up by title, copies every column into the detail boxes and passes the activity ID on to
  * listBox2show. The hidden ID text boxes (txtactivity_ID and its siblings) carry the current
  * selection from one level to the next, and every query goes through the one shared MyHelper
@@ -19,8 +19,7 @@ namespace syrivan
     public partial class frmSysTools : Form
     {
         /// <summary>
-        /// Single database helper shared by every query in the form, including those run from the
-        /// worker thread started in SysTools_Load.
+        /// Single database helper shared by every query in the form.
         /// </summary>
         private DBHelper MyHelper = new DBHelper();
         private StringBuilder sbSQL = new StringBuilder();
@@ -316,21 +315,25 @@ namespace syrivan
         }
 
         /// <summary>
-        /// Runs on the worker thread started by SysTools_Load, not on the UI thread. Because it
-        /// passes 0 to listBox1show, the first activity in sort order becomes the selected one.
+        /// Runs on the worker thread started by SysTools_Load, which hands the filling to the
+        /// window's own thread. It is posted there, as the window may still be taking its handle
+        /// when the thread starts. Because it passes 0 to listBox1show, the first activity in
+        /// sort order becomes the selected one.
         /// </summary>
         private void bindData() {
             /*
              * 从数据取数据，进行combobox和listbox的绑定
              */
+            this.BeginInvoke(new MethodInvoker(delegate
+            {
+                listBox1show(0);
 
-            listBox1show(0);
+                bindSysconfig();//绑定系统配置信息
 
-            bindSysconfig();//绑定系统配置信息
+                dgvOprationBindData();//绑定操作记录信息
 
-            dgvOprationBindData();//绑定操作记录信息
-
-            bindSysconfig();
+                bindSysconfig();
+            }));
         }
 
         /// <summary>
@@ -401,8 +404,7 @@ namespace syrivan
             // activity list, the settings and the log are still being filled.
             System.Threading.Thread newthread = new System.Threading.Thread(new System.Threading.ThreadStart(bindData));
             // This is a static Control property, so it turns off the cross-thread check for every
-            // control in the process, not just this form. It is set before Start so that
-            // bindData's first write to a control from the worker thread is not rejected.
+            // control in the process, not just this form.
             CheckForIllegalCrossThreadCalls = false;
             newthread.Start();
         }

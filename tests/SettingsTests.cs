@@ -24,7 +24,8 @@ namespace LuckDraw.Tests
 
         /// <summary>
         /// Shows the main window, opens the settings window through the given menu handler (it is
-        /// modal), waits until its worker thread has filled it, runs body on it and closes both.
+        /// modal), waits until it is filled, runs body on it and closes both. Message boxes the
+        /// load shows are answered and their texts kept in LoadTexts.
         /// </summary>
         private static void WithSettings(string menuHandler, Action<frmSysTools, frmLottery> body)
         {
@@ -36,18 +37,30 @@ namespace LuckDraw.Tests
                 main.Show();
                 Application.DoEvents();
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+                HashSet<Form> answered = new HashSet<Form>();
+                LoadTexts = new List<string>();
+                int waits = 0;
                 timer.Tick += delegate
                 {
                     frmSysTools form = null;
-                    foreach (Form f in Application.OpenForms)
+                    foreach (Form f in new List<Form>(OpenForms()))
+                    {
                         if (f is frmSysTools && f.Visible)
                             form = (frmSysTools)f;
-                    if (form == null)
+                        FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        if (text != null && f.Visible && answered.Add(f))
+                        {
+                            LoadTexts.Add((f.InvokeRequired ? "on another thread: " : "") + text.GetValue(f));
+                            f.DialogResult = DialogResult.OK;
+                        }
+                    }
+                    // The window's own thread fills the lists, the parameters and then the
+                    // operator grid in one go (given ten seconds).
+                    if (form == null || (Get<DataGridView>(form, "dgvOpration").DataSource == null && ++waits < 200))
                         return;
                     timer.Stop();
                     try
                     {
-                        WaitLoaded(form);
                         body(form, main);
                     }
                     catch (Exception ex)
@@ -79,24 +92,10 @@ namespace LuckDraw.Tests
         }
 
         /// <summary>
-        /// Waits for the load thread: it fills the lists, the parameters, the operator grid, then
-        /// the parameters again, the report file name last. A mark put in that box after the grid
-        /// is filled is overwritten by that last step (or, if it had already run, put back).
+        /// Message boxes answered while the settings window loaded; one that a thread other than
+        /// the window's own showed is marked so.
         /// </summary>
-        private static void WaitLoaded(frmSysTools form)
-        {
-            DataGridView grid = Get<DataGridView>(form, "dgvOpration");
-            for (int i = 0; i < 500 && grid.DataSource == null; i++)
-                Thread.Sleep(10);
-            TextBox report = Get<TextBox>(form, "txtReportFileName");
-            string stored = units.GetParametersValue(207);
-            report.Text = "\u0001";
-            for (int i = 0; i < 100 && report.Text == "\u0001"; i++)
-                Thread.Sleep(10);
-            if (report.Text == "\u0001")
-                report.Text = stored;
-            Application.DoEvents();
-        }
+        private static List<string> LoadTexts;
 
         /// <summary>Runs a button's click handler, answering message boxes with the given answer.</summary>
         private static List<string> Click(frmSysTools form, string handler, DialogResult answer = DialogResult.Yes)
@@ -203,6 +202,35 @@ namespace LuckDraw.Tests
         {
             Get<ListBox>(form, list).SelectedItem = title;
             Application.DoEvents();
+        }
+
+        [Fact]
+        public void Load_AUnitTheUpgradeLeftWithoutAMaskStartIsReportedAndLoads()
+        {
+            // The upgrade adds program_StarBegin as 0 to the units it finds. The load shows the
+            // code's message for it on the window's own thread, where it can be answered.
+            string p = "设置测试载入" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            try
+            {
+                Db.Exec("insert into att_activity(activity_Title,activity_OrderID) values('" + p + "',99999)");
+                Db.Exec("insert into att_program(activity_ID,program_Title,program_Mainpart,program_OrderID,program_StarBegin,program_StarEnd,program_Interval,program_EndSeconds) select activity_ID,'" + p + "单元','user_No',1,0,0,50,0 from att_activity where activity_Title='" + p + "'");
+                WithSettings("活动设置toolStripMenuItem_Click", (form, main) =>
+                {
+                    Assert.Contains("开始位数必须大于0的整数，请检查！", LoadTexts);
+                    Assert.Equal(p + "单元", Get<ListBox>(form, "lbxProgram").SelectedItem);
+                    Assert.NotNull(Get<DataGridView>(form, "dgvOpration").DataSource);
+                    // The window closes once the start is put right, as the user does.
+                    Assert.Empty(Ui.Answer(() =>
+                    {
+                        Type(form, "txtprogram_StarBegin", "1");
+                        Type(form, "txtprogram_StarEnd", "1");
+                    }));
+                });
+            }
+            finally
+            {
+                RemoveActivity(p);
+            }
         }
 
         [Fact]
