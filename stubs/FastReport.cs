@@ -4,7 +4,9 @@
  * or side by side) and throws when the file is missing or is not such XML. Print sends the
  * parameter values and then the registered rows of each data band, one plain text line per
  * row, to the chosen printer through System.Drawing.Printing. Nested bands print under each
- * row of the band around them, keeping the rows that pass a "[X.col]==[Y.col]" filter.
+ * row of the band around them, keeping the rows that pass a "[X.col]==[Y.col]" filter. Pages
+ * are laid out in points (Mono's print graphics draw in points whatever the PageUnit, while the
+ * margins come in hundredths of an inch), and rows go on to as many pages as they need.
  */
 using System;
 using System.Collections.Generic;
@@ -163,7 +165,8 @@ namespace FastReport
                 {
                     document.PrintPage += (sender, e) =>
                     {
-                        RectangleF area = e.MarginBounds;
+                        e.Graphics.PageUnit = GraphicsUnit.Point;
+                        RectangleF area = new RectangleF(e.MarginBounds.X * 0.72f, e.MarginBounds.Y * 0.72f, e.MarginBounds.Width * 0.72f, e.MarginBounds.Height * 0.72f);
                         float y = area.Top;
                         while (next < lines.Count)
                         {

@@ -5,7 +5,8 @@ The program builds its SQL as text in that dialect. This small proxy listens on
 127.0.0.1:55433, opens one PostgreSQL connection (127.0.0.1:55432) per client and passes the
 PostgreSQL wire protocol through, rewriting only:
   * in simple Query ('Q') messages: `select top N ...` -> `select ... limit N` (at the end of
-    that select's parenthesis level) and `[name]` -> `name` (outside string literals);
+    that select's parenthesis level), `[name]` -> `name` and Access's column type
+    `autoincrement` -> `serial` (outside string literals);
   * in RowDescription ('T') messages: each column name back to the spelling the code uses
     (the spelling in the query text, else the one in src/Database/luckdraw.sql), because
     PostgreSQL folds unquoted names to lower case.
@@ -69,7 +70,8 @@ TOP = re.compile(r"(\bselect\s+(?:distinct\s+)?)top\s+(\d+)\b\s*", re.I)
 
 
 def rewrite(sql):
-    """`[name]` -> `name` and `select top N` -> `select ... limit N` outside string literals."""
+    """`[name]` -> `name`, `autoincrement` -> `serial` and `select top N` -> `select ... limit N`
+    outside string literals."""
     parts = []
     limits = [None]  # pending limit of each parenthesis level
     for kind, text in tokens(sql):
@@ -77,6 +79,7 @@ def rewrite(sql):
             parts.append(text)
             continue
         text = re.sub(r"\[([^\[\]]+)\]", r"\1", text)
+        text = re.sub(r"\bautoincrement\b", "serial", text, flags=re.I)
         piece = []
         pos = 0
         for m in re.finditer(r"[()]|" + TOP.pattern, text, re.I):

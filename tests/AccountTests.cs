@@ -304,6 +304,9 @@ namespace LuckDraw.Tests
             string old101 = units.GetParametersValue(101), old102 = units.GetParametersValue(102);
             units.SetParametersValue(101, "4.1.9.1");
             units.SetParametersValue(102, "4.1.9.1");
+            // A database from before the group plans has neither of their tables.
+            Db.Exec("drop table att_turnplan");
+            Db.Exec("drop table att_itemclass");
             string log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "log", "update.log");
             long start = File.Exists(log) ? new FileInfo(log).Length : 0;
             try
@@ -331,12 +334,17 @@ namespace LuckDraw.Tests
                     written = r.ReadToEnd();
                 }
                 Assert.Contains("WARN  SOLMENEXLogger", written);
+                Assert.Contains("成功添加att_turnplan表", written);
+                Assert.Contains("成功添加att_itemclass表", written);
                 Assert.Contains("恭喜，适合当前程序版本的数据库已升级！", written);
+                Assert.Equal(0, Db.Count("select count(*) from att_turnplan") + Db.Count("select count(*) from att_itemclass"));
             }
             finally
             {
                 units.SetParametersValue(101, old101);
                 units.SetParametersValue(102, old102);
+                Db.Exec("create table if not exists att_turnplan (turnplan_ID serial primary key, item_ID integer, class_ID integer, itemclass_Type integer, turnplan_EveryTurn integer, turnplan_TurnNo integer)");
+                Db.Exec("create table if not exists att_itemclass (itemclass_ID serial primary key, item_ID integer, class_ID integer, itemclass_Type integer, itemclass_PlaceNum integer, itemclass_AwardNum integer)");
             }
         }
     }
