@@ -93,6 +93,8 @@ namespace syrivan
             pd.PageSize = pager1.PageSize;
             pd.QueryCondition = QueryCondition();
             pd.QueryFieldName = "iu.itemuser_ID,c.class_ID,c.class_Title as 分组,u.user_No as 编号,u.user_Name as 姓名,u.user_Dept as 部门,u.user_Post as 岗位,u.user_Mobile as 手机,u.user_Phone as 电话,u.user_Email as 邮件,u.user_IDCard as 身份证,u.user_Company as 单位";
+            // Back to the first row first, so that no current cell is left beyond the new rows.
+            pager1.bindingSource.Position = 0;
             pager1.bindingSource.DataSource = pd.QueryDataTable().Tables[0];
             pager1.bindingNavigator.BindingSource = pager1.bindingSource;
             dgvAllowUser.AutoGenerateColumns = true;

@@ -431,6 +431,8 @@ namespace syrivan
             // name, so renaming one breaks those lookups; 状态 is selected as an empty string and
             // filled in after binding.
             pageData.QueryFieldName = "s.signin_ID,a.activity_Title,ac.class_Title as 分组,ac.class_ID as User_class_ID,u.user_No as 编号,u.user_Name as 姓名,signin_Entourage as 随行人员,signin_OnTime as 签到时间,signin_OnRemark as 签到说明,signin_OutTime as 签退时间,signin_OutRemark as 签退说明,\r\n                    s.class_ID,c.class_Title as 出勤类别,signin_BeginTime as 开始时间,signin_EndTime as 结束时间,signin_Remark as 说明,signin_AddTime as 登记时间,\r\ns.signin_IsDeleted,'' as 状态";
+            // Back to the first row first, so that no current cell is left beyond the new rows.
+            pager1.bindingSource.Position = 0;
             pager1.bindingSource.DataSource = pageData.QueryDataTable().Tables[0];
 
             pager1.bindingNavigator.BindingSource = pager1.bindingSource;

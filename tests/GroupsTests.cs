@@ -262,6 +262,8 @@ namespace LuckDraw.Tests
             DataGridView dgv = (DataGridView)Get(f, "dgvAllowUser");
             Assert.Equal(2, dgv.Rows.Count);
 
+            // The lower row picked, then a search with one hit.
+            dgv.CurrentCell = dgv.Rows[1].Cells["编号"];
             ((TextBox)Get(f, "txtuser_Nos")).Text = tag + "a2";
             Call(f, "btnSearch_Click");
             Assert.Equal(1, dgv.Rows.Count);

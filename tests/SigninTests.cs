@@ -318,6 +318,8 @@ namespace LuckDraw.Tests
                         All(tree.Nodes).First(n => n.Text == d.Tag).Checked = true;
                     });
                     Assert.Equal(d.Tag, Get<TextBox>(list, "txtclass_IDs").Text);
+                    // The lower row picked, then a search with one hit.
+                    grid.CurrentCell = grid.Rows[1].Cells["编号"];
                     Call(list, "btnSearchSignin_Click");
                     Assert.Equal(new[] { d.Tag + "1" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["编号"].Value.ToString()));
                     Call(list, "btnSearchAll_Click");
