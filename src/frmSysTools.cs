@@ -1,8 +1,8 @@
 /*
  * Loads and edits the settings of the prize-draw events. Load reads the owner form to pick the
  * opening tab and to decide whether the designate-user button shows. It then binds the printer and
- * update-period lists on the UI thread and starts a worker thread running bindData. bindData has
- * the UI thread fill the activity list, the stored parameters and the operation log. Picking an activity looks its
+ * update-period lists on the UI thread and starts a worker thread running bindData. bindData fills
+ * the activity list, the stored parameters and the operation log. Picking an activity looks its
  * row up by title, copies every column into the detail boxes and passes the activity ID on to
  * listBox2show. The hidden ID text boxes (txtactivity_ID and its siblings) carry the current
  * selection from one level to the next, and every query goes through the one shared MyHelper
