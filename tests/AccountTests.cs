@@ -246,20 +246,37 @@ namespace LuckDraw.Tests
             XMLHelper.CreateOrUpdateXmlNodeByXPath(xml, xpath, "AutoUpdatePeriod", "1");
             XMLHelper.CreateOrUpdateXmlNodeByXPath(xml, xpath, "LastUpdateData", "");
             Directory.CreateDirectory(Path.GetDirectoryName(versionFile));
-            File.WriteAllText(versionFile, units.AssemblyVersion + "\n");
+            Version v = new Version(units.AssemblyVersion);
+            File.WriteAllText(versionFile, new Version(v.Major, v.Minor, v.Build, v.Revision + 1) + "\n");
             frmLottery lottery = OpenLottery();
             try
             {
                 Assert.Equal(DateTime.Today, DateTime.Parse(XMLHelper.GetXmlNodeByXpath(xml, xpath)["LastUpdateData"].InnerText));
-                Thread.Sleep(1000); // the start's own check (same version: no prompt) ends
+                // the start's own check asks on its own thread; it is answered there, on Cancel
+                Form box = null;
+                FieldInfo text = null;
+                for (int i = 0; i < 300 && box == null; i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(100);
+                    for (int j = 0; j < Application.OpenForms.Count; j++)
+                    {
+                        Form f = Application.OpenForms[j];
+                        text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        if (text != null && f.Visible)
+                        {
+                            box = f;
+                            break;
+                        }
+                    }
+                }
+                Assert.NotNull(box);
+                box.Invoke(new MethodInvoker(() => box.DialogResult = DialogResult.Cancel));
+                Assert.StartsWith("系统检测到有更新！", (string)text.GetValue(box));
+
+                File.WriteAllText(versionFile, units.AssemblyVersion + "\n");
                 MethodInfo check = typeof(frmLottery).GetMethod("CheckUpdate", BindingFlags.NonPublic | BindingFlags.Instance);
                 Assert.Empty(Ui.Answer(() => check.Invoke(lottery, null)));
-
-                Version v = new Version(units.AssemblyVersion);
-                File.WriteAllText(versionFile, new Version(v.Major, v.Minor, v.Build, v.Revision + 1) + "\n");
-                List<string> texts = Ui.Answer(() => check.Invoke(lottery, null), DialogResult.Cancel);
-                Assert.Single(texts);
-                Assert.StartsWith("系统检测到有更新！", texts[0]);
             }
             finally
             {
