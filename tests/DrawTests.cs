@@ -68,7 +68,7 @@ namespace LuckDraw.Tests
 
             public List<string> Winners()
             {
-                return Db.Table("select user_No from att_awards where item_ID=" + ItemID + " and awards_IsDeleted=0").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToList();
+                return Db.Table("select user_No from att_awards where item_ID=" + ItemID + " and awards_IsDeleted=0 order by awards_ID").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToList();
             }
 
             public void Dispose()

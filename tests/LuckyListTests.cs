@@ -274,13 +274,14 @@ namespace LuckDraw.Tests
 
                 List<string[]> counts = Get<DataGridView>(list, "dgvAwardCount").Rows.Cast<DataGridViewRow>()
                     .Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray()).ToList();
+                // The code reads a unit's levels in no set order; its subtotal and total follow them.
                 Assert.Equal(new[]
                 {
                     new[] { activity, program, "一等奖", "2", "2", "0" },
                     new[] { activity, program, "二等奖", "4", "2", "2" },
                     new[] { activity, program + "小计", "", "6", "4", "2" },
                     new[] { "", activity + "总计", "", "6", "4", "2" },
-                }, counts);
+                }, counts.Take(2).OrderBy(r => r[2], StringComparer.Ordinal).Concat(counts.Skip(2)));
 
                 // Another activity picked in 主题 is the one searched: it has no winners.
                 ComboBox activities = Get<ComboBox>(list, "cmbactivity");
