@@ -770,6 +770,8 @@ namespace LuckDraw.Tests
             try
             {
                 XMLHelper.CreateOrUpdateXmlNodeByXPath(xml, xpath, "IsAutoUpdate", "False");
+                // checked today: the weekly check is not due at the second start, whatever version is published
+                XMLHelper.CreateOrUpdateXmlNodeByXPath(xml, xpath, "LastUpdateData", DateTime.Now.ToLongDateString());
                 WithSettings("系统设置ToolStripMenuItem_Click", (form, main) =>
                 {
                     ComboBox period = Get<ComboBox>(form, "cmbAutoUpdatePeriod");
