@@ -232,6 +232,13 @@ namespace syrivan
             // An empty result prize id becomes "0", so the numeric value placed in the insert
             // statement is never blank.
             string prize_IDResult = (txtprize_IDResult.Text.ToString() == "" ? "0" : txtprize_IDResult.Text.ToString());
+            // Each award is saved with the drawn prize's own per-draw number.
+            prize_EveryNum = "1";
+            foreach (DataGridViewRow row in dgvPrize.Rows)
+            {
+                if (row.Cells["dgvPrizePrize_ID"].Value.ToString() == prize_IDResult)
+                    prize_EveryNum = row.Cells["dgvPrizePrizeEveryNum"].Value.ToString();
+            }
 
 
             string HaveError1 = "";
@@ -798,9 +805,6 @@ namespace syrivan
                         // Each grid row takes seven values in order: id, title, picture path,
                         // number, per-draw number, "0", then the number a second time.
                         dgvPrize.Rows.Add(new object[] { dt.Rows[i]["prize_ID"].ToString(), dt.Rows[i]["prize_Title"].ToString(), dt.Rows[i]["prize_PicPath"].ToString(), dt.Rows[i]["prize_Num"].ToString(), dt.Rows[i]["prize_EveryNum"].ToString(), "0", dt.Rows[i]["prize_Num"].ToString() });
-                        // This is overwritten on every row, so prize_EveryNum ends up holding the
-                        // last row's value, which is the prize with the lowest order.
-                        prize_EveryNum = dt.Rows[i]["prize_EveryNum"].ToString();
                         if (i == 0)
                         {
                             ShowPrizeInfo(dt.Rows[i]["prize_ID"].ToString(), dt.Rows[i]["prize_Title"].ToString(), dt.Rows[i]["prize_PicPath"].ToString());

@@ -90,11 +90,11 @@ namespace syrivan
                 // them directly.
                 if (Convert.ToInt16(dgvPrize.Rows[i].Cells["dgvPrizePrizedNum"].Value) > 0)
                 {
-                    dgvPrized.Rows.Add(dgvPrize.Rows[i].Cells["dgvPrizePrize_ID"].Value, dgvPrize.Rows[i].Cells["dgvPrizePrize"].Value, dgvPrize.Rows[i].Cells["dgvPrizePrizePic"].Value, dgvPrize.Rows[i].Cells["dgvPrizePrizedNum"].Value, prize_EveryNum);
+                    dgvPrized.Rows.Add(dgvPrize.Rows[i].Cells["dgvPrizePrize_ID"].Value, dgvPrize.Rows[i].Cells["dgvPrizePrize"].Value, dgvPrize.Rows[i].Cells["dgvPrizePrizePic"].Value, dgvPrize.Rows[i].Cells["dgvPrizePrizedNum"].Value, dgvPrize.Rows[i].Cells["dgvPrizePrizeEveryNum"].Value);
                 }
                 if (Convert.ToInt16(dgvPrize.Rows[i].Cells["dgvPrizePrizingNum"].Value) > 0)
                 {
-                    dgvPrizing.Rows.Add(dgvPrize.Rows[i].Cells["dgvPrizePrize_ID"].Value, dgvPrize.Rows[i].Cells["dgvPrizePrize"].Value, dgvPrize.Rows[i].Cells["dgvPrizePrizePic"].Value, dgvPrize.Rows[i].Cells["dgvPrizePrizingNum"].Value, prize_EveryNum);
+                    dgvPrizing.Rows.Add(dgvPrize.Rows[i].Cells["dgvPrizePrize_ID"].Value, dgvPrize.Rows[i].Cells["dgvPrizePrize"].Value, dgvPrize.Rows[i].Cells["dgvPrizePrizePic"].Value, dgvPrize.Rows[i].Cells["dgvPrizePrizingNum"].Value, dgvPrize.Rows[i].Cells["dgvPrizePrizeEveryNum"].Value);
                     //显示奖品情况
                     if (txtprize_IDResult.Text == "")
                     {
@@ -388,8 +388,7 @@ namespace syrivan
         /// <param name="_ChildDiolog">标签页序列</param>
         private void OpenfrmSysTools(string _ChildDiolog)
         {
-            // This gate differs from the others. After the login dialog closes, it goes on to open
-            // settings without checking the login again. Only a No answer returns.
+            // After the login dialog closes, settings open only when admin is now logged in.
             if (syrivan.Code.units.GetParametersValue(202).ToString() == "1")
             {
                 if (string.IsNullOrEmpty(common.setLoginuser_No) || common.setLoginuser_No != "admin")
@@ -402,6 +401,8 @@ namespace syrivan
                         loginfoam.fromForm_ID = 5;
                         loginfoam.Owner = this;
                         loginfoam.ShowDialog();
+                        if (common.setLoginuser_No != "admin")
+                            return;
                     }
                     else
                     {

@@ -699,10 +699,10 @@ namespace syrivan
             // TimeSpan.Days counts whole days and drops the rest, so 1 day and 23 hours gives 1.
             int ims = ts.Days;
             // The check runs only when auto-update is on and the period is due. Period "1" means
-            // every start. "d" needs more than 1 whole day, "w" more than 6 and "m" more than 29.
+            // every start. "d" needs at least 1 whole day, "w" more than 6 and "m" more than 29.
             // With 3 whole days elapsed, "d" is due and "w" is not. Any other period value never
             // triggers.
-            if (IsAutoUpdate == true && (AutoUpdatePeriod == "1" || (AutoUpdatePeriod == "d" && ims > 1) || (AutoUpdatePeriod == "w" && ims > 6) || (AutoUpdatePeriod == "m" && ims > 29)))
+            if (IsAutoUpdate == true && (AutoUpdatePeriod == "1" || (AutoUpdatePeriod == "d" && ims > 0) || (AutoUpdatePeriod == "w" && ims > 6) || (AutoUpdatePeriod == "m" && ims > 29)))
             {
                 // The date is stored before the check starts, so a failed or slow check still
                 // counts toward the period. It is saved in the long date format of the current

@@ -1197,8 +1197,8 @@ namespace syrivan
             DataBand dataLIST = printzp.FindObject("Data3") as DataBand;
             dataLIST.DataSource = printzp.GetDataSource("C");
             // Nests winners under batches: C rows are matched to the current B row by batch number
-            // only.
-            dataLIST.Filter = "[B.awards_batch]==[C.awards_batch]";
+            // and level, since batch numbers start again in each unit.
+            dataLIST.Filter = "[B.awards_batch]==[C.awards_batch] && [B.item_ID]==[C.item_ID]";
             // The template must declare the parameters PrintTime, SoftName and
             // activity_XinyunBangdanText.
             printzp.SetParameterValue("PrintTime", System.DateTime.Now.ToString("G"));  //打印时间到报表

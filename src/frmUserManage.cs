@@ -563,9 +563,9 @@ namespace syrivan
 
                 // The header row is not data: 51 used rows give 50 data rows.
                 int dt_userRowsCount = xlRowsWPS - 1;
-                // A count of 1 or less is treated as no data, and the earlier preview stays in the
+                // A count of 0 or less is treated as no data, and the earlier preview stays in the
                 // grid.
-                if (dt_userRowsCount <= 1)
+                if (dt_userRowsCount <= 0)
                 {
                     System.Windows.Forms.MessageBox.Show("所选Sheet表无数据记录，请重新选择！");
                     toolStripStatusLabel1.Text = "";

@@ -208,10 +208,12 @@ namespace FastReport
         }
 
         /// <summary>
-        /// "[X.col]==[Y.col]"：两边当前行的值相等时通过；其它写法或没有当前行的数据源不筛选
+        /// "[X.col]==[Y.col]"：两边当前行的值相等时通过；用 &amp;&amp; 连接的几个比较都须通过；其它写法或没有当前行的数据源不筛选
         /// </summary>
         private static bool Passes(string filter, Dictionary<string, DataRow> current)
         {
+            if ((filter ?? "").Contains("&&"))
+                return filter.Split(new[] { "&&" }, StringSplitOptions.None).All(part => Passes(part, current));
             Match m = Regex.Match(filter ?? "", @"^\s*\[(\w+)\.(\w+)\]\s*==\s*\[(\w+)\.(\w+)\]\s*$");
             if (!m.Success)
                 return true;

@@ -155,8 +155,12 @@ namespace LuckDraw.Tests
                 Drive<frmLogin>(lottery.注销登陆ToolStripMenuItem.PerformClick, f => Login(f, op, "pw" + op));
                 Assert.Equal(op, common.setLoginuser_No);
 
+                // 活动设置 asks for admin; cancelling the login dialog opens no settings.
+                List<string> texts = Drive<frmLogin>(Get<ToolStripMenuItem>(lottery, "活动设置toolStripMenuItem").PerformClick, f => Get<Button>(f, "btnCancel").PerformClick(), DialogResult.Yes);
+                Assert.Equal(new[] { "此操作需要系统管理员登陆後才有查看及设置许可权，\n是否现在登陆？" }, texts);
+
                 string ask = "此操作需要系统管理员登陆後才有查看幸运榜单许可权，\n是否现在登陆？";
-                List<string> texts = Drive<frmLogin>(Get<ToolStripMenuItem>(lottery, "幸运榜单ToolStripMenuItem").PerformClick, f => Login(f, "admin", ""), DialogResult.Yes);
+                texts = Drive<frmLogin>(Get<ToolStripMenuItem>(lottery, "幸运榜单ToolStripMenuItem").PerformClick, f => Login(f, "admin", ""), DialogResult.Yes);
                 Assert.Equal(ask, texts[0]);
                 Assert.Equal("admin", common.setLoginuser_No);
 
@@ -243,8 +247,9 @@ namespace LuckDraw.Tests
             byte[] savedVersion = File.Exists(versionFile) ? File.ReadAllBytes(versionFile) : null;
             string xpath = "/configuration/topdesk[@id='1']";
             XMLHelper.CreateOrUpdateXmlNodeByXPath(xml, xpath, "IsAutoUpdate", "True");
-            XMLHelper.CreateOrUpdateXmlNodeByXPath(xml, xpath, "AutoUpdatePeriod", "1");
-            XMLHelper.CreateOrUpdateXmlNodeByXPath(xml, xpath, "LastUpdateData", "");
+            // Checked daily, last checked yesterday: the start's check is due.
+            XMLHelper.CreateOrUpdateXmlNodeByXPath(xml, xpath, "AutoUpdatePeriod", "d");
+            XMLHelper.CreateOrUpdateXmlNodeByXPath(xml, xpath, "LastUpdateData", DateTime.Today.AddDays(-1).ToLongDateString());
             Directory.CreateDirectory(Path.GetDirectoryName(versionFile));
             Version v = new Version(units.AssemblyVersion);
             File.WriteAllText(versionFile, new Version(v.Major, v.Minor, v.Build, v.Revision + 1) + "\n");

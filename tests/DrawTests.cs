@@ -419,7 +419,9 @@ namespace LuckDraw.Tests
             using (Stage s = new Stage("Z"))
             {
                 Db.Exec("insert into att_prize(item_ID,prize_Title,prize_PicPath,prize_Num,prize_EveryNum,prize_OrderID) values(" + s.ItemID + ",'" + s.Title + "手选','',3,1,0)");
-                string picked = Db.Table("select prize_ID from att_prize where prize_Title='" + s.Title + "手选'").Rows[0][0].ToString();
+                // The prize picked by hand is listed first; each of its winners gets 2 of its 4.
+                Db.Exec("update att_prize set prize_Num=4,prize_EveryNum=2 where prize_Title='" + s.Title + "奖品'");
+                string picked = Db.Table("select prize_ID from att_prize where prize_Title='" + s.Title + "奖品'").Rows[0][0].ToString();
                 frmLottery f = Open(s);
                 try
                 {
@@ -440,7 +442,9 @@ namespace LuckDraw.Tests
                     Assert.Equal(2, f.tcPrize.SelectedIndex);
 
                     Round(f, s);
-                    Assert.Equal(new[] { picked, picked }, Db.Table("select prize_ID from att_awards where item_ID=" + s.ItemID).Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+                    Assert.Equal(new[] { picked + " 2", picked + " 2" }, Db.Table("select prize_ID,prize_EveryNum from att_awards where item_ID=" + s.ItemID).Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
+                    DataGridViewRow drawn = f.dgvPrized.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.ToString() == picked);
+                    Assert.Equal(new[] { "4", "2" }, new[] { drawn.Cells[3].Value.ToString(), drawn.Cells[4].Value.ToString() });
                 }
                 finally
                 {

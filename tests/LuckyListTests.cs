@@ -238,6 +238,19 @@ namespace LuckDraw.Tests
             return new string[0];
         }
 
+        /// <summary>
+        /// 等PDF写完，取出其中的文字（poppler的pdftotext）
+        /// </summary>
+        private static string PdfText(string pdf)
+        {
+            for (int i = 0; i < 100 && !File.ReadAllText(pdf).TrimEnd().EndsWith("%%EOF"); i++)
+                System.Threading.Thread.Sleep(100);
+            System.Diagnostics.Process p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+            string text = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            return text;
+        }
+
         // ---- the jobs ----
 
         /// <summary>
@@ -400,6 +413,8 @@ namespace LuckDraw.Tests
         public void L05_PrintListWithDialog_MissingTemplateMessage()
         {
             string template = units.GetParametersValue(207);
+            // Batch 1 is used in both levels: each winner still prints once, under their own level.
+            AddWinner(5, item2, 1);
             try
             {
                 WithList(Main(), list =>
@@ -407,7 +422,8 @@ namespace LuckDraw.Tests
                     string[] before = PdfFiles();
                     List<string> texts = Dialog(() => Click(list, "btnPrintAll"), "OK");
                     Assert.Equal(new[] { "Print" }, texts);
-                    Assert.NotEmpty(NewPdfs(before));
+                    string text = PdfText(NewPdfs(before).Single());
+                    Assert.All(Enumerable.Range(1, 5), i => Assert.Single(System.Text.RegularExpressions.Regex.Matches(text, tag + i + @"\s")));
 
                     units.SetParametersValue(207, tag + ".frx");
                     texts = Ui.Answer(() => Click(list, "btnPrintAll"));

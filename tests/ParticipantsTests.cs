@@ -280,6 +280,7 @@ namespace LuckDraw.Tests
                 Assert.Contains("数据已经成功导出!", SaveAs(() => Get<Button>(f, "btnExport").PerformClick(), xls, 1));
                 Assert.Contains("数据已经成功导出!", SaveAs(() => Get<Button>(f, "btnExportAll").PerformClick(), wps, 2));
                 Assert.Contains("数据已经成功导出!", SaveAs(() => Get<Button>(f, "btnExportAll").PerformClick(), txt, 3));
+                Assert.Contains("数据已经成功导出!", SaveAs(() => Get<Button>(f, "btnExportAll").PerformClick(), txt, 3));
 
                 ISheet sheet;
                 using (FileStream fs = File.OpenRead(xls))
@@ -297,6 +298,8 @@ namespace LuckDraw.Tests
                 string[] lines = File.ReadAllLines(txt);
                 Assert.Equal("分组,编号,姓名,部门,岗位,手机,电话,邮件,身份证,单位", lines[0]);
                 Assert.Contains(lines, l => l.StartsWith("默认分组,U8X001,导出,财务部,"));
+                // Written twice to the same file, it holds the export once.
+                Assert.Equal(sheet.PhysicalNumberOfRows, lines.Length);
             }
             finally
             {
@@ -318,6 +321,7 @@ namespace LuckDraw.Tests
                 new[] { "甲", "U8I001", group, "一部" },
                 new[] { "乙", "U8I002", "", "二部" },
                 new[] { "丙", "U8I003", group, "三部" });
+            string one = null;
             frmUserManage f = Open(2);
             try
             {
@@ -355,11 +359,12 @@ namespace LuckDraw.Tests
                 Assert.Equal("二部", dt.Rows[1]["user_Dept"]);
                 Assert.Equal(1, Db.Count("select count(*) from att_class where channel_ID=2 and class_Title='" + group + "'"));
 
-                // The WPS reader: the same file, its numbers now known, imports nothing new.
+                // The WPS reader: a sheet of one participant previews and imports that row.
                 Cleanup("U8I002");
+                Get<OpenFileDialog>(f, "ofdExcel").FileName = one = Xls("名单", new[] { "姓名", "编号" }, new[] { "乙", "U8I002" });
                 Get<RadioButton>(f, "rbtWPSExcel").Checked = true;
-                sheets.SelectedIndex = 1;
-                Assert.Equal("U8I002", preview.Rows[1].Cells[1].Value);
+                Assert.Empty(Ui.Answer(() => sheets.SelectedIndex = 1));
+                Assert.Equal("U8I002", preview.Rows.Cast<DataGridViewRow>().Single().Cells[1].Value);
                 texts = Ui.Answer(() => Call(f, "ExcelExportIn"));
                 Assert.Contains("导入资料成功，共导入1条记录！", texts);
                 Assert.Equal("乙", Db.Table("select user_Name from att_user where user_No='U8I002'").Rows[0][0]);
@@ -371,6 +376,8 @@ namespace LuckDraw.Tests
                 Cleanup("U8I%");
                 Db.Exec("delete from att_class where channel_ID=2 and class_Title='" + group + "'");
                 File.Delete(path);
+                if (one != null)
+                    File.Delete(one);
             }
         }
 

@@ -106,6 +106,8 @@ namespace LuckDraw.Tests
                         done.Add(f);
                         ComboBox name = All(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && !c.Text.Contains("(*."));
                         name.Text = savePath;
+                        if (savePath.EndsWith(".txt"))
+                            All(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.Text.Contains("(*.")).SelectedIndex = 2;
                         f.BeginInvoke(new MethodInvoker(((Button)f.AcceptButton).PerformClick));
                     }
                 }
@@ -438,7 +440,8 @@ namespace LuckDraw.Tests
 
         /// <summary>
         /// G04: 导出 writes the shown details and the totals into .xls files chosen in the save
-        /// dialog. Mono's file dialog only closes on a thread of its own, not on the test runner's.
+        /// dialog; details as text leave out the tick column and, written again to the same file,
+        /// replace it. Mono's file dialog only closes on a thread of its own, not on the test runner's.
         /// </summary>
         [Fact]
         public void G04_ExportDetailsAndTotalsToXls()
@@ -448,7 +451,7 @@ namespace LuckDraw.Tests
                 d.Signin(1);
                 string dir = Path.Combine(Path.GetTempPath(), d.Tag);
                 Directory.CreateDirectory(dir);
-                List<string> details = null, totals = null;
+                List<string> details = null, totals = null, text = null;
                 Exception error = null;
                 Thread thread = new Thread(() =>
                 {
@@ -457,6 +460,8 @@ namespace LuckDraw.Tests
                         frmSigninList list = OpenList(d.Activity);
                         details = Drive<Form>(() => Call(list, "btnExport_Click"), null, DialogResult.OK, Path.Combine(dir, "d.xls"));
                         totals = Drive<Form>(() => Call(list, "button2_Click"), null, DialogResult.OK, Path.Combine(dir, "t.xls"));
+                        for (int i = 0; i < 2; i++)
+                            text = Drive<Form>(() => Call(list, "btnExport_Click"), null, DialogResult.OK, Path.Combine(dir, "d.txt"));
                         list.Close();
                         list.Dispose();
                     }
@@ -476,6 +481,11 @@ namespace LuckDraw.Tests
                     byte[] t1 = File.ReadAllBytes(Path.Combine(dir, "t.xls"));
                     Assert.True(Has(d1, "签到时间") && Has(d1, d.Tag + "1") && Has(d1, "2024-01-01 08:00:00"));
                     Assert.True(Has(t1, "总计") && Has(t1, d.Tag));
+                    Assert.Contains("数据已经成功导出!", text);
+                    string[] lines = File.ReadAllLines(Path.Combine(dir, "d.txt"));
+                    Assert.Equal(2, lines.Length);
+                    Assert.DoesNotContain("选择", lines[0]);
+                    Assert.Contains(d.Tag + "1", lines[1]);
                 }
                 finally
                 {

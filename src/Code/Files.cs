@@ -582,11 +582,9 @@ namespace syrivan.Code
                         }
                         else if (saveFileDialog.FilterIndex == 3)
                         {
-                            // OpenOrCreate plus the seek to the end means an existing file is not
-                            // cleared: the new header and rows are appended after whatever it
-                            // already holds. A new file is created when none exists.
+                            // Create empties an existing file, so it holds only this export.
                             // StreamWriter(Stream) writes UTF-8 without a byte-order mark.
-                            System.IO.FileStream objFileStream = new System.IO.FileStream(localFilePath, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Write);
+                            System.IO.FileStream objFileStream = new System.IO.FileStream(localFilePath, System.IO.FileMode.Create, System.IO.FileAccess.Write);
                             System.IO.StreamWriter objStreamWriter = new System.IO.StreamWriter(objFileStream);
                             //begin
                             objStreamWriter.BaseStream.Seek(0, System.IO.SeekOrigin.End);
@@ -594,12 +592,13 @@ namespace syrivan.Code
                             //写列名
                             int iresCol = 0, iresRow = 0;
 
-                            // The text export ignores excludeColumnsIndexList and writes every
-                            // visible column. iresCol only tells whether a comma is needed before
-                            // the next field, so hidden columns cause no empty fields.
+                            // Like the spreadsheet branches, the text export leaves out the columns
+                            // in excludeColumnsIndexList and the hidden ones. iresCol only tells
+                            // whether a comma is needed before the next field, so skipped columns
+                            // cause no empty fields.
                             for (int i = 0; i < gridView.ColumnCount; i++)
                             {
-                                if (gridView.Columns[i].Visible)
+                                if (gridView.Columns[i].Visible && ("," + excludeColumnsIndexList + ",").IndexOf("," + i.ToString() + ",") == -1)
                                 {
                                     iresCol++;
                                     if (iresCol == 1)
@@ -630,7 +629,7 @@ namespace syrivan.Code
                                 iresRow = 0;
                                 for (int j = 0; j < gridView.ColumnCount; j++)
                                 {
-                                    if (gridView.Columns[j].Visible)
+                                    if (gridView.Columns[j].Visible && ("," + excludeColumnsIndexList + ",").IndexOf("," + j.ToString() + ",") == -1)
                                     {
                                         iresCol++;
                                         if (iresCol == 1)
@@ -879,9 +878,8 @@ namespace syrivan.Code
                         }
                         else if (saveFileDialog.FilterIndex == 3)
                         {
-                            // Appends like the grid export: OpenOrCreate and the seek to the end
-                            // keep any existing content of the chosen file.
-                            System.IO.FileStream objFileStream = new System.IO.FileStream(localFilePath, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Write);
+                            // Like the grid export, Create empties an existing file first.
+                            System.IO.FileStream objFileStream = new System.IO.FileStream(localFilePath, System.IO.FileMode.Create, System.IO.FileAccess.Write);
                             System.IO.StreamWriter objStreamWriter = new System.IO.StreamWriter(objFileStream);
                             //begin
                             objStreamWriter.BaseStream.Seek(0, System.IO.SeekOrigin.End);
