@@ -584,7 +584,7 @@ namespace syrivan
                 int user_MobileColunmIndex = 6;
                 int user_PhoneColunmIndex = 7;
                 int user_EmailColunmIndex = 8;
-                int user_IDCardColunmIndex = 7;
+                int user_IDCardColunmIndex = 9;
                 int user_CompanyColunmIndex = 10;
                 // j is 0-based while cells are 1-based, so 姓名 in column C (j = 2) sets the name
                 // index to 3. If a header text appears twice, the rightmost column wins.
@@ -871,7 +871,7 @@ namespace syrivan
                 int user_MobileColunmIndex = 6;
                 int user_PhoneColunmIndex = 7;
                 int user_EmailColunmIndex = 8;
-                int user_IDCardColunmIndex = 7;
+                int user_IDCardColunmIndex = 9;
                 int user_CompanyColunmIndex = 10;
                 for (int j = 0; j < xlColumnsWPS; j++)
                 {

@@ -359,15 +359,18 @@ namespace LuckDraw.Tests
                 Assert.Equal("二部", dt.Rows[1]["user_Dept"]);
                 Assert.Equal(1, Db.Count("select count(*) from att_class where channel_ID=2 and class_Title='" + group + "'"));
 
-                // The WPS reader: a sheet of one participant previews and imports that row.
+                // The WPS reader: a sheet of one participant previews and imports that row; with
+                // no 身份证 column, 身份证 stays empty (电话 is not read in its place).
                 Cleanup("U8I002");
-                Get<OpenFileDialog>(f, "ofdExcel").FileName = one = Xls("名单", new[] { "姓名", "编号" }, new[] { "乙", "U8I002" });
+                Get<OpenFileDialog>(f, "ofdExcel").FileName = one = Xls("名单", new[] { "分组", "编号", "姓名", "部门", "岗位", "手机", "电话" }, new[] { group, "U8I002", "乙", "二部", "", "", "021-2" });
                 Get<RadioButton>(f, "rbtWPSExcel").Checked = true;
                 Assert.Empty(Ui.Answer(() => sheets.SelectedIndex = 1));
-                Assert.Equal("U8I002", preview.Rows.Cast<DataGridViewRow>().Single().Cells[1].Value);
+                DataGridViewRow row = preview.Rows.Cast<DataGridViewRow>().Single();
+                Assert.Equal(new object[] { "U8I002", "021-2", "" }, new[] { row.Cells[1].Value, row.Cells[6].Value, row.Cells[8].Value });
                 texts = Ui.Answer(() => Call(f, "ExcelExportIn"));
                 Assert.Contains("导入资料成功，共导入1条记录！", texts);
-                Assert.Equal("乙", Db.Table("select user_Name from att_user where user_No='U8I002'").Rows[0][0]);
+                DataRow wps = Db.Table("select user_Name, user_Phone, user_IDCard from att_user where user_No='U8I002'").Rows[0];
+                Assert.Equal(new object[] { "乙", "021-2", "" }, new[] { wps[0], wps[1], wps[2] });
             }
             finally
             {
