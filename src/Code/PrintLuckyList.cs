@@ -29,15 +29,18 @@ namespace syrivan.Code
 
             float y = 10;
             e.Graphics.DrawString(strValue, font, brush, 10, y);
+            font.Dispose();
 
             // 粗斜体
             font = new Font("宋体", 12, FontStyle.Bold | FontStyle.Italic);
             // y is increased before the call, so the second line is drawn at y 30, twenty units
             // below the first line at 10.
             e.Graphics.DrawString(strValue, font, brush, 10, y += 20);
+            font.Dispose();
 
             // 正体
             font = new Font("宋体", 12, FontStyle.Regular);
+            font.Dispose();
 
             // With HasMorePages false the print job ends after this page, so the handler runs once
             // per job.
@@ -128,26 +131,25 @@ namespace syrivan.Code
                             // The Font attribute is split on commas: part 0 is the family, part 1
                             // the size followed by pt, and part 2 a key=value pair whose value
                             // names the style. Example: "Arial, 14pt, style=Bold" gives family
-                            // Arial, size 14 and style text Bold. In this band a Font without a
-                            // third part throws here.
-                            string style1 = strFont.Split(new char[] { ',' })[2].Split(new char[] { '=' })[1].ToString();
+                            // Arial, size 14 and style text Bold. A Font without a third part
+                            // keeps the Regular style.
+                            string style1 = strFont.Split(new char[] { ',' }, 3).Length > 2 ? strFont.Split(new char[] { ',' }, 3)[2].Split(new char[] { '=' })[1].ToString() : "";
                             style = FontStyle.Regular;
-                            // Each check needs its style word at the very start of the value, so
-                            // at most one flag is set. With "Bold, Italic" the comma split has
-                            // already moved Italic into a later part, leaving just Bold.
-                            if (style1.IndexOf("Bold") == 0)
+                            // Each check looks for its style word anywhere in the value, so
+                            // several flags can be set, as with "Bold, Italic".
+                            if (style1.IndexOf("Bold") >= 0)
                             {
                                 style = style | FontStyle.Bold;
                             }
-                            if (style1.IndexOf("Italic") == 0)
+                            if (style1.IndexOf("Italic") >= 0)
                             {
                                 style = style | FontStyle.Italic;
                             }
-                            if (style1.IndexOf("Strikeout") == 0)
+                            if (style1.IndexOf("Strikeout") >= 0)
                             {
                                 style = style | FontStyle.Strikeout;
                             }
-                            if (style1.IndexOf("Underline") == 0)
+                            if (style1.IndexOf("Underline") >= 0)
                             {
                                 style = style | FontStyle.Underline;
                             }
@@ -162,6 +164,7 @@ namespace syrivan.Code
                             // template's Width at (x, y). Objects are drawn in template order, so
                             // a later object paints over an earlier one that overlaps it.
                             e.Graphics.DrawString(strText, font1, brush, rect);
+                            font1.Dispose();
                         }
                     }
                 }
@@ -207,22 +210,22 @@ namespace syrivan.Code
                             strHorzAlign = objLable.GetAttribute("HorzAlign").ToString();
                             strFont = objLable.GetAttribute("Font").ToString();
                             // Same three-part Font format as the title band, so a header font
-                            // without a style part throws here.
-                            string style1 = strFont.Split(new char[] { ',' })[2].Split(new char[] { '=' })[1].ToString();
+                            // without a style part prints regular.
+                            string style1 = strFont.Split(new char[] { ',' }, 3).Length > 2 ? strFont.Split(new char[] { ',' }, 3)[2].Split(new char[] { '=' })[1].ToString() : "";
                             style = FontStyle.Regular;
-                            if (style1.IndexOf("Bold") == 0)
+                            if (style1.IndexOf("Bold") >= 0)
                             {
                                 style = style | FontStyle.Bold;
                             }
-                            if (style1.IndexOf("Italic") == 0)
+                            if (style1.IndexOf("Italic") >= 0)
                             {
                                 style = style | FontStyle.Italic;
                             }
-                            if (style1.IndexOf("Strikeout") == 0)
+                            if (style1.IndexOf("Strikeout") >= 0)
                             {
                                 style = style | FontStyle.Strikeout;
                             }
-                            if (style1.IndexOf("Underline") == 0)
+                            if (style1.IndexOf("Underline") >= 0)
                             {
                                 style = style | FontStyle.Underline;
                             }
@@ -232,6 +235,7 @@ namespace syrivan.Code
                             rect = new RectangleF(x, y, width, height);
 
                             e.Graphics.DrawString(strText, font1, brush, rect);
+                            font1.Dispose();
                         }
                     }
                 }
@@ -267,7 +271,7 @@ namespace syrivan.Code
 
                         try
                         {
-                            if (float.Parse(objLable.GetAttribute("Top").ToString()) > 0)
+                            if (float.Parse(objLable.GetAttribute("Top").ToString()) >= 0)
                             {
                                 y = pageTop + float.Parse(objLable.GetAttribute("Top").ToString());
                             }                            
@@ -277,8 +281,8 @@ namespace syrivan.Code
                             y = pageTop;
                         }
 
-                        // Text objects directly under Data1 are offset by Data1's Top and need the
-                        // three-part Font format.
+                        // Text objects directly under Data1 are offset by Data1's Top; a Font
+                        // without a style part prints regular.
                         if (objLable.Name == "TextObject")
                         {
                             width = float.Parse(objLable.GetAttribute("Width").ToString());
@@ -286,21 +290,21 @@ namespace syrivan.Code
                             strText = objLable.GetAttribute("Text").ToString();
                             strHorzAlign = objLable.GetAttribute("HorzAlign").ToString();
                             strFont = objLable.GetAttribute("Font").ToString();
-                            string style1 = strFont.Split(new char[] { ',' })[2].Split(new char[] { '=' })[1].ToString();
+                            string style1 = strFont.Split(new char[] { ',' }, 3).Length > 2 ? strFont.Split(new char[] { ',' }, 3)[2].Split(new char[] { '=' })[1].ToString() : "";
                             style = FontStyle.Regular;
-                            if (style1.IndexOf("Bold") == 0)
+                            if (style1.IndexOf("Bold") >= 0)
                             {
                                 style = style | FontStyle.Bold;
                             }
-                            if (style1.IndexOf("Italic") == 0)
+                            if (style1.IndexOf("Italic") >= 0)
                             {
                                 style = style | FontStyle.Italic;
                             }
-                            if (style1.IndexOf("Strikeout") == 0)
+                            if (style1.IndexOf("Strikeout") >= 0)
                             {
                                 style = style | FontStyle.Strikeout;
                             }
-                            if (style1.IndexOf("Underline") == 0)
+                            if (style1.IndexOf("Underline") >= 0)
                             {
                                 style = style | FontStyle.Underline;
                             }
@@ -310,6 +314,7 @@ namespace syrivan.Code
                             rect = new RectangleF(x, y, width, height);
 
                             e.Graphics.DrawString(strText, font1, brush, rect);
+                            font1.Dispose();
                         }
                         else if (objLable.Name == "DataBand")
                         {
@@ -332,7 +337,7 @@ namespace syrivan.Code
 
                                 try
                                 {
-                                    if (float.Parse(data1_1.GetAttribute("Top").ToString()) > 0)
+                                    if (float.Parse(data1_1.GetAttribute("Top").ToString()) >= 0)
                                     {
                                         y = pageTop + float.Parse(data1_1.GetAttribute("Top").ToString());
                                     }
@@ -365,21 +370,21 @@ namespace syrivan.Code
                                     // "Arial, 9pt" splits into two parts and prints regular.
                                     if (strFont.Split(new char[] { ',' }).Length > 2)
                                     {
-                                        string style1 = strFont.Split(new char[] { ',' })[2].Split(new char[] { '=' })[1].ToString();
+                                        string style1 = strFont.Split(new char[] { ',' }, 3)[2].Split(new char[] { '=' })[1].ToString();
 
-                                        if (style1.IndexOf("Bold") == 0)
+                                        if (style1.IndexOf("Bold") >= 0)
                                         {
                                             style = style | FontStyle.Bold;
                                         }
-                                        if (style1.IndexOf("Italic") == 0)
+                                        if (style1.IndexOf("Italic") >= 0)
                                         {
                                             style = style | FontStyle.Italic;
                                         }
-                                        if (style1.IndexOf("Strikeout") == 0)
+                                        if (style1.IndexOf("Strikeout") >= 0)
                                         {
                                             style = style | FontStyle.Strikeout;
                                         }
-                                        if (style1.IndexOf("Underline") == 0)
+                                        if (style1.IndexOf("Underline") >= 0)
                                         {
                                             style = style | FontStyle.Underline;
                                         }
@@ -392,6 +397,7 @@ namespace syrivan.Code
                                     rect = new RectangleF(x, y, width, height);
 
                                     e.Graphics.DrawString(strText, font1, brush, rect);
+                                    font1.Dispose();
                                 }
                                 else if (data1_1.Name == "DataBand")
                                 {
@@ -411,7 +417,7 @@ namespace syrivan.Code
 
                                         try
                                         {
-                                            if (float.Parse(data1_2.GetAttribute("Top").ToString()) > 0)
+                                            if (float.Parse(data1_2.GetAttribute("Top").ToString()) >= 0)
                                             {
                                                 // Example: with this band's Top at 60, a child with
                                                 // Top 12 is drawn at y 72.
@@ -442,21 +448,21 @@ namespace syrivan.Code
                                             // same fallback to Regular.
                                             if (strFont.Split(new char[] { ',' }).Length > 2)
                                             {
-                                                string style1 = strFont.Split(new char[] { ',' })[2].Split(new char[] { '=' })[1].ToString();
+                                                string style1 = strFont.Split(new char[] { ',' }, 3)[2].Split(new char[] { '=' })[1].ToString();
 
-                                                if (style1.IndexOf("Bold") == 0)
+                                                if (style1.IndexOf("Bold") >= 0)
                                                 {
                                                     style = style | FontStyle.Bold;
                                                 }
-                                                if (style1.IndexOf("Italic") == 0)
+                                                if (style1.IndexOf("Italic") >= 0)
                                                 {
                                                     style = style | FontStyle.Italic;
                                                 }
-                                                if (style1.IndexOf("Strikeout") == 0)
+                                                if (style1.IndexOf("Strikeout") >= 0)
                                                 {
                                                     style = style | FontStyle.Strikeout;
                                                 }
-                                                if (style1.IndexOf("Underline") == 0)
+                                                if (style1.IndexOf("Underline") >= 0)
                                                 {
                                                     style = style | FontStyle.Underline;
                                                 }
@@ -470,6 +476,7 @@ namespace syrivan.Code
                                             rect = new RectangleF(x, y, width, height);
 
                                             e.Graphics.DrawString(strText, font1, brush, rect);
+                                            font1.Dispose();
                                         }
                                     }
                                 }
@@ -517,23 +524,23 @@ namespace syrivan.Code
                             strText = objLable.GetAttribute("Text").ToString();
                             strHorzAlign = objLable.GetAttribute("HorzAlign").ToString();
                             strFont = objLable.GetAttribute("Font").ToString();
-                            // Footer fonts follow the title band's rules, including the required
-                            // third part with the style.
-                            string style1 = strFont.Split(new char[] { ',' })[2].Split(new char[] { '=' })[1].ToString();
+                            // Footer fonts follow the title band's rules: a Font without a style
+                            // part prints regular.
+                            string style1 = strFont.Split(new char[] { ',' }, 3).Length > 2 ? strFont.Split(new char[] { ',' }, 3)[2].Split(new char[] { '=' })[1].ToString() : "";
                             style = FontStyle.Regular;
-                            if (style1.IndexOf("Bold") == 0)
+                            if (style1.IndexOf("Bold") >= 0)
                             {
                                 style = style | FontStyle.Bold;
                             }
-                            if (style1.IndexOf("Italic") == 0)
+                            if (style1.IndexOf("Italic") >= 0)
                             {
                                 style = style | FontStyle.Italic;
                             }
-                            if (style1.IndexOf("Strikeout") == 0)
+                            if (style1.IndexOf("Strikeout") >= 0)
                             {
                                 style = style | FontStyle.Strikeout;
                             }
-                            if (style1.IndexOf("Underline") == 0)
+                            if (style1.IndexOf("Underline") >= 0)
                             {
                                 style = style | FontStyle.Underline;
                             }
@@ -545,6 +552,7 @@ namespace syrivan.Code
                             // The footer is drawn after every earlier band in template order, so
                             // any overlap with earlier text is painted on top of it.
                             e.Graphics.DrawString(strText, font1, brush, rect);
+                            font1.Dispose();
                         }
                     }
 
@@ -552,6 +560,8 @@ namespace syrivan.Code
                 }
 
             }
+
+            brush.Dispose();
         }
     }
 }
