@@ -45,7 +45,7 @@ namespace syrivan.Code
         public string GetNodeValue(string xPath)
         {
             XmlNode newNode = SelectSingleNode(xPath);
-            return newNode.InnerText;
+            return newNode == null ? null : newNode.InnerText;
         }
 
         /// <summary>
@@ -55,7 +55,8 @@ namespace syrivan.Code
         /// <returns>返回节点的子节</returns>
         public XmlNodeList GetNodeList(string xPath)
         {
-            XmlNodeList nodeList = SelectSingleNode(xPath).ChildNodes;
+            XmlNode node = SelectSingleNode(xPath);
+            XmlNodeList nodeList = node == null ? null : node.ChildNodes;
             return nodeList;
         }
 
