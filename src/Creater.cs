@@ -22,6 +22,7 @@ namespace syrivan
         /// </summary>
         private static Dictionary<string, string> connStrList;
         private static Dictionary<string, DBHelper.DataBaseType> dataBaseList;
+        private static readonly object cacheLock = new object();
 
         /// <summary>
         /// 根据数据库连接字符串创建指定的数据库链接
@@ -61,42 +62,45 @@ namespace syrivan
             if (connectionSetting == null)
                 throw new ArgumentException("指定的配置文件中连接字符串名称" + configName + "无效！请检查！", "configName");
 
-            if (connStrList != null && connStrList.ContainsKey(configName))
+            lock (cacheLock)
             {
-                connectionString = connStrList[configName];
-                dataBaseType = dataBaseList[configName];
-            }
-            else
-            {
-                connectionString = connectionSetting.ConnectionString;
-                // Example: a provider name of System.Data.OleDb maps to DataBaseType.OleDB. An
-                // unrecognized provider throws before anything is cached.
-                switch (connectionSetting.ProviderName)
+                if (connStrList != null && connStrList.ContainsKey(configName))
                 {
-                    case "System.Data.SqlClient":
-                        dataBaseType = DBHelper.DataBaseType.SqlServer;
-                        break;
-                    case "System.Data.Odbc":
-                        dataBaseType = DBHelper.DataBaseType.ODBC;
-                        break;
-                    case "System.Data.OleDb":
-                        dataBaseType = DBHelper.DataBaseType.OleDB;
-                        break;
-                    case "System.Data.OracleClient":
-                        dataBaseType = DBHelper.DataBaseType.Oracle;
-                        break;
-                    default:
-                        throw new ArgumentException("指定的配置文件中连接字符串名称" + configName + "未正确配置提供程序名称！请检查！", "configName");
+                    connectionString = connStrList[configName];
+                    dataBaseType = dataBaseList[configName];
                 }
-                // Created on the first successful lookup; Add is reached only for names not yet in
-                // the cache, so a repeated name is served from the cache.
-                if (connStrList == null)
+                else
                 {
-                    connStrList = new Dictionary<string, string>();
-                    dataBaseList = new Dictionary<string, DBHelper.DataBaseType>();
+                    connectionString = connectionSetting.ConnectionString;
+                    // Example: a provider name of System.Data.OleDb maps to DataBaseType.OleDB. An
+                    // unrecognized provider throws before anything is cached.
+                    switch (connectionSetting.ProviderName)
+                    {
+                        case "System.Data.SqlClient":
+                            dataBaseType = DBHelper.DataBaseType.SqlServer;
+                            break;
+                        case "System.Data.Odbc":
+                            dataBaseType = DBHelper.DataBaseType.ODBC;
+                            break;
+                        case "System.Data.OleDb":
+                            dataBaseType = DBHelper.DataBaseType.OleDB;
+                            break;
+                        case "System.Data.OracleClient":
+                            dataBaseType = DBHelper.DataBaseType.Oracle;
+                            break;
+                        default:
+                            throw new ArgumentException("指定的配置文件中连接字符串名称" + configName + "未正确配置提供程序名称！请检查！", "configName");
+                    }
+                    // Created on the first successful lookup; Add is reached only for names not yet in
+                    // the cache, so a repeated name is served from the cache.
+                    if (connStrList == null)
+                    {
+                        connStrList = new Dictionary<string, string>();
+                        dataBaseList = new Dictionary<string, DBHelper.DataBaseType>();
+                    }
+                    connStrList.Add(configName, connectionString);
+                    dataBaseList.Add(configName, dataBaseType);
                 }
-                connStrList.Add(configName, connectionString);
-                dataBaseList.Add(configName, dataBaseType);
             }
         }
     }
