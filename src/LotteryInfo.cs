@@ -33,6 +33,16 @@ namespace syrivan
             // Hidden while the old tiles are removed and the new ones are added; it becomes
             // visible again only inside the loop, so with an item_EveryTurn of 0 it stays hidden.
             panel1.Visible = false;
+            while (panel1.Controls.Count > 0)
+            {
+                Control oldTile = panel1.Controls[0];
+                PictureBox oldPb = oldTile as PictureBox;
+                if (oldPb != null && oldPb.Image != null)
+                {
+                    oldPb.Image.Dispose();
+                }
+                oldTile.Dispose();
+            }
             panel1.Controls.Clear();
 
             CountAwards();
@@ -156,7 +166,7 @@ namespace syrivan
                 item_user_NoWidth = 0;
             }
             item_IsPrizePicRolling = dt.Rows[0]["item_IsPrizePicRolling"].ToString() == "1" ? true : false;
-            item_IsPrizeRolling= dt.Rows[0]["item_IsPrizeRand"].ToString() == "1" ? true : false;
+            item_IsPrizeRolling= dt.Rows[0]["item_IsPrizeRolling"].ToString() == "1" ? true : false;
             item_IsPrizeRand = dt.Rows[0]["item_IsPrizeRand"].ToString() == "1" ? true : false;
             // TopX is the 1-based row, j the 0-based column, g the horizontal gap and c the
             // vertical gap. g and c start at 5 for the total-size sums.
@@ -573,6 +583,7 @@ namespace syrivan
                     timerAutoEnd.Start();
                     // The interval is in milliseconds, so 30 seconds becomes 30000.
                     timerAutoEnd.Interval = program_EndSeconds * 1000;
+                    timerAutoEnd.Tick -= new EventHandler(timerAutoEnd_Tick);
                     timerAutoEnd.Tick += new EventHandler(timerAutoEnd_Tick);
 
 
