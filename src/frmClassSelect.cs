@@ -214,9 +214,9 @@ namespace syrivan
                 { }
                 String str = "";
                 String str1 = "";
-                // Duplicates are detected by title, so two groups with the same title are listed
-                // once.
-                if (("," + txtTextID.Text.ToString() + ",").IndexOf("," + tNode.Text.ToString() + ",") == -1)
+                // Duplicates are detected by ID, so two groups with the same title are both
+                // listed.
+                if (("," + txtTextID.Tag + ",").IndexOf("," + node[0] + ",") == -1)
                 {
                     txtTextID.Text = txtTextID.Text + "," + tNode.Text;
                     txtTextID.Tag = txtTextID.Tag + "," + node[0];
@@ -361,19 +361,13 @@ namespace syrivan
                 if (!isdata)
                 {
                     // Single-select keeps one row. It clears the selection and unchecks other
-                    // checked top-level nodes with a different title, which raises AfterCheck
+                    // checked nodes at any level with a different title, which raises AfterCheck
                     // again.
                     if (!selectMult)
                     {//如果为单选只保留一行
                         dtselect.Rows.Clear();
                         trvSelect.Nodes.Clear();
-                        foreach (TreeNode tn in trvClass.Nodes)
-                        {
-                            if (tn.Checked && node.Text != tn.Text)
-                            {
-                                tn.Checked = false;
-                            }
-                        }
+                        UncheckOthers(trvClass.Nodes, node);
                         if (dtselect.Rows.Count != 1)
                             dtselect.Rows.Add(fields[0].ToString(), fields[1].ToString(), node.Text.ToString(), fields[2].ToString(), fields[3].ToString());
                     }
@@ -400,12 +394,24 @@ namespace syrivan
             txtSelectText.Text = "";
             txtSelectText.Tag = "";
             TreeNode tn1 = null;
-            // No node has ID "0" here, so the walk visits every selected node and rewrites the
+            // A null ID matches no node, so the walk visits every selected node and rewrites the
             // comma-separated result.
-            FindNode(trvSelect.Nodes, "0", txtSelectText, ref tn1);
+            FindNode(trvSelect.Nodes, null, txtSelectText, ref tn1);
             for (int i = 0; i < node.Nodes.Count; i++)
             {
                 FetchNode(node.Nodes[i]);
+            }
+        }
+
+        private void UncheckOthers(TreeNodeCollection nodes, TreeNode keep)
+        {
+            foreach (TreeNode tn in nodes)
+            {
+                if (tn.Checked && keep.Text != tn.Text)
+                {
+                    tn.Checked = false;
+                }
+                UncheckOthers(tn.Nodes, keep);
             }
         }
 

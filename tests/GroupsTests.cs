@@ -232,6 +232,16 @@ namespace LuckDraw.Tests
             Assert.Equal(b.ToString(), picked.Tag.ToString());
             single.Dispose();
 
+            // Picking the parent while the child starts checked returns the parent.
+            single = new frmClassSelect { channel_ID = 2, selectMult = false, defaultCheckedTag = b.ToString() };
+            OnDialog<frmClassSelect>(() => picked = single.ShowSelect(), d =>
+            {
+                TreeView trv = (TreeView)Get(d, "trvClass");
+                trv.Nodes.Cast<TreeNode>().First(n => n.Text == tag + "KA").Checked = true;
+            });
+            Assert.Equal(a.ToString(), picked.Tag.ToString());
+            single.Dispose();
+
             frmClassSelect mult = new frmClassSelect { channel_ID = 2, selectMult = true, defaultCheckedTag = a.ToString() };
             OnDialog<frmClassSelect>(() => picked = mult.ShowSelect(), d =>
             {
