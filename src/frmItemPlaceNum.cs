@@ -3,8 +3,9 @@
  * applies signed winner-count adjustments to all of them in one batch. Loading binds the event
  * combo, whose selection change rebinds the session combo, whose selection change refills the
  * grid, so one selection cascades down the whole chain. Entering a grid cell records the tier id
- * in item_ID, which the plan-opening and single-tier clearing buttons rely on. Clearing removes
- * att_Itemclass rows first and touches att_turnplan only when that delete hit at least one row.
+ * in item_ID, which the plan-opening button relies on; clearing one tier takes the current row's
+ * tier. Clearing removes att_Itemclass rows first and touches att_turnplan only when that delete
+ * hit at least one row.
  */
 using System;
 using System.Text;
@@ -140,8 +141,10 @@ namespace syrivan
                     }
                 }
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             
         }
 
@@ -220,13 +223,15 @@ namespace syrivan
 
         private void btnItemclassDel_Click(object sender, EventArgs e)
         {
-            if (item_ID == 0)
+            if (item_ID == 0 || dgvItem.CurrentRow == null)
             {
                 MessageBox.Show("未选择奖级，删除失败！");
             }
             else
             {
                 string item_Title = dgvItem.Rows[dgvItem.CurrentRow.Index].Cells["i_item_Title"].Value.ToString();
+                // The tier cleared is the one whose title the question names.
+                item_ID = int.Parse(dgvItem.Rows[dgvItem.CurrentRow.Index].Cells["i_item_ID"].Value.ToString());
                 // Button2 is Cancel, so pressing Enter does not delete anything.
                 if (MessageBox.Show("确定删除" + item_Title + "出奖计划配置吗？执行将清空该奖级已设置所有出奖计划，恢复为默认随机出奖！", "确认恢复", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.OK)
                 {

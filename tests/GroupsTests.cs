@@ -405,6 +405,12 @@ namespace LuckDraw.Tests
             units.SelectedValue = ids[1];
             Ui.Answer(() => Call(f, "btnItemclassDelAll_Click"));
             Assert.Equal(0, Db.Count("select count(*) from att_itemclass where item_ID in (" + ids[2] + "," + ids[3] + ")"));
+
+            // 删除 on another unit clears the level shown there.
+            Db.Exec("insert into att_itemclass(item_ID,class_ID,itemclass_Type,itemclass_PlaceNum,itemclass_AwardNum) values(" + i2 + "," + g1 + ",1,1,0)");
+            units.SelectedValue = p2;
+            Assert.Contains("成功恢复" + tag + "U2L默认随机出奖计划！", Ui.Answer(() => Call(f, "btnItemclassDel_Click")));
+            Assert.Equal(0, Db.Count("select count(*) from att_itemclass where item_ID=" + i2));
         }
 
     }
