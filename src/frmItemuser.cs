@@ -69,6 +69,7 @@ namespace syrivan
             {
                 MessageBox.Show("请先选择奖级！");
                 this.Close();
+                return;
             }
             binditemuser_Type();
             pager1.PageCurrent = 1;
@@ -327,6 +328,7 @@ namespace syrivan
             }
             catch
             {
+                MessageBox.Show("清空" + lbxitemuser_Type.Text.ToString() + "失败！");
             }
         }
         private void btnDel_Click(object sender, EventArgs e)
@@ -387,7 +389,7 @@ namespace syrivan
             }
             else
             {
-                Files.ExportDataTableAsExcel(dt1, lblitem_Title.Text.ToString() + "_" + lbxitemuser_Type.Text.ToString() + "_" + DateTime.Now.ToString("yyyyMMddhhmmss"), lblitem_Title.Text.ToString() + "_" + lbxitemuser_Type.Text.ToString());
+                Files.ExportDataTableAsExcel(dt1, lblitem_Title.Text.ToString() + "_" + lbxitemuser_Type.Text.ToString() + "_" + DateTime.Now.ToString("yyyyMMddHHmmss"), lblitem_Title.Text.ToString() + "_" + lbxitemuser_Type.Text.ToString());
             }
         }
 
@@ -401,6 +403,7 @@ namespace syrivan
         {
             SolidBrush v_SolidBrush = new SolidBrush(Color.Black);//you can change the color  
             e.Graphics.DrawString(System.Convert.ToString(e.RowIndex + 1), e.InheritedRowStyle.Font, v_SolidBrush, e.RowBounds.X + 10, e.RowBounds.Y + 1);
+            v_SolidBrush.Dispose();
         }
 
         private void btnImport_Click(object sender, EventArgs e)
