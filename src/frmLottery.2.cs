@@ -416,13 +416,13 @@ namespace syrivan
                     if (!program_IsAllowRepickSameitem && !program_IsallowRepickAnotheritem)
                     {
                         //在这个活动的任何奖项都没有中奖过，如果中了，则需要在中奖表中删除那条中奖记录
-                        SqlGet = SqlGet + " left join att_awards a on a.user_No=tu.user_No and a.awards_IsDeleted=0 left join att_item i on i.item_ID=a.item_ID and i.program_ID=" + program_ID;
+                        SqlGet = SqlGet + " left join att_awards a on a.user_No=tu.user_No and a.awards_IsDeleted=0 and a.item_ID in (select item_ID from att_item where program_ID=" + program_ID + ") left join att_item i on i.item_ID=a.item_ID and i.program_ID=" + program_ID;
                         //在这个活动的任何奖项都没有指定参与过，如果指定了，则需要在指定表中删除那条指定参与纪录
                         if (MySerial)
                         {
                             // Users with a matching itemuser_TypeID=2 row get a non-null
                             // iu.user_No, which the IS NULL test added later removes.
-                            SqlGet = SqlGet + " left join att_itemuser iu on iu.user_No=tu.user_No and iu.itemuser_TypeID=2 left join att_item iui on iui.item_ID=iu.item_ID and iui.program_ID=" + program_ID;
+                            SqlGet = SqlGet + " left join att_itemuser iu on iu.user_No=tu.user_No and iu.itemuser_TypeID=2 and iu.item_ID in (select item_ID from att_item where program_ID=" + program_ID + ") left join att_item iui on iui.item_ID=iu.item_ID and iui.program_ID=" + program_ID;
                         }
 
                     }
@@ -440,10 +440,10 @@ namespace syrivan
                     // joins so the IS NULL test can filter afterwards.
                     if (program_IsAllowRepickSameitem && !program_IsallowRepickAnotheritem)
                     {
-                        SqlGet = SqlGet + " left join att_awards a on a.user_No=tu.user_No and a.awards_IsDeleted=0 left join att_item i on i.item_ID=a.item_ID and i.program_ID=" + program_ID + " and a.item_ID<>" + item_ID;
+                        SqlGet = SqlGet + " left join att_awards a on a.user_No=tu.user_No and a.awards_IsDeleted=0 and a.item_ID<>" + item_ID + " and a.item_ID in (select item_ID from att_item where program_ID=" + program_ID + ") left join att_item i on i.item_ID=a.item_ID and i.program_ID=" + program_ID + " and a.item_ID<>" + item_ID;
                         if (MySerial)
                         {
-                            SqlGet = SqlGet + " left join att_itemuser iu on iu.user_No=tu.user_No and iu.itemuser_TypeID=2 left join att_item iui on iui.item_ID=iu.item_ID and iui.program_ID=" + program_ID + " and  iu.item_ID<>" + item_ID;
+                            SqlGet = SqlGet + " left join att_itemuser iu on iu.user_No=tu.user_No and iu.itemuser_TypeID=2 and iu.item_ID<>" + item_ID + " and iu.item_ID in (select item_ID from att_item where program_ID=" + program_ID + ") left join att_item iui on iui.item_ID=iu.item_ID and iui.program_ID=" + program_ID + " and  iu.item_ID<>" + item_ID;
                         }
                     }
                       // The WHERE clause is added only after every JOIN, because SQL needs joins
@@ -625,11 +625,11 @@ namespace syrivan
                     if (!program_IsAllowRepickSameitem && !program_IsallowRepickAnotheritem)
                     {
                         //在这个活动的任何奖项都没有中奖过，如果中了，则需要在中奖表中删除那条中奖记录
-                        SqlGet = SqlGet + " left join att_awards a on a.user_No=tu.user_No and a.awards_IsDeleted=0 left join att_item i on i.item_ID=a.item_ID and i.program_ID=" + program_ID;
+                        SqlGet = SqlGet + " left join att_awards a on a.user_No=tu.user_No and a.awards_IsDeleted=0 and a.item_ID in (select item_ID from att_item where program_ID=" + program_ID + ") left join att_item i on i.item_ID=a.item_ID and i.program_ID=" + program_ID;
                         //在这个活动的任何奖项都没有指定参与过，如果指定了，则需要在指定表中删除那条指定参与纪录
                         if (MySerial)
                         {
-                            SqlGet = SqlGet + " left join att_itemuser iu on iu.user_No=tu.user_No and iu.itemuser_TypeID=2 left join att_item iui on iui.item_ID=iu.item_ID and iui.program_ID=" + program_ID;
+                            SqlGet = SqlGet + " left join att_itemuser iu on iu.user_No=tu.user_No and iu.itemuser_TypeID=2 and iu.item_ID in (select item_ID from att_item where program_ID=" + program_ID + ") left join att_item iui on iui.item_ID=iu.item_ID and iui.program_ID=" + program_ID;
                         }
 
                     }
@@ -643,10 +643,10 @@ namespace syrivan
                     }
                     if (program_IsAllowRepickSameitem && !program_IsallowRepickAnotheritem)
                     {
-                        SqlGet = SqlGet + " left join att_awards a on a.user_No=tu.user_No and a.awards_IsDeleted=0 left join att_item i on i.item_ID=a.item_ID and i.program_ID=" + program_ID + " and a.item_ID<>" + item_ID;
+                        SqlGet = SqlGet + " left join att_awards a on a.user_No=tu.user_No and a.awards_IsDeleted=0 and a.item_ID<>" + item_ID + " and a.item_ID in (select item_ID from att_item where program_ID=" + program_ID + ") left join att_item i on i.item_ID=a.item_ID and i.program_ID=" + program_ID + " and a.item_ID<>" + item_ID;
                         if (MySerial)
                         {
-                            SqlGet = SqlGet + " left join att_itemuser iu on iu.user_No=tu.user_No and iu.itemuser_TypeID=2 left join att_item iui on iui.item_ID=iu.item_ID and iui.program_ID=" + program_ID + " and  iu.item_ID<>" + item_ID;
+                            SqlGet = SqlGet + " left join att_itemuser iu on iu.user_No=tu.user_No and iu.itemuser_TypeID=2 and iu.item_ID<>" + item_ID + " and iu.item_ID in (select item_ID from att_item where program_ID=" + program_ID + ") left join att_item iui on iui.item_ID=iu.item_ID and iui.program_ID=" + program_ID + " and  iu.item_ID<>" + item_ID;
                         }
                     }
                     SqlGet = SqlGet + " where 1=1";
@@ -784,7 +784,7 @@ namespace syrivan
                     {
                         if (!program_IsAllowRepickSameitem && !program_IsallowRepickAnotheritem)
                         {
-                            SqlGet = SqlGet + " left join att_awards a on a.user_No=tu.user_No and a.awards_IsDeleted=0 left join att_item i on i.item_ID=a.item_ID and i.program_ID=" + program_ID;
+                            SqlGet = SqlGet + " left join att_awards a on a.user_No=tu.user_No and a.awards_IsDeleted=0 and a.item_ID in (select item_ID from att_item where program_ID=" + program_ID + ") left join att_item i on i.item_ID=a.item_ID and i.program_ID=" + program_ID;
                         }
                         if (!program_IsAllowRepickSameitem && program_IsallowRepickAnotheritem)
                         {
@@ -792,7 +792,7 @@ namespace syrivan
                         }
                         if (program_IsAllowRepickSameitem && !program_IsallowRepickAnotheritem)
                         {
-                            SqlGet = SqlGet + " left join att_awards a on a.user_No=tu.user_No and a.awards_IsDeleted=0 left join att_item i on i.item_ID=a.item_ID and i.program_ID=" + program_ID + " and a.item_ID<>" + item_ID;
+                            SqlGet = SqlGet + " left join att_awards a on a.user_No=tu.user_No and a.awards_IsDeleted=0 and a.item_ID<>" + item_ID + " and a.item_ID in (select item_ID from att_item where program_ID=" + program_ID + ") left join att_item i on i.item_ID=a.item_ID and i.program_ID=" + program_ID + " and a.item_ID<>" + item_ID;
                         }
 
 
