@@ -252,13 +252,13 @@ namespace syrivan
             {
                 try
                 {
-                    sumHaveRight += 1;
                     // String values have their single quotes doubled. item_ID, prize_EveryNum,
                     // awards_Batch and turnplan_TurnNo are appended as they are, so they must
                     // already be valid numeric text.
                     sbSQL = new StringBuilder("insert into att_awards(user_No,awards_Mainpart,item_ID,prize_ID,prize_EveryNum,awards_Batch,turnplan_TurnNo) values('");
                     sbSQL.Append(everyTurnNo[i].Replace("'", "''") + "','" + everyTurnmainpart[i].Replace("'", "''") + "'," + item_ID + "," + prize_IDResult + "," + prize_EveryNum + "," + awards_Batch + "," + turnplan_TurnNo+")");
                     MyHelper.ExecuteNonQuery(sbSQL.ToString());
+                    sumHaveRight += 1;
                     // The winner's att_itemuser row for this item with itemuser_TypeID 2 is
                     // deleted, matched on the same number that was just inserted.
                     this.sbSQL = new StringBuilder("delete from  att_itemuser where item_ID=" + item_ID + " and user_No='" + everyTurnNo[i].Replace("'", "''") + "' and itemuser_TypeID=2");
@@ -301,6 +301,14 @@ namespace syrivan
         {
         }
 
+        private void DisposeIfReplaced(Image oldImage, Image newImage)
+        {
+            if (oldImage != null && oldImage != newImage)
+            {
+                oldImage.Dispose();
+            }
+        }
+
 
         private void PrintByFastReport()
         {
@@ -313,6 +321,7 @@ namespace syrivan
             }
             catch
             {
+                report1.Dispose();
                 return;
             }
             // The first query returns one header row per item for this item and batch. It feeds
@@ -594,6 +603,8 @@ namespace syrivan
 
                 // The background falls back from the programme's image to the activity's image to
                 // the built-in resource, stopping at the first one that loads.
+                Image oldBackgroundImage = this.BackgroundImage;
+                Image oldPanelBackgroundImage = panel1.BackgroundImage;
                 try
                 {
                     this.BackgroundImage = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles/Picture/BackGround/" + program_BackgroundImage);
@@ -612,6 +623,9 @@ namespace syrivan
                         panel1.BackgroundImage = syrivan.Properties.Resources.DefaultBackGround;
                     }
                 }
+
+                DisposeIfReplaced(oldBackgroundImage, this.BackgroundImage);
+                DisposeIfReplaced(oldPanelBackgroundImage, panel1.BackgroundImage);
 
                 program_IsShowStar = (dt.Rows[0]["program_IsShowStar"].ToString() == "1" ? true : false);
 
@@ -696,6 +710,8 @@ namespace syrivan
 
                 // The background falls back in this order: item, programme, activity, then the
                 // built-in resource.
+                Image oldBackgroundImage = this.BackgroundImage;
+                Image oldPanelBackgroundImage = panel1.BackgroundImage;
                 try
                 {
                     this.BackgroundImage = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"MyFiles/Picture/BackGround/" + item_BackgroundImage);
@@ -722,6 +738,8 @@ namespace syrivan
                         }
                     }
                 }
+                DisposeIfReplaced(oldBackgroundImage, this.BackgroundImage);
+                DisposeIfReplaced(oldPanelBackgroundImage, panel1.BackgroundImage);
                 pbxCongratulationsPic.Visible = false;
                 this.dgvPrizeshow(item_ID);
                 // The prize grid is refilled first, and PrizeResultReset then reads the selected
