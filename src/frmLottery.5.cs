@@ -305,7 +305,7 @@ namespace syrivan
             // Sets the scope IDs of the row to be written. For the wider scopes it first deletes
             // this element's operator rows at narrower scopes: -1 removes scopes 1, 2 and 3, 1
             // removes 2 and 3, and 2 removes 3. These deletes filter only by name and scope, not
-            // by activity or program.
+            // by activity or program, and keep the loaded row so it can still be copied.
             switch (control_Global)
             {
                 case "-1":
@@ -313,7 +313,7 @@ namespace syrivan
                         control_activity_ID = @"-1";
                         control_program_ID = @"-1";
                         control_item_ID = @"-1";
-                        sbSQL = new StringBuilder("delete from att_control where control_IsSys=0 and control_Global<>-1 and control_Name='" + SqlText(control_Name) + "'");
+                        sbSQL = new StringBuilder("delete from att_control where control_IsSys=0 and control_Global<>-1 and control_Name='" + SqlText(control_Name) + "' and control_ID<>" + controlIdValue);
                         MyHelper.ExecuteNonQuery(sbSQL.ToString());
                         break;
                     }
@@ -322,7 +322,7 @@ namespace syrivan
                         control_activity_ID = activity_ID.ToString();
                         control_program_ID = @"-1";
                         control_item_ID = @"-1";
-                        sbSQL = new StringBuilder("delete from att_control where control_IsSys=0 and control_Global<>-1 and control_Global<>1 and control_Name='" + SqlText(control_Name) + "'");
+                        sbSQL = new StringBuilder("delete from att_control where control_IsSys=0 and control_Global<>-1 and control_Global<>1 and control_Name='" + SqlText(control_Name) + "' and control_ID<>" + controlIdValue);
                         MyHelper.ExecuteNonQuery(sbSQL.ToString());
                         break;
                     }
@@ -331,7 +331,7 @@ namespace syrivan
                         control_activity_ID = activity_ID.ToString();
                         control_program_ID = program_ID.ToString();
                         control_item_ID = @"-1";
-                        sbSQL = new StringBuilder("delete from att_control where control_IsSys=0 and control_Global<>-1 and control_Global<>1 and control_Global<>2 and control_Name='" + SqlText(control_Name) + "'");
+                        sbSQL = new StringBuilder("delete from att_control where control_IsSys=0 and control_Global<>-1 and control_Global<>1 and control_Global<>2 and control_Name='" + SqlText(control_Name) + "' and control_ID<>" + controlIdValue);
                         MyHelper.ExecuteNonQuery(sbSQL.ToString());
                         break;
                     }
@@ -443,8 +443,9 @@ namespace syrivan
                     sbSQL.Append(" where control_ID =" + _control_ID);
                     if (MyHelper.ExecuteNonQuery(sbSQL.ToString()) > 0)
                     {
-                        // When the clear box is checked, the same per-scope delete used before the
-                        // write runs again; scope 3 and other values delete nothing.
+                        // When the clear box is checked, the per-scope delete used before the write
+                        // runs again, now also on the loaded row; scope 3 and other values delete
+                        // nothing.
                         if (IsClearOtherSet)
                         {
                             switch (control_Global)
@@ -554,10 +555,10 @@ namespace syrivan
         }
         private void cmbcontrol_Align_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Acts only while default XY is checked. Each alignment leaves editable only the axis
+            // Acts only while default XY is unchecked. Each alignment leaves editable only the axis
             // it doesn't fix, e.g. 横向居中,调整Y disables X and keeps Y, and 屏幕居中 disables both;
             // unknown text enables both.
-            if (chbcontrol_IsDefaultXY.Checked)
+            if (!chbcontrol_IsDefaultXY.Checked)
             {
                 switch (cmbcontrol_Align.SelectedItem.ToString())
                 {
@@ -728,6 +729,7 @@ namespace syrivan
                     }
                     // Subscribes to the element's Move event, so dragging it on screen updates the
                     // position, size and colour fields.
+                    if (_control != null) _control.Move -= new EventHandler(_control_Move);
                     _control = units.FindControls(null, this.Controls, control_Name);
                     mover = new MoveControl(_control, defaultEnabled, defaultWH);
                     _control.Move += new EventHandler(_control_Move);

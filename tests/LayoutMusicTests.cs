@@ -64,6 +64,14 @@ namespace LuckDraw.Tests
                 Assert.Equal(ContentAlignment.TopRight, label.TextAlign);
                 Assert.Equal(sysBefore, SystemRow("lbTitle"));
 
+                // The activity's row, loaded again and saved for every activity, is copied before
+                // the narrower rows go.
+                title.SelectedValue = "menuStrip1";
+                title.SelectedValue = "lbTitle";
+                Get<ComboBox>(f, "cmbcontrol_Global").SelectedValue = "-1";
+                Ui.Answer(() => Get<Button>(f, "txtControlSave").PerformClick());
+                Assert.Equal(1, Db.Count("select count(*) from att_control where control_Name='lbTitle' and control_IsSys=0 and control_Global=-1 and control_Width=300"));
+
                 texts = Ui.Answer(() => Get<Button>(f, "btnControlReset").PerformClick());
 
                 Assert.Contains("选中控件桌面-活动主题恢复到初始设置成功！", texts);
