@@ -74,7 +74,7 @@ namespace syrivan
                         case "lbfirstcouplet":	//原来模式：动画开始/结束时，       //大姓楹联图片控件，电子卡将恭贺新喜设定为：图片控件，加载时根据AssemblySet，设置图片
                             // Mirrors the other couplet: 51 pixels in from the right edge at the
                             // same y = 180.
-                            lbfirstcouplet.Location = new Point(this.Width - (51) - lbsecondcouplet.Width, 180);
+                            lbfirstcouplet.Location = new Point(this.Width - (51) - lbfirstcouplet.Width, 180);
                             break;
                         case "gbxactivityOption":
                             break;
