@@ -184,12 +184,6 @@ namespace syrivan
                     // own.
                     if (program_MainpartCheck())//检验数据的可靠性
                     {
-                        // The other defaults are cleared before the insert. As a result, the new
-                        // row is the only one left with activity_IsDefault=1.
-                        if (activity_IsDefault == "1")
-                        {
-                            MyHelper.ExecuteNonQuery("update att_activity set activity_IsDefault=0");//不可能存在两条或两条以上的默认类别
-                        }
                         // New events are numbered one past the current highest activity_OrderID.
                         // For example, a highest value of 7 gives 8.
                         int activity_OrderID = 1;
@@ -220,6 +214,14 @@ namespace syrivan
                         // MyHelper.ExecuteNonQuery.
                         if (MyHelper.ExecuteNonQuery(sbSQL.ToString()) > 0)
                         {
+                            // The other defaults are cleared after the insert succeeds. As a result,
+                            // the new row is the only one left with activity_IsDefault=1.
+                            if (activity_IsDefault == "1")
+                            {
+                                MyHelper.ParameterAdd("activity_Title", txtactivity_Title.Text.ToString(), DbType.String, 255);
+                                MyHelper.ExecuteNonQuery("update att_activity set activity_IsDefault=0 where activity_Title<>?");//不可能存在两条或两条以上的默认类别
+                                MyHelper.ParametersClear();
+                            }
                             // The hidden ID boxes for event, session, prize level and prize are
                             // blanked, because none of them refers to the new row yet.
                             txtactivity_ID.Text = "";
@@ -228,8 +230,8 @@ namespace syrivan
                             txtprize_ID.Text = "";
                             // The new title goes at the top of the list and is selected, while the
                             // database row takes the highest order number.
-                            lbxActivity.Items.Insert(0, activity_Title);
-                            lbxActivity.SelectedItem = activity_Title;
+                            lbxActivity.Items.Insert(0, txtactivity_Title.Text.ToString());
+                            lbxActivity.SelectedItem = txtactivity_Title.Text.ToString();
                             // The owner is cast to frmLottery so the draw screen can rebuild its
                             // mode. If the owner is missing or of another type, the exception is
                             // swallowed and the refresh is skipped without notice.
@@ -425,7 +427,7 @@ namespace syrivan
                     // count is 0 and the failure message is shown.
                     if (MyHelper.ExecuteNonQuery(sbSQL.ToString()) > 0)
                     {
-                        // Unlike the add handler, the other defaults are cleared after the update
+                        // As in the add handler, the other defaults are cleared after the update
                         // succeeds. That way a failed update leaves the existing default in place.
                         if (activity_IsDefault == "1")
                         {
@@ -435,8 +437,8 @@ namespace syrivan
                         // keeps its position and selection while its title changes.
                         int oldindex = lbxActivity.SelectedIndex;
                         lbxActivity.Items.RemoveAt(oldindex);
-                        lbxActivity.Items.Insert(oldindex, activity_Title);
-                        lbxActivity.SelectedItem = activity_Title;
+                        lbxActivity.Items.Insert(oldindex, txtactivity_Title.Text.ToString());
+                        lbxActivity.SelectedItem = txtactivity_Title.Text.ToString();
                         // The same silent owner refresh as after adding.
                         try
                         {
