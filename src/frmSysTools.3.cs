@@ -70,7 +70,12 @@ namespace syrivan
                 btnprogramDel.Enabled = true;
                 listBox3show(program_ID);
             }
-            catch { }
+            catch
+            {
+                txtprogram_ID.Text = "";
+                btnprogramEdit.Enabled = false;
+                btnprogramDel.Enabled = false;
+            }
         }
 
 
@@ -244,9 +249,9 @@ namespace syrivan
 
             if (MyHelper.ExecuteNonQuery(sbSQL.ToString()) > 0)
             {
-                lbxProgram.Items.Insert(0, program_Title);
+                lbxProgram.Items.Insert(0, txtprogram_Title.Text.ToString());
 
-                lbxProgram.SelectedItem = program_Title;
+                lbxProgram.SelectedItem = txtprogram_Title.Text.ToString();
 
 
 
@@ -464,9 +469,9 @@ namespace syrivan
 
                 int listBox = lbxProgram.SelectedIndex;
                 lbxProgram.Items.RemoveAt(listBox);
-                lbxProgram.Items.Insert(listBox, program_Title);
+                lbxProgram.Items.Insert(listBox, txtprogram_Title.Text.ToString());
 
-                lbxProgram.SelectedItem = program_Title;
+                lbxProgram.SelectedItem = txtprogram_Title.Text.ToString();
                 try
                 {
                     frmLottery frmLotterycost = (frmLottery)this.Owner;

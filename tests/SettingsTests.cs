@@ -401,6 +401,12 @@ namespace LuckDraw.Tests
                     Assert.Contains("清空单元成功", Click(form, "btnprogramDelAll_Click")[1]);
                     Assert.Empty(list.Items);
                     Assert.Equal(0, Db.Count("select count(*) from att_program where activity_ID=" + activityId));
+
+                    // A title with an apostrophe is listed as typed, and its unit loads.
+                    Type(form, "txtprogram_Title", p + "'丁");
+                    Click(form, "btnprogramAdd_Click");
+                    Assert.Equal(new object[] { p + "'丁" }, list.Items.Cast<object>().ToArray());
+                    Assert.Equal(Scalar("select program_ID from att_program where activity_ID=" + activityId), Get<TextBox>(form, "txtprogram_ID").Text);
                 }));
             }
             finally
