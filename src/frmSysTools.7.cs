@@ -19,6 +19,8 @@ namespace syrivan
     public partial class frmSysTools : Form
     {
         #region 1.0.0.15 20150406 抽奖参数设置，进行单位设置后，主体外观实时预览
+        private string mainPartPlainSample;
+
         private void txtprogram_StarEnd_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
             try
@@ -109,6 +111,7 @@ namespace syrivan
                     mainDefaultStr = "0000";
                     break;
             }
+            this.mainPartPlainSample = mainDefaultStr;
             this.txtprogram_MainPartDefaultXX.Text = mainDefaultStr;
             // The mask is reapplied only when masking is on; that call can return here only
             // through its unchecked branch, so there is no recursion.
@@ -131,7 +134,7 @@ namespace syrivan
             string starChar = "";// *
 
             string programIsShowStar = this.chbprogram_IsShowStar.Checked ? "1" : "0";//1:显示 0：不显示
-            string programStarChar = syrivan.Code.units.SafeSqlLiteral(this.txtprogram_StarChar.Text.ToString());
+            string programStarChar = this.txtprogram_StarChar.Text.ToString();
             int programStarBegin = 0;
             int programStarEnd = 0;
             try
@@ -164,10 +167,10 @@ namespace syrivan
 
                 if (programStarEnd < programStarBegin)
                 {
-                    MessageBox.Show("需要主体遮盖选项后结束位不能小于开始位数，请检查！");
-                    this.txtprogram_StarEnd.Focus();
+                    this.errorProvider1.SetError(this.txtprogram_StarEnd, "需要主体遮盖选项后结束位不能小于开始位数，请检查！");
                     return;
                 }
+                this.errorProvider1.SetError(this.txtprogram_StarEnd, "");
                 if (programStarChar.Length == 0)
                 {
                     MessageBox.Show("需要主体遮盖选项后显示符号不能为空，请检查！");
@@ -176,8 +179,8 @@ namespace syrivan
                 }
             }
             // A begin of 0, which also covers empty or invalid text, stops here with a message
-            // whether masking is on or off, so in that case the sample is not reset either.
-            if (programStarBegin == 0)
+            // while masking is on.
+            if (programIsShowStar == "1" && programStarBegin == 0)
             {
                 MessageBox.Show("开始位数必须大于0的整数，请检查！");
                 this.txtprogram_StarBegin.Focus();
@@ -189,9 +192,10 @@ namespace syrivan
 
             if (this.chbprogram_IsShowStar.Checked)
             {
-                // The helper replaces positions begin to end of the text currently shown in the
-                // preview.
-                this.txtprogram_MainPartDefaultXX.Text = syrivan.Code.units.StrReplaceByStars(this.txtprogram_MainPartDefaultXX.Text, programStarBegin, programStarEnd, starChar);
+                // The helper replaces positions begin to end of the plain sample for the chosen
+                // main part.
+                string plainSample = this.mainPartPlainSample ?? this.txtprogram_MainPartDefaultXX.Text;
+                this.txtprogram_MainPartDefaultXX.Text = syrivan.Code.units.StrReplaceByStars(plainSample, programStarBegin, programStarEnd, starChar);
             }
             else
             {

@@ -205,10 +205,10 @@ namespace LuckDraw.Tests
         }
 
         [Fact]
-        public void Load_AUnitTheUpgradeLeftWithoutAMaskStartIsReportedAndLoads()
+        public void Load_AUnitTheUpgradeLeftWithoutAMaskStartLoadsQuietlyWhileMaskingIsOff()
         {
-            // The upgrade adds program_StarBegin as 0 to the units it finds. The load shows the
-            // code's message for it on the window's own thread, where it can be answered.
+            // The upgrade adds program_StarBegin as 0 to the units it finds. Masking is off in
+            // such a unit, so the load asks nothing about the start.
             string p = "设置测试载入" + Guid.NewGuid().ToString("N").Substring(0, 6);
             try
             {
@@ -216,7 +216,7 @@ namespace LuckDraw.Tests
                 Db.Exec("insert into att_program(activity_ID,program_Title,program_Mainpart,program_OrderID,program_StarBegin,program_StarEnd,program_Interval,program_EndSeconds) select activity_ID,'" + p + "单元','user_No',1,0,0,50,0 from att_activity where activity_Title='" + p + "'");
                 WithSettings("活动设置toolStripMenuItem_Click", (form, main) =>
                 {
-                    Assert.Contains("开始位数必须大于0的整数，请检查！", LoadTexts);
+                    Assert.DoesNotContain("开始位数必须大于0的整数，请检查！", LoadTexts);
                     Assert.Equal(p + "单元", Get<ListBox>(form, "lbxProgram").SelectedItem);
                     Assert.NotNull(Get<DataGridView>(form, "dgvOpration").DataSource);
                     // The window closes once the start is put right, as the user does.
