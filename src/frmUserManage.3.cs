@@ -83,7 +83,7 @@ namespace syrivan
             }
             else
             {
-                syrivan.Code.Files.ExportDataGridViewAsExcel(dgvUser, "0", "当页参选用户_" + DateTime.Now.ToString("yyyyMMddhhmmss"), "参选用户");
+                syrivan.Code.Files.ExportDataGridViewAsExcel(dgvUser, "0", "当页参选用户_" + DateTime.Now.ToString("yyyyMMddHHmmss"), "参选用户");
             }
         }
         /// <summary>
@@ -134,7 +134,7 @@ namespace syrivan
             }
             else
             {
-                syrivan.Code.Files.ExportDataTableAsExcel(dt, "所有参选用户_" + DateTime.Now.ToString("yyyyMMddhhmmss"), "参选用户");
+                syrivan.Code.Files.ExportDataTableAsExcel(dt, "所有参选用户_" + DateTime.Now.ToString("yyyyMMddHHmmss"), "参选用户");
             }
         }
         /// <summary>
@@ -284,7 +284,8 @@ namespace syrivan
             }
             int useZero = chkUseZero.Checked ? 1 : 0;
             int reNumUpdate = chkReNumUpdate.Checked ? 1 : 0;
-            // A value that fails to parse keeps its default: 0 for begin and end, 1 for the step.
+            // A begin or end value that fails to parse stops the run; a step that fails keeps the
+            // default 1.
             int num1 = 0;
             try
             {
@@ -292,6 +293,9 @@ namespace syrivan
             }
             catch
             {
+                MessageBox.Show("添加资料失败，编号开始无效，请重试！");
+                toolStripStatusLabel2.Text = "";
+                return;
             }
             int num2 = 0;
             try
@@ -300,6 +304,9 @@ namespace syrivan
             }
             catch
             {
+                MessageBox.Show("添加资料失败，编号结束无效，请重试！");
+                toolStripStatusLabel2.Text = "";
+                return;
             }
             int step = 1;
             try
@@ -495,9 +502,9 @@ namespace syrivan
         /// </summary>
         private void btnEndBatchAdd_Click(object sender, EventArgs e)
         {
-            // A thread that is not Running is resumed first, because aborting a suspended thread
+            // A suspended thread is resumed first, because aborting a suspended thread
             // raises ThreadStateException in the caller.
-            if (fThreadBatchAdd.ThreadState.ToString() != "Running")
+            if ((fThreadBatchAdd.ThreadState & System.Threading.ThreadState.Suspended) != 0)
             {
                 fThreadBatchAdd.Resume();
             }
@@ -687,6 +694,7 @@ namespace syrivan
         {
             SolidBrush b = new SolidBrush(Color.Black);
             e.Graphics.DrawString(Convert.ToString(e.RowIndex + 1), e.InheritedRowStyle.Font, b, e.RowBounds.X + 10, e.RowBounds.Y + 1);
+            b.Dispose();
         }
         /// <summary>
         /// Reads the chosen text file as GB2312 and appends it to txtUserInfo, so opening several
@@ -915,7 +923,7 @@ namespace syrivan
             {
                 if (demo2_1.Substring(0, 1) == UserInfoSplit)
                 {
-                    demo2_1 = demo2_1.Substring(1, demo2_1.Length);
+                    demo2_1 = demo2_1.Substring(1);
                 }
                 // Every piece ends with the separator, so this trims the trailing one, e.g.
                 // "默认分组,001," becomes "默认分组,001"; the check compares a single character, so it
@@ -926,7 +934,7 @@ namespace syrivan
                 }
                 if (demo2_2.Substring(0, 1) == UserInfoSplit)
                 {
-                    demo2_2 = demo2_2.Substring(1, demo2_2.Length);
+                    demo2_2 = demo2_2.Substring(1);
                 }
                 if (demo2_2.Substring(demo2_2.Length - 1, 1) == UserInfoSplit)
                 {
@@ -1036,6 +1044,11 @@ namespace syrivan
                         DialogResult MsgShow = MessageBox.Show("程序目录中的MyFiles\\Picture\\Head\\资料夹中已存在同名文件，请确认覆盖吗", "您确定覆盖吗?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
                         if (MsgShow == DialogResult.Yes)
                         {
+                            if (pbxFaceShow.Image != null)
+                            {
+                                pbxFaceShow.Image.Dispose();
+                                pbxFaceShow.Image = null;
+                            }
                             syrivan.Code.Files.CopyFile(UserPicOrign, itemPath);
                             RefreshUserPic(user_No);
                         }
@@ -1097,7 +1110,7 @@ namespace syrivan
             {
                 // The radio buttons choose the preview: rbtExcel gives 1 and
                 // MicrosoftExcelPreview, rbtWPSExcel gives 2 and WPSExcelPreview, and if neither
-                // is checked the default 1 is kept; exceptions from either preview are swallowed.
+                // is checked the default 1 is kept; an exception from either preview is reported.
                 int modeType = 1;
 
                 if (rbtExcel.Checked)
@@ -1121,6 +1134,7 @@ namespace syrivan
             }
             catch
             {
+                MessageBox.Show("读取所选Sheet表失败，请重试！");
             }
         }
 
