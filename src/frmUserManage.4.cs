@@ -168,6 +168,10 @@ namespace syrivan
 		{
 			// Both photo boxes are emptied before the camera opens, so no previous participant's
 			// image remains while the new photo is taken.
+			if (pbxFaceShow.Image != null)
+			{
+				pbxFaceShow.Image.Dispose();
+			}
 			pbxFaceShow.Image = null;
 			pbxFaceShowBig.Image = null;
 			frmSigninByVideo frmSigninByVideo = new frmSigninByVideo();
@@ -175,6 +179,7 @@ namespace syrivan
 			frmSigninByVideo.Owner = this;
 			// ShowDialog blocks this form until the camera dialog closes.
 			frmSigninByVideo.ShowDialog();
+			frmSigninByVideo.Dispose();
 			RefreshUserPic(txtuser_No.Text);
 		}
 
