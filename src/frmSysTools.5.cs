@@ -131,8 +131,8 @@ namespace syrivan
                 {
                     int item_selecedindex = this.lbxPrize.SelectedIndex;
                     this.lbxPrize.Items.RemoveAt(item_selecedindex);
-                    this.lbxPrize.Items.Insert(item_selecedindex, prize_Title);
-                    this.lbxPrize.SelectedItem = prize_Title;
+                    this.lbxPrize.Items.Insert(item_selecedindex, this.txtprize_Title.Text);
+                    this.lbxPrize.SelectedItem = this.txtprize_Title.Text;
                     try
                     {
                         frmLottery f1 = (frmLottery)this.Owner;
@@ -270,8 +270,8 @@ namespace syrivan
 
                         if (MyHelper.ExecuteNonQuery(sbSQL.ToString()) > 0)
                         {
-                            this.lbxPrize.Items.Insert(0, prize_Title);
-                            this.lbxPrize.SelectedItem = prize_Title;
+                            this.lbxPrize.Items.Insert(0, this.txtprize_Title.Text);
+                            this.lbxPrize.SelectedItem = this.txtprize_Title.Text;
                             try
                             {
                                 frmLottery f1 = (frmLottery)this.Owner;
