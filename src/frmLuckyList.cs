@@ -1153,6 +1153,7 @@ namespace syrivan
             catch
             {
                 MessageBox.Show("抱歉，未找到系统设置的报表" + BillTemplate + "。\n请在【设置】>【系统设置】>【打印选项】内修改【打印小票报表】");
+                printzp.Dispose();
                 return;
             }
 
