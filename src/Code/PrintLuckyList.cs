@@ -38,10 +38,6 @@ namespace syrivan.Code
             e.Graphics.DrawString(strValue, font, brush, 10, y += 20);
             font.Dispose();
 
-            // 正体
-            font = new Font("宋体", 12, FontStyle.Regular);
-            font.Dispose();
-
             // With HasMorePages false the print job ends after this page, so the handler runs once
             // per job.
             e.HasMorePages = false;
