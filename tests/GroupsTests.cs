@@ -141,7 +141,7 @@ namespace LuckDraw.Tests
         #endregion
 
         [Fact]
-        public void C01_MovingGroupUnderAnotherRewritesPathLevelAndOrderOfItsSubtree()
+        public void MovingGroupUnderAnotherRewritesPathLevelAndOrderOfItsSubtree()
         {
             frmClass f = Open(new frmClass { channel_ID = 2 });
             int p = AddGroup(f, "P", 0);
@@ -172,7 +172,7 @@ namespace LuckDraw.Tests
         }
 
         [Fact]
-        public void C01_ReorderMovesTheGroupWithItsChildrenAndCollapseFolds()
+        public void ReorderMovesTheGroupWithItsChildrenAndCollapseFolds()
         {
             frmClass f = Open(new frmClass { channel_ID = 2 });
             int x = AddGroup(f, "X", 0);
@@ -192,7 +192,7 @@ namespace LuckDraw.Tests
         }
 
         [Fact]
-        public void C01_DeletingGroupMovesItsParticipantsToGroup1AndDropsItsPlanRows()
+        public void DeletingGroupMovesItsParticipantsToGroup1AndDropsItsPlanRows()
         {
             frmClass f = Open(new frmClass { channel_ID = 2 });
             int d = AddGroup(f, "D", 0);
@@ -215,7 +215,7 @@ namespace LuckDraw.Tests
         }
 
         [Fact]
-        public void K01_PickerReturnsTitlesAndIdsInSingleAndMultipleMode()
+        public void PickerReturnsTitlesAndIdsInSingleAndMultipleMode()
         {
             frmClass f = Open(new frmClass { channel_ID = 2 });
             int a = AddGroup(f, "KA", 0);
@@ -260,7 +260,7 @@ namespace LuckDraw.Tests
         }
 
         [Fact]
-        public void I01_I02_ForbidListAddsOnlyKnownNumbersOnceAndSearches()
+        public void ForbidListAddsOnlyKnownNumbersOnceAndSearches()
         {
             int item = AddLevels("L", 3, 1)[2];
             Db.Exec("insert into att_user(class_ID,user_No,user_Name) values(1,'!" + tag + "a1','x'),(1,'!" + tag + "a2','y')");
@@ -283,7 +283,7 @@ namespace LuckDraw.Tests
         }
 
         [Fact]
-        public void I02_I03_DesignatedListAddsByGroupDeletesOneAndClearsOnlyItsType()
+        public void DesignatedListAddsByGroupDeletesOneAndClearsOnlyItsType()
         {
             frmClass fc = Open(new frmClass { channel_ID = 2 });
             int g = AddGroup(fc, "IG", 0);
@@ -308,7 +308,7 @@ namespace LuckDraw.Tests
         }
 
         [Fact]
-        public void I04_I05_ExportWritesTheListAndParticipantsOpen()
+        public void ExportWritesTheListAndParticipantsOpen()
         {
             int item = AddLevels("EL", 3, 1)[2];
             AddUsers(1, "x", 1);
@@ -339,7 +339,7 @@ namespace LuckDraw.Tests
         }
 
         [Fact]
-        public void P01_BatchPlaceCountsAddAndSubtractPerLevel()
+        public void BatchPlaceCountsAddAndSubtractPerLevel()
         {
             int[] ids = AddLevels("L1", 5, 1, "L2", 10, 5);
             frmItemPlaceNum f = Open(new frmItemPlaceNum { activity_ID = ids[0], program_ID = ids[1], item_ID = ids[2] });
@@ -354,7 +354,7 @@ namespace LuckDraw.Tests
         }
 
         [Fact]
-        public void P02_GroupPlanIsSavedPerRoundAndDeletedForLevelAndUnit()
+        public void GroupPlanIsSavedPerRoundAndDeletedForLevelAndUnit()
         {
             frmClass fc = Open(new frmClass { channel_ID = 2 });
             int g1 = AddGroup(fc, "PG1", 0);

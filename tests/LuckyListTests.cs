@@ -254,10 +254,10 @@ namespace LuckDraw.Tests
         // ---- the jobs ----
 
         /// <summary>
-        /// L01 / M08: 主窗口的“幸运榜单”打开本活动的榜单；按单元、奖级、批次、姓名筛选，显示所有；统计页按奖级计名额与已抽
+        /// 主窗口的“幸运榜单”打开本活动的榜单；按单元、奖级、批次、姓名筛选，显示所有；统计页按奖级计名额与已抽
         /// </summary>
         [Fact]
-        public void L01_OpenedFromMainWindow_FiltersAndCounts()
+        public void OpenedFromMainWindow_FiltersAndCounts()
         {
             Db.Exec("insert into att_activity(activity_Title,activity_OrderID) values('" + tag + "其它',1)");
             frmLottery main = Main();
@@ -305,10 +305,10 @@ namespace LuckDraw.Tests
         }
 
         /// <summary>
-        /// L02: 删除（标记）一行后名额退回、主窗口刷新奖级列表；全选后彻底删除全部
+        /// 删除（标记）一行后名额退回、主窗口刷新奖级列表；全选后彻底删除全部
         /// </summary>
         [Fact]
-        public void L02_DeleteMarkedThenAllForGood()
+        public void DeleteMarkedThenAllForGood()
         {
             frmLottery main = Main("一等奖");
             ListView levels = Get<ListView>(main, "lvwItem");
@@ -334,10 +334,10 @@ namespace LuckDraw.Tests
         }
 
         /// <summary>
-        /// L03: 领奖、弃奖、换领所选奖品；已删除的行不变
+        /// 领奖、弃奖、换领所选奖品；已删除的行不变
         /// </summary>
         [Fact]
-        public void L03_ClaimForfeitExchange()
+        public void ClaimForfeitExchange()
         {
             Db.Exec("update att_awards set awards_IsDeleted=1 where user_No='" + tag + "4'");
             WithList(Main(), list =>
@@ -367,10 +367,10 @@ namespace LuckDraw.Tests
             });
         }
         /// <summary>
-        /// L04: 导出明细与导出统计写出.xls文件（Microsoft Excel格式），表头与各行同表格所示
+        /// 导出明细与导出统计写出.xls文件（Microsoft Excel格式），表头与各行同表格所示
         /// </summary>
         [Fact]
-        public void L04_ExportDetailsAndStatistics()
+        public void ExportDetailsAndStatistics()
         {
             string details = Path.Combine(Path.GetTempPath(), tag + "明细.xls");
             string statistics = Path.Combine(Path.GetTempPath(), tag + "统计.xls");
@@ -407,10 +407,10 @@ namespace LuckDraw.Tests
             }
         }
             /// <summary>
-        /// L05: 打印明细用参数207的模板，先显示打印对话框，按确定后打印机写出PDF；模板不存在时给出程序自己的提示
+        /// 打印明细用参数207的模板，先显示打印对话框，按确定后打印机写出PDF；模板不存在时给出程序自己的提示
         /// </summary>
         [Fact]
-        public void L05_PrintListWithDialog_MissingTemplateMessage()
+        public void PrintListWithDialog_MissingTemplateMessage()
         {
             string template = units.GetParametersValue(207);
             // Batch 1 is used in both levels: each winner still prints once, under their own level.
@@ -437,10 +437,10 @@ namespace LuckDraw.Tests
         }
 
         /// <summary>
-        /// M06: 自动打印开（参数204=1）时，主窗口每次抽奖结束即打印本次中奖名单，不显示对话框
+        /// 自动打印开（参数204=1）时，主窗口每次抽奖结束即打印本次中奖名单，不显示对话框
         /// </summary>
         [Fact]
-        public void M06_EachDrawPrintsItsWinnersWithoutDialog()
+        public void EachDrawPrintsItsWinnersWithoutDialog()
         {
             string autoPrint = units.GetParametersValue(204);
             units.SetParametersValue(204, "1");

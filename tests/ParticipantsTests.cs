@@ -167,7 +167,7 @@ namespace LuckDraw.Tests
             }
         }
         [Fact]
-        public void U01_SearchListsMatchesPaged()
+        public void SearchListsMatchesPaged()
         {
             for (int i = 1; i <= 11; i++)
                 Db.Exec("insert into att_user(class_ID,user_No,user_Name) values(1,'U8L0" + i.ToString("00") + "','列表" + i + "')");
@@ -199,7 +199,7 @@ namespace LuckDraw.Tests
         }
 
         [Fact]
-        public void U02_AddEditDeleteWithHeadPhoto()
+        public void AddEditDeleteWithHeadPhoto()
         {
             // A camera's upper-case extension; the copy must still be <number>.jpg.
             string photo = Path.Combine(Path.GetTempPath(), "u8-face-" + Guid.NewGuid().ToString("N") + ".JPG");
@@ -237,7 +237,7 @@ namespace LuckDraw.Tests
         }
 
         [Fact]
-        public void U03_DeleteAllEmptiesParticipants()
+        public void DeleteAllEmptiesParticipants()
         {
             DataTable saved = Db.Table("select user_ID,class_ID,user_No,user_Name,user_Dept,user_Post,user_Company,user_Mobile,user_Phone,user_Email,user_IDCard from att_user");
             Db.Exec("insert into att_user(class_ID,user_No,user_Name) values(1,'U8D001','全删')");
@@ -266,7 +266,7 @@ namespace LuckDraw.Tests
         }
 
         [Fact]
-        public void U04_ExportPageAsExcelAndAllAsText()
+        public void ExportPageAsExcelAndAllAsText()
         {
             Db.Exec("insert into att_user(class_ID,user_No,user_Name,user_Dept) values(1,'U8X001','导出','财务部')");
             string xls = Path.Combine(Path.GetTempPath(), "u8-page-" + Guid.NewGuid().ToString("N") + ".xls");
@@ -313,7 +313,7 @@ namespace LuckDraw.Tests
         }
 
         [Fact]
-        public void U05_ImportSpreadsheet_ExcelAndWps()
+        public void ImportSpreadsheet_ExcelAndWps()
         {
             string group = "U8组" + Guid.NewGuid().ToString("N").Substring(0, 6);
             string path = Xls("名单",
@@ -385,7 +385,7 @@ namespace LuckDraw.Tests
         }
 
         [Fact]
-        public void U05_SpreadsheetWithoutNumberHeader_GetsTheCodesMessage()
+        public void SpreadsheetWithoutNumberHeader_GetsTheCodesMessage()
         {
             string path = Xls("Sheet1", new[] { "姓名", "部门" }, new[] { "无号", "一部" });
             frmUserManage f = Open(2);
@@ -406,7 +406,7 @@ namespace LuckDraw.Tests
         }
 
         [Fact]
-        public void U06_ImportText_SampleFileWithDefaultSeparator()
+        public void ImportText_SampleFileWithDefaultSeparator()
         {
             string text = File.ReadAllText(Path.Combine(Dir, "参选人员名单导入格式.txt"), Encoding.GetEncoding("gb2312"));
             text = text.Replace("|00", "|U8T00");
@@ -433,7 +433,7 @@ namespace LuckDraw.Tests
         }
 
         [Fact]
-        public void U07_ImportPhotoFolder()
+        public void ImportPhotoFolder()
         {
             string folder = Path.Combine(Path.GetTempPath(), "u8-pics-" + Guid.NewGuid().ToString("N"));
             Jpg(folder, "U8P001");
@@ -470,7 +470,7 @@ namespace LuckDraw.Tests
         }
 
         [Fact]
-        public void U08_GenerateNumberedList_SkipsListedNumbers()
+        public void GenerateNumberedList_SkipsListedNumbers()
         {
             frmUserManage f = Open(1);
             try
@@ -501,7 +501,7 @@ namespace LuckDraw.Tests
         }
 
         [Fact]
-        public void U08_GenerateNumberedList_PauseContinueStop()
+        public void GenerateNumberedList_PauseContinueStop()
         {
             frmUserManage f = Open(1);
             try
@@ -547,7 +547,7 @@ namespace LuckDraw.Tests
         }
 
         [Fact]
-        public void U10_GroupManagementAndPickersOpen()
+        public void GroupManagementAndPickersOpen()
         {
             frmUserManage f = Open(0);
             try
@@ -569,7 +569,7 @@ namespace LuckDraw.Tests
         }
 
         [Fact]
-        public void U11_SampleSpreadsheetPreviewsInTheImport()
+        public void SampleSpreadsheetPreviewsInTheImport()
         {
             frmUserManage f = Open(2);
             try

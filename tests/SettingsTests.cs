@@ -234,7 +234,7 @@ namespace LuckDraw.Tests
         }
 
         [Fact]
-        public void S01_Activities_AddEditReorderRemoveClear()
+        public void Activities_AddEditReorderRemoveClear()
         {
             string p = "设置测试S01" + Guid.NewGuid().ToString("N").Substring(0, 6);
             string pic = TempFile(p + "bg.png", Png);
@@ -340,7 +340,7 @@ namespace LuckDraw.Tests
         }
 
         [Fact]
-        public void S02_Units_AddEditReorderRemoveClear()
+        public void Units_AddEditReorderRemoveClear()
         {
             string p = "设置测试S02" + Guid.NewGuid().ToString("N").Substring(0, 6);
             string music = TempFile(p + "begin.wav", new byte[44]);
@@ -417,7 +417,7 @@ namespace LuckDraw.Tests
         }
 
         [Fact]
-        public void S03_PrizeLevels_AddCopyEditReorderRemoveClear()
+        public void PrizeLevels_AddCopyEditReorderRemoveClear()
         {
             string p = "设置测试S03" + Guid.NewGuid().ToString("N").Substring(0, 6);
             string pic = TempFile(p + "item.png", Png);
@@ -488,7 +488,7 @@ namespace LuckDraw.Tests
         }
 
         [Fact]
-        public void S04_Prizes_AddEditReorderRemoveClear()
+        public void Prizes_AddEditReorderRemoveClear()
         {
             string p = "设置测试S04" + Guid.NewGuid().ToString("N").Substring(0, 6);
             string pic = TempFile(p + "prize.png", Png);
@@ -601,7 +601,7 @@ namespace LuckDraw.Tests
         }
 
         [Fact]
-        public void S05_LevelLists_OpenForTheSelectedLevel()
+        public void LevelLists_OpenForTheSelectedLevel()
         {
             string p = "设置测试S05" + Guid.NewGuid().ToString("N").Substring(0, 6);
             string itemId = NewItem(NewProgram(NewActivity(p), p + "单元"), p + "奖级");
@@ -632,7 +632,7 @@ namespace LuckDraw.Tests
         }
 
         [Fact]
-        public void S06_S07_PlaceCountsAndGroupPlan_OpenAndPlanRemoves()
+        public void PlaceCountsAndGroupPlan_OpenAndPlanRemoves()
         {
             string p = "设置测试S06" + Guid.NewGuid().ToString("N").Substring(0, 6);
             string activityId = NewActivity(p);
@@ -672,7 +672,7 @@ namespace LuckDraw.Tests
         }
 
         [Fact]
-        public void S08_Participants_OpenFromSettings()
+        public void Participants_OpenFromSettings()
         {
             WithSettings("活动设置toolStripMenuItem_Click", (form, main) =>
             {
@@ -694,7 +694,7 @@ namespace LuckDraw.Tests
         }
 
         [Fact]
-        public void S09_SystemOptions_AdminFlagsCompanyFieldsSignInAndShortcuts()
+        public void SystemOptions_AdminFlagsCompanyFieldsSignInAndShortcuts()
         {
             int[] ids = { 202, 203, 301, 302, 303, 304, 305, 306, 307, 308, 309, 405 };
             Dictionary<int, string> saved = ids.ToDictionary(id => id, id => units.GetParametersValue(id));
@@ -768,7 +768,7 @@ namespace LuckDraw.Tests
         }
 
         [Fact]
-        public void S10_UpdateOptions_SavedToSettingsFileAndCheckNow()
+        public void UpdateOptions_SavedToSettingsFileAndCheckNow()
         {
             string xml = new DBHelper().xmlpath;
             byte[] saved = File.ReadAllBytes(xml);
@@ -804,7 +804,7 @@ namespace LuckDraw.Tests
         }
 
         [Fact]
-        public void S11_PrintSettings_SavedOntoMainWindowAndTestPagePrints()
+        public void PrintSettings_SavedOntoMainWindowAndTestPagePrints()
         {
             int[] ids = { 204, 205, 206, 207 };
             Dictionary<int, string> saved = ids.ToDictionary(id => id, id => units.GetParametersValue(id));
@@ -844,7 +844,7 @@ namespace LuckDraw.Tests
         }
 
         [Fact]
-        public void S12_Operators_ListedAndPasswordChanged()
+        public void Operators_ListedAndPasswordChanged()
         {
             string no = "设置测试" + Guid.NewGuid().ToString("N").Substring(0, 6);
             Db.Exec("insert into TT_Admin(user_No,user_Name,Password,UserLevel) values('" + no + "','测试操作员','" + units.MD5("old", false) + "',9)");

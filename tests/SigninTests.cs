@@ -1,7 +1,7 @@
 /*
- * Sign-in and camera jobs: camera sign-in from the main menu (M14) and from the attendance
- * list (G05), the photo settings, the attendance list's filters, totals, sign-in/out and undo,
- * deletes and exports (G01-G04), and the head photo from the participants window (U09). Each
+ * Sign-in and camera jobs: camera sign-in from the main menu and from the attendance
+ * list, the photo settings, the attendance list's filters, totals, sign-in/out and undo,
+ * deletes and exports, and the head photo from the participants window. Each
  * test makes its own activity, group and participants and removes them.
  */
 using System;
@@ -166,12 +166,12 @@ namespace LuckDraw.Tests
         }
 
         /// <summary>
-        /// M14: 签到 in the main menu opens the camera for the main window's activity; a listed
+        /// 签到 in the main menu opens the camera for the main window's activity; a listed
         /// number is signed in with its photo and shows in the list with time and photo, an
         /// unknown number is refused, and closing stops the camera.
         /// </summary>
         [Fact]
-        public void M14_MainMenuSignin_WritesTimeAndPhoto_ListShowsThem()
+        public void MainMenuSignin_WritesTimeAndPhoto_ListShowsThem()
         {
             using (Data d = new Data(1, 1, -1000000))
             {
@@ -254,11 +254,11 @@ namespace LuckDraw.Tests
         }
 
         /// <summary>
-        /// M14: 签到拍照设置 lists the camera and its resolutions and stores camera, resolution
+        /// 签到拍照设置 lists the camera and its resolutions and stores camera, resolution
         /// and photo size in 401-404, which the next sign-in photo uses.
         /// </summary>
         [Fact]
-        public void M14_PhotoSettings_StoredAndUsedForPhoto()
+        public void PhotoSettings_StoredAndUsedForPhoto()
         {
             string[] old = { units.GetParametersValue(401), units.GetParametersValue(402), units.GetParametersValue(403), units.GetParametersValue(404) };
             frmLottery main = new frmLottery();
@@ -296,11 +296,11 @@ namespace LuckDraw.Tests
         }
 
         /// <summary>
-        /// G01: the activity combo shows that activity's records, the group picker and 搜索
+        /// the activity combo shows that activity's records, the group picker and 搜索
         /// filter them within it, 显示所有 drops the filter, and the totals tab counts by group.
         /// </summary>
         [Fact]
-        public void G01_FilterByActivityAndGroup_Totals()
+        public void FilterByActivityAndGroup_Totals()
         {
             using (Data d = new Data(2))
             using (Data other = new Data(1))
@@ -352,11 +352,11 @@ namespace LuckDraw.Tests
         }
 
         /// <summary>
-        /// G02: 签到, 放弃签到, 签退 and 放弃签退 change the ticked rows only, in the database
+        /// 签到, 放弃签到, 签退 and 放弃签退 change the ticked rows only, in the database
         /// and in the grid.
         /// </summary>
         [Fact]
-        public void G02_SigninUndoSignoutUndo_TickedRowsOnly()
+        public void SigninUndoSignoutUndo_TickedRowsOnly()
         {
             using (Data d = new Data(2))
             {
@@ -396,11 +396,11 @@ namespace LuckDraw.Tests
         }
 
         /// <summary>
-        /// G03: 删除 marks the ticked row deleted, 撤底删除 removes a ticked row for good, and
+        /// 删除 marks the ticked row deleted, 撤底删除 removes a ticked row for good, and
         /// after 全选 it removes every record of the activity and no other.
         /// </summary>
         [Fact]
-        public void G03_DeleteMarkedAndForGood_TickedOrAll()
+        public void DeleteMarkedAndForGood_TickedOrAll()
         {
             using (Data d = new Data(3))
             using (Data other = new Data(1))
@@ -439,12 +439,12 @@ namespace LuckDraw.Tests
         }
 
         /// <summary>
-        /// G04: 导出 writes the shown details and the totals into .xls files chosen in the save
+        /// 导出 writes the shown details and the totals into .xls files chosen in the save
         /// dialog; details as text leave out the tick column and, written again to the same file,
         /// replace it. Mono's file dialog only closes on a thread of its own, not on the test runner's.
         /// </summary>
         [Fact]
-        public void G04_ExportDetailsAndTotalsToXls()
+        public void ExportDetailsAndTotalsToXls()
         {
             using (Data d = new Data(1))
             {
@@ -514,11 +514,11 @@ namespace LuckDraw.Tests
         }
 
         /// <summary>
-        /// G05: the list's own 签到 button opens the camera; the number signed in there is in
+        /// the list's own 签到 button opens the camera; the number signed in there is in
         /// the list after 搜索.
         /// </summary>
         [Fact]
-        public void G05_ListCameraButton_SignsIn()
+        public void ListCameraButton_SignsIn()
         {
             using (Data d = new Data(1, 1, 1000000))
             {
@@ -553,11 +553,11 @@ namespace LuckDraw.Tests
         }
 
         /// <summary>
-        /// U09: 拍照 in the participants window takes the participant's head photo, saves it
+        /// 拍照 in the participants window takes the participant's head photo, saves it
         /// as MyFiles/Picture/Head/number.jpg and shows it there.
         /// </summary>
         [Fact]
-        public void U09_ParticipantPhoto_SavedAndShown()
+        public void ParticipantPhoto_SavedAndShown()
         {
             using (Data d = new Data(1))
             {
