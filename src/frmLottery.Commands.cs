@@ -583,15 +583,15 @@ namespace syrivan
         /// </summary>
         public void timerTime_Tick()
         {
-            // Relabels the login menu from the current user number, so the text follows logins
-            // made in other dialogs.
+            // Relabels the login menu with the current user's name, as the login dialog does, so
+            // the text follows logins made in other dialogs and the logout click still matches it.
             if (string.IsNullOrEmpty(common.setLoginuser_No))
             {
                 注销登陆ToolStripMenuItem.Text = "登录";
             }
             else
             {
-                注销登陆ToolStripMenuItem.Text = "注销" + common.setLoginuser_No.ToString() + "登录";
+                注销登陆ToolStripMenuItem.Text = "注销" + common.setLoginuser_Name + "登录";
             }
 
         }

@@ -761,9 +761,10 @@ namespace syrivan
                 for (int i = 0; i < dt1.Rows.Count; i++)
                 {
                     this.lbxActivity.Items.Add(dt1.Rows[i]["activity_Title"].ToString());
-                    // Each pass first sets the box to the first row's id, so with no default and
+                    // The first pass sets the box to the first row's id, so with no default and
                     // no match the first row's id stays.
-                    txtactivity_ID.Text = dt1.Rows[0]["activity_ID"].ToString();
+                    if (i == 0)
+                        txtactivity_ID.Text = dt1.Rows[0]["activity_ID"].ToString();
 
                     if (dt1.Rows[i]["activity_ID"].ToString() == Defaultactivity_ID.ToString())
                     {

@@ -39,8 +39,8 @@ namespace syrivan
         /// </summary>
         public int activity_ID = 0;
         /// <summary>
-        /// True only after button6 ticks every row; DelAwards then deletes the whole event. button5
-        /// and any cell value change reset it to false.
+        /// True only after button6 ticks every row; DelAwards then deletes the whole event. button5,
+        /// any cell value change and any reload of the list reset it to false.
         /// </summary>
         bool blIsSelectAlldgvAwardList = false;
         /// <summary>
@@ -335,14 +335,14 @@ namespace syrivan
 
         }
         /// <summary>
-        /// Frees one quota slot of the award's level and then deletes or flags the award. The
-        /// decrement has to run first: its subquery finds the level through the award row, which a
-        /// hard delete would already have removed. The result of the second statement is not acted
-        /// on.
+        /// Frees one quota slot of the award's level, unless the award is already marked deleted,
+        /// and then deletes or flags the award. The decrement has to run first: its subquery finds
+        /// the level through the award row, which a hard delete would already have removed. The
+        /// result of the second statement is not acted on.
         /// </summary>
         private void DeleteAwardList(int awards_ID,int DelState)
         {
-            sbSQL = new StringBuilder("update att_item set item_AwardNum=item_AwardNum-1 where item_ID in(select item_ID from att_Awards where awards_ID=");
+            sbSQL = new StringBuilder("update att_item set item_AwardNum=item_AwardNum-1 where item_ID in(select item_ID from att_Awards where awards_IsDeleted=0 and awards_ID=");
             sbSQL.Append(awards_ID + ")");
             MyHelper.ExecuteNonQuery(sbSQL.ToString());
             if (DelState == 1)
@@ -601,8 +601,9 @@ namespace syrivan
             try
             {
                 // Clearing first keeps Rows[i] aligned with table row i, which the red colouring
-                // below relies on.
+                // below relies on. The new rows are unticked, so select-all no longer holds.
                 dgvAwardList.Rows.Clear();
+                blIsSelectAlldgvAwardList = false;
                 DBHelper MyHelper = new DBHelper();
                 sbSQL = new StringBuilder("select a.*,u.user_Name,U.user_Mobile,U.user_Dept,U.user_Post,ac.activity_Title,p.program_Title,i.item_Title,pr.prize_Title");
                 // Inner joins drop awards whose level, unit or event row is missing. Left joins
@@ -1011,7 +1012,9 @@ namespace syrivan
         {
             // Double-clicking toggles the tick of the current row; together with button6, this is
             // how rows get ticked, since the tick column is read-only. A new row's value is bool
-            // false, whose text is "False".
+            // false, whose text is "False". An empty grid has no current row to toggle.
+            if (dgvAwardList.CurrentRow == null)
+                return;
             if (dgvAwardList.CurrentRow.Cells["dgvAwardListSelect"].Value.ToString() == "False")
             {
                 dgvAwardList.CurrentRow.Cells["dgvAwardListSelect"].Value = true;

@@ -36,7 +36,7 @@ namespace syrivan
         /// </summary>
         int PageSize = 1000;
         /// <summary>
-        /// True only after select-all, and any cell value change clears it again. DelAwards reads
+        /// True only after select-all; any cell value change or reload clears it again. DelAwards reads
         /// it to choose between deleting every record of the event and deleting only the ticked
         /// rows.
         /// </summary>
@@ -48,20 +48,6 @@ namespace syrivan
             // Binding the combo's data source can raise SelectedIndexChanged, which already loads
             // the grid once while the constructor is still running.
             activityDatabind();
-            ///评选ID是否为空
-            try
-            {
-                // Takes the event ID from the owning lottery form's text box; if the cast, the
-                // owner lookup or the parse throws, the catch uses the combo's selected event
-                // instead.
-                frmLottery theFrm = (frmLottery)this.Owner;
-                activity_ID = int.Parse(theFrm.txtactivity_ID.Text.ToString());
-                this.cmbactivity.SelectedValue = activity_ID;
-            }
-            catch
-            {
-                activity_ID = int.Parse(this.cmbactivity.SelectedValue.ToString());
-            }
 
         }
 
@@ -108,6 +94,20 @@ namespace syrivan
             dgvSigninList.AllowUserToAddRows = false;
             dgvSigninList.AlternatingRowsDefaultCellStyle.BackColor = Color.Azure;
 
+            ///评选ID是否为空
+            try
+            {
+                // Takes the event ID from the owning lottery form's text box; the owner is set
+                // only after the constructor, so this runs at load. If the cast, the owner lookup
+                // or the parse throws, the catch uses the combo's selected event instead.
+                frmLottery theFrm = (frmLottery)this.Owner;
+                activity_ID = int.Parse(theFrm.txtactivity_ID.Text.ToString());
+                this.cmbactivity.SelectedValue = activity_ID;
+            }
+            catch
+            {
+                activity_ID = int.Parse(this.cmbactivity.SelectedValue.ToString());
+            }
             // Loads with the activity_ID field, not with the combo's current value.
             SigninList_View(activity_ID);
         }
@@ -432,7 +432,9 @@ namespace syrivan
             // filled in after binding.
             pageData.QueryFieldName = "s.signin_ID,a.activity_Title,ac.class_Title as 分组,ac.class_ID as User_class_ID,u.user_No as 编号,u.user_Name as 姓名,signin_Entourage as 随行人员,signin_OnTime as 签到时间,signin_OnRemark as 签到说明,signin_OutTime as 签退时间,signin_OutRemark as 签退说明,\r\n                    s.class_ID,c.class_Title as 出勤类别,signin_BeginTime as 开始时间,signin_EndTime as 结束时间,signin_Remark as 说明,signin_AddTime as 登记时间,\r\ns.signin_IsDeleted,'' as 状态";
             // Back to the first row first, so that no current cell is left beyond the new rows.
+            // The new rows are unticked, so select-all no longer holds.
             pager1.bindingSource.Position = 0;
+            blIsSelectAlldgvSigninList = false;
             pager1.bindingSource.DataSource = pageData.QueryDataTable().Tables[0];
 
             pager1.bindingNavigator.BindingSource = pager1.bindingSource;
@@ -676,7 +678,10 @@ namespace syrivan
         private void dgvSigninList_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // The check box column is read-only, so double-click does the toggling: a cell that
-            // was never set (null) or reads False becomes ticked and blue.
+            // was never set (null) or reads False becomes ticked and blue. An empty grid has no
+            // current row to toggle.
+            if (dgvSigninList.CurrentRow == null)
+                return;
             if (dgvSigninList.CurrentRow.Cells["dgvSigninListSelect"].Value != null)
             {
                 if (dgvSigninList.CurrentRow.Cells["dgvSigninListSelect"].Value.ToString() == "False")

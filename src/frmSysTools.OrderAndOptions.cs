@@ -254,10 +254,11 @@ namespace syrivan
                     }
                     else if (moveType == "up" && moveStepNum > 0)
                     {
-                        // This guard assumes order values run 1..tempCount, so the row may rise to
-                        // at most tempCount. With five siblings and the row at 4, step 1 gives 5
-                        // and is allowed, while step 2 gives 6 and is refused.
-                        if (p_info_OrderID + moveStepNum > tempCount)
+                        // The row may rise to at most the highest order value among its siblings,
+                        // which may exceed the sibling count after a removal left a gap. With
+                        // values 5..1 and the row at 4, step 1 gives 5 and is allowed, while step
+                        // 2 gives 6 and is refused.
+                        if (p_info_OrderID + moveStepNum > myInfoOrderID1)
                         {
                             MessageBox.Show("移动失败，当前步数不正确，请检查是否到顶或到底！");
                             return;
@@ -844,11 +845,13 @@ namespace syrivan
             {
                 FormLottery.PrintCopies = units.ValidateUserInput(txtPrintCopies.Text.ToString(), 2) ? Int32.Parse(txtPrintCopies.Text.ToString()) : 1;
             }
-            flag = units.SetParametersValue(206, cmbInstalledPrinters.SelectedItem.ToString());
+            // With no printer installed or chosen, the name is saved empty, which prints to the
+            // default printer.
+            flag = units.SetParametersValue(206, Convert.ToString(cmbInstalledPrinters.SelectedItem));
             if (flag == 0) { txtToolTips += "\n打印机选择保存失败"; }
             else
             {
-                FormLottery.PrinterName = this.cmbInstalledPrinters.SelectedItem.ToString();
+                FormLottery.PrinterName = Convert.ToString(this.cmbInstalledPrinters.SelectedItem);
             }
             flag = units.SetParametersValue(207, this.txtReportFileName.Text.ToString());
             if (flag == 0) { txtToolTips += "\n打印中奖小票报表格式保存失败"; }

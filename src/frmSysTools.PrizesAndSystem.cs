@@ -413,6 +413,10 @@ namespace syrivan
             int remainder = item_PlaceNum % itemprize_PlaceNum;
             if (remainder > 0)
             {
+                // A count being typed passes through remainders (12 with 3 each passes 1), so while
+                // either box is being typed in, the remainder is left to 添加 and 更改 to refuse.
+                if (this.txtprize_Num.Focused || this.txtprize_EveryNum.Focused)
+                    return;
                 MessageBox.Show("请调整奖品数量或每人所得奖品数量，可分配人数存在余数。");
                 this.txtprize_Num.Text = "";
             }

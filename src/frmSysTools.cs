@@ -443,10 +443,13 @@ namespace syrivan
                 {
                     lbxActivity.Items.Add(dt.Rows[i]["activity_Title"].ToString());
 
-                    // On the first pass this moves the selection from none to row 0, so the first
+                    // The first pass moves the selection from none to row 0, so the first
                     // activity is selected as soon as it is added.
-                    lbxActivity.SelectedIndex = 0;
-                    txtactivity_ID.Text = dt.Rows[0]["activity_ID"].ToString();
+                    if (i == 0)
+                    {
+                        lbxActivity.SelectedIndex = 0;
+                        txtactivity_ID.Text = dt.Rows[0]["activity_ID"].ToString();
+                    }
 
                     // The IDs are compared as text. With the default argument of 0, this matches
                     // only an activity whose ID is 0, so otherwise the first row simply stays

@@ -605,6 +605,12 @@ namespace syrivan
                     MessageBox.Show("添加资料失败，编号不能为空，请重试！");
                     return;
                 }
+                // A changed number must not be one that another participant already has.
+                if (txtuser_No.Text.Trim() != dgvUser.CurrentRow.Cells["编号"].Value.ToString() && chksameUser(txtuser_No.Text.Trim()) == true)
+                {
+                    MessageBox.Show("修改资料失败，编号不能相同，请重试！");
+                    return;
+                }
                 string user_Name = syrivan.Code.units.SafeSqlLiteral(txtuser_Name.Text.Trim());
                 string user_Dept = syrivan.Code.units.SafeSqlLiteral(txtuser_Dept.Text.Trim());
                 string user_Post = syrivan.Code.units.SafeSqlLiteral(txtuser_Post.Text.Trim());

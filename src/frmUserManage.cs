@@ -544,11 +544,12 @@ namespace syrivan
 
         private void WPSExcelPreview()
         {
+            ET.Application xlAppWPS = null;
             try
             {
                 // Starts a WPS spreadsheet application through COM and opens the file in it, so
                 // this preview does not go through DBHelper at all.
-                ET.Application xlAppWPS = new ET.ApplicationClass();
+                xlAppWPS = new ET.ApplicationClass();
                 ET.workbook xlWorkBookWPS = new ET.workbookClass();
                 xlWorkBookWPS = (ET.workbook)xlAppWPS.Workbooks.Open(txtFile.Text.Trim());
                 // COM worksheet collections start at 1, hence SelectedIndex + 1. This relies on
@@ -689,6 +690,18 @@ namespace syrivan
             }
             catch
             {
+            }
+            finally
+            {
+                // Closes the workbook and ends the WPS instance whether the read worked or not,
+                // so no spreadsheet process is left running.
+                if (xlAppWPS != null)
+                {
+                    xlAppWPS.Workbooks.Close(System.Reflection.Missing.Value);
+                    xlAppWPS.Quit();
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(xlAppWPS))
+                        System.Runtime.InteropServices.Marshal.ReleaseComObject(xlAppWPS);
+                }
             }
         }
 
@@ -835,11 +848,12 @@ namespace syrivan
 
         private void WPSExcelExportIn()
         {
+            ET.Application xlAppWPS = null;
             try
             {
                 // Opens the file in a new WPS application instance, the same way as the WPS
                 // preview.
-                ET.Application xlAppWPS = new ET.ApplicationClass();
+                xlAppWPS = new ET.ApplicationClass();
                 ET.workbook xlWorkBookWPS = new ET.workbookClass();
                 xlWorkBookWPS = (ET.workbook)xlAppWPS.Workbooks.Open(txtFile.Text.Trim());
                 ET.Worksheet xlWorkSheetWPS = (ET.Worksheet)xlWorkBookWPS.Worksheets[chbSheetName.SelectedIndex + 1];
@@ -993,6 +1007,18 @@ namespace syrivan
                     toolStripStatusLabel1.Text = "";
                     toolStripProgressBar1.Value = 0;
                 }));
+            }
+            finally
+            {
+                // Closes the workbook and ends the WPS instance whether the read worked or not,
+                // so no spreadsheet process is left running.
+                if (xlAppWPS != null)
+                {
+                    xlAppWPS.Workbooks.Close(System.Reflection.Missing.Value);
+                    xlAppWPS.Quit();
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(xlAppWPS))
+                        System.Runtime.InteropServices.Marshal.ReleaseComObject(xlAppWPS);
+                }
             }
         }
     }

@@ -132,8 +132,12 @@ namespace LuckDraw.Tests
                 Assert.Equal(op, common.setLoginuser_No);
                 Assert.Equal("注销" + name + "登录", menu.Text);
 
+                // The clock's relabelling keeps the name, so logging out still works after it.
+                lottery.timerTime_Tick();
+                Assert.Equal("注销" + name + "登录", menu.Text);
                 Drive<frmLogin>(menu.PerformClick, null, DialogResult.Yes);
                 Assert.Equal("登录", menu.Text);
+                Assert.Equal("", common.setLoginuser_No);
             }
             finally
             {

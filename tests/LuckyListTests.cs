@@ -254,7 +254,7 @@ namespace LuckDraw.Tests
         // ---- the jobs ----
 
         /// <summary>
-        /// 主窗口的“幸运榜单”打开本活动的榜单；按单元、奖级、批次、姓名筛选，显示所有；统计页按奖级计名额与已抽
+        /// 主窗口的“幸运榜单”打开本活动的榜单；按单元、奖级、批次、姓名筛选，显示所有；统计页按奖级计名额与已抽；空榜单上双击不出错
         /// </summary>
         [Fact]
         public void OpenedFromMainWindow_FiltersAndCounts()
@@ -301,11 +301,13 @@ namespace LuckDraw.Tests
                 activities.SelectedIndex = activities.FindStringExact(tag + "其它");
                 Click(list, "btnSearchAwards");
                 Assert.Empty(Rows(list));
+                // A double-click on the empty list's header toggles nothing.
+                Call(list, "dgvAwardList_CellDoubleClick", null, new DataGridViewCellEventArgs(0, -1));
             });
         }
 
         /// <summary>
-        /// 删除（标记）一行后名额退回、主窗口刷新奖级列表；全选后彻底删除全部
+        /// 删除（标记）一行后名额退回、主窗口刷新奖级列表，再删一次不再退回；全选后彻底删除全部
         /// </summary>
         [Fact]
         public void DeleteMarkedThenAllForGood()
@@ -323,6 +325,10 @@ namespace LuckDraw.Tests
                 Assert.Equal("已删除", Cell(Rows(list).First(r => Cell(r, "user_Name") == tag + "员工1"), "awards_IsDeleted"));
                 Assert.Empty(levels.SelectedItems);
                 Assert.Equal(2, levels.Items.Count);
+
+                // The row marked deleted, deleted again, frees no second place.
+                Ui.Answer(() => Click(list, "btnDelete"), DialogResult.Yes);
+                Assert.Equal(1, Db.Count("select item_AwardNum from att_item where item_ID=" + item1));
 
                 Click(list, "button6");
                 texts = Ui.Answer(() => Click(list, "btnDelClear"), DialogResult.Yes);

@@ -218,6 +218,12 @@ namespace LuckDraw.Tests
                 Get<TextBox>(f, "txtuser_Nos").Text = "U8E001";
                 Get<Button>(f, "btnSearch").PerformClick();
                 Call(f, "DG_Click");
+                // A number another participant has is refused, as adding does.
+                Db.Exec("insert into att_user(class_ID,user_No,user_Name) values(1,'U8E002','王五')");
+                Get<TextBox>(f, "txtuser_No").Text = "U8E002";
+                Assert.Equal(new[] { "修改资料失败，编号不能相同，请重试！" }, Ui.Answer(() => Get<Button>(f, "btnModify").PerformClick()));
+                Assert.Equal(1, Db.Count("select count(*) from att_user where user_No='U8E002'"));
+                Get<TextBox>(f, "txtuser_No").Text = "U8E001";
                 Get<TextBox>(f, "txtuser_Name").Text = "李四";
                 Get<Button>(f, "btnModify").PerformClick();
                 Assert.Equal("李四", Db.Table("select user_Name from att_user where user_No='U8E001'").Rows[0][0]);

@@ -273,6 +273,13 @@ namespace LuckDraw.Tests
                     Assert.Equal(p + "丙", list.Items[0]);
                     Assert.Equal(p + "丙", Scalar("select activity_Title from att_activity order by activity_OrderID desc,activity_ID desc"));
 
+                    // The list reloaded for an activity that is not its last row chooses that one.
+                    NewActivity(p + "丁");
+                    string chosen = Scalar("select activity_ID from att_activity where activity_Title='" + p + "丙'");
+                    form.listBox1show(int.Parse(chosen));
+                    Assert.Equal(p + "丙", list.SelectedItem);
+                    Assert.Equal(chosen, Get<TextBox>(form, "txtactivity_ID").Text);
+
                     // 移除 takes the units, levels, prizes, lists and winners with it
                     Select(form, "lbxActivity", p + "乙");
                     string id = Get<TextBox>(form, "txtactivity_ID").Text;
@@ -502,6 +509,13 @@ namespace LuckDraw.Tests
                     Assert.Equal(itemId, Get<TextBox>(form, "txtitem_ID").Text);
                     Call(form, "btnitemPrizeSet_Click", form, EventArgs.Empty);
                     Assert.Equal("tpPrize", form.tabControl1.SelectedTab.Name);
+
+                    // A count typed digit by digit (12 with 3 each passes 1) asks nothing on the way.
+                    TextBox num = Get<TextBox>(form, "txtprize_Num");
+                    num.Focus();
+                    Type(form, "txtprize_EveryNum", "3");
+                    Assert.Empty(Ui.Answer(() => { num.Text = "1"; num.Text = "12"; }));
+                    Assert.Equal("4", Get<TextBox>(form, "txtPrizePlaceNum").Text);
 
                     Type(form, "txtprize_Title", p + "甲");
                     Type(form, "txtprize_Num", "2");
@@ -834,6 +848,11 @@ namespace LuckDraw.Tests
                     for (int i = 0; i < 100 && (!Directory.Exists(pdfDir) || Directory.GetFiles(pdfDir, "*.pdf").Length == before); i++)
                         Thread.Sleep(100);
                     Assert.True(Directory.GetFiles(pdfDir, "*.pdf").Length > before, "no PDF printed");
+
+                    // With no printer chosen the settings are saved, the printer name empty.
+                    printers.SelectedIndex = -1;
+                    Assert.Equal(new[] { "打印设置保存成功！" }, Click(form, "btnSavePrintSet_Click"));
+                    Assert.Equal("", main.PrinterName);
                 });
             }
             finally
@@ -879,7 +898,7 @@ namespace LuckDraw.Tests
         }
 
         [Fact]
-        public void Reorder_ToEndAfterARemovalLeftAGapInTheOrder()
+        public void Reorder_ToEndAndUpOneAfterARemovalLeftAGapInTheOrder()
         {
             string p = "设置测试序" + Guid.NewGuid().ToString("N").Substring(0, 6);
             string activityId = NewActivity(p);
@@ -895,6 +914,16 @@ namespace LuckDraw.Tests
                     Assert.Equal(new[] { "置底成功！" }, Click(form, "btnprogramToEnd_Click"));
                     Assert.Equal(new object[] { p + "甲", p + "乙" }, Get<ListBox>(form, "lbxProgram").Items.Cast<object>().ToArray());
                     Assert.Equal(p + "乙", Scalar("select program_Title from att_program where activity_ID=" + activityId + " order by program_OrderID"));
+
+                    // With the bottom unit removed the order values start above 1 (丙 3, 甲 2), and
+                    // 甲 still moves up one place.
+                    Db.Exec("update att_program set program_OrderID=3 where program_ID=" + NewProgram(activityId, p + "丙"));
+                    Call(form, "listBox1_SelectedIndexChanged", form, EventArgs.Empty);
+                    Select(form, "lbxProgram", p + "乙");
+                    Click(form, "btnprogramDel_Click");
+                    Select(form, "lbxProgram", p + "甲");
+                    Assert.Equal(new[] { "上移1位成功！" }, Click(form, "btnprogramUpOne_Click"));
+                    Assert.Equal(new object[] { p + "甲", p + "丙" }, Get<ListBox>(form, "lbxProgram").Items.Cast<object>().ToArray());
                 });
             }
             finally

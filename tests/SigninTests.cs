@@ -168,11 +168,13 @@ namespace LuckDraw.Tests
         /// <summary>
         /// 签到 in the main menu opens the camera for the main window's activity; a listed
         /// number is signed in with its photo and shows in the list with time and photo, an
-        /// unknown number is refused, and closing stops the camera.
+        /// unknown number is refused, and closing stops the camera; 签到签退列表 opens on that
+        /// activity too.
         /// </summary>
         [Fact]
         public void MainMenuSignin_WritesTimeAndPhoto_ListShowsThem()
         {
+            using (Data first = new Data(0))
             using (Data d = new Data(1, 1, -1000000))
             {
                 frmLottery main = new frmLottery();
@@ -210,6 +212,15 @@ namespace LuckDraw.Tests
                         list.Close();
                         list.Dispose();
                     }
+
+                    // The menu's list opens on the main window's activity, not the first one.
+                    object shown = null;
+                    Drive<frmSigninList>(() => Call(main, "签到签退列表ToolStripMenuItem_Click"), f =>
+                    {
+                        shown = Get<ComboBox>(f, "cmbactivity").SelectedValue;
+                        f.Close();
+                    });
+                    Assert.Equal(d.Activity, Convert.ToInt32(shown));
                 }
                 finally
                 {
@@ -429,6 +440,8 @@ namespace LuckDraw.Tests
                     Assert.Equal(0, Db.Count("select count(*) from att_signin where activity_ID=" + d.Activity));
                     Assert.Equal(1, Db.Count("select count(*) from att_signin where activity_ID=" + other.Activity));
                     Assert.Equal(0, grid.Rows.Count);
+                    // A double-click on the empty list toggles nothing.
+                    Call(list, "dgvSigninList_CellDoubleClick");
                 }
                 finally
                 {
