@@ -468,15 +468,18 @@ namespace syrivan
 
 
             // Reached on both paths, after which the controls are reset and the grid reloads from
-            // page 1 so the new rows appear.
-            MessageBox.Show("导入资料成功，" + resultStr + "！");
-            toolStripStatusLabel2.Text = "";
-            toolStripProgressBar2.Value = 0;
-            btnPauseBatchAdd.Enabled = false;
-            btnGoBatchAdd.Enabled = false;
-            btnEndBatchAdd.Enabled = false;
-            pager1.PageCurrent = 1;
-            pager1.Bind();  
+            // page 1 so the new rows appear, on the window's own thread.
+            this.Invoke(new MethodInvoker(delegate
+            {
+                MessageBox.Show("导入资料成功，" + resultStr + "！");
+                toolStripStatusLabel2.Text = "";
+                toolStripProgressBar2.Value = 0;
+                btnPauseBatchAdd.Enabled = false;
+                btnGoBatchAdd.Enabled = false;
+                btnEndBatchAdd.Enabled = false;
+                pager1.PageCurrent = 1;
+                pager1.Bind();
+            }));
         }
         /// <summary>
         /// Each valid end number also sets the default pad width to its digit count, e.g. "1200"
